@@ -1,0 +1,115 @@
+using UnityEngine;
+
+/// <summary>
+/// Shows the chosen character with its voice clip; mon and aa are static so Demo_show_BB_main can
+/// drive them.
+/// </summary>
+public class Demo_show_BB_obj : MonoBehaviour {
+	public static GameObject mon = null;
+	public static AudioSource aa;
+
+	// Use this for initialization
+	void Start () 
+	{
+		// Index to character and sound: 0..4 use "01_mon".."05_mon" with "sound/m1".."m5", 6 and 7
+		// use "07"/"08" with "m7"/"m8".
+		switch( game_setting.select_type ) {
+		case 0:
+			mon = GameObject.Find( "01_mon" );
+			aa = GameObject.Find( "sound/m1" ).audio;
+			GameObject.Find( "02_mon" ).SetActive( false );
+			GameObject.Find( "03_mon" ).SetActive( false );
+			GameObject.Find( "04_mon" ).SetActive( false );
+			GameObject.Find( "05_mon" ).SetActive( false );
+			GameObject.Find( "07_mon" ).SetActive( false );
+			GameObject.Find( "08_mon" ).SetActive( false );
+			break;
+		case 1:
+			mon = GameObject.Find( "02_mon" );
+			aa = GameObject.Find( "sound/m2" ).audio;
+			GameObject.Find( "01_mon" ).SetActive( false );
+			GameObject.Find( "03_mon" ).SetActive( false );
+			GameObject.Find( "04_mon" ).SetActive( false );
+			GameObject.Find( "05_mon" ).SetActive( false );
+			GameObject.Find( "07_mon" ).SetActive( false );
+			GameObject.Find( "08_mon" ).SetActive( false );
+			break;
+		case 2:
+			mon = GameObject.Find( "03_mon" );
+			aa = GameObject.Find( "sound/m3" ).audio;
+			GameObject.Find( "01_mon" ).SetActive( false );
+			GameObject.Find( "02_mon" ).SetActive( false );
+			GameObject.Find( "04_mon" ).SetActive( false );
+			GameObject.Find( "05_mon" ).SetActive( false );
+			GameObject.Find( "07_mon" ).SetActive( false );
+			GameObject.Find( "08_mon" ).SetActive( false );
+			break;
+		case 3:
+			mon = GameObject.Find( "04_mon" );
+			aa = GameObject.Find( "sound/m4" ).audio;
+			GameObject.Find( "01_mon" ).SetActive( false );
+			GameObject.Find( "02_mon" ).SetActive( false );
+			GameObject.Find( "03_mon" ).SetActive( false );
+			GameObject.Find( "05_mon" ).SetActive( false );
+			GameObject.Find( "07_mon" ).SetActive( false );
+			GameObject.Find( "08_mon" ).SetActive( false );
+			break;
+		case 4:
+			mon = GameObject.Find( "05_mon" );
+			aa = GameObject.Find( "sound/m5" ).audio;
+			GameObject.Find( "01_mon" ).SetActive( false );
+			GameObject.Find( "02_mon" ).SetActive( false );
+			GameObject.Find( "03_mon" ).SetActive( false );
+			GameObject.Find( "04_mon" ).SetActive( false );
+			GameObject.Find( "07_mon" ).SetActive( false );
+			GameObject.Find( "08_mon" ).SetActive( false );
+			break;
+		// Case 5 sets neither mon nor aa, so both keep earlier values (null on first load).
+		case 5:
+			break;
+		case 6:
+			mon = GameObject.Find( "07_mon" );
+			aa = GameObject.Find( "sound/m7" ).audio;
+			GameObject.Find( "01_mon" ).SetActive( false );
+			GameObject.Find( "02_mon" ).SetActive( false );
+			GameObject.Find( "03_mon" ).SetActive( false );
+			GameObject.Find( "04_mon" ).SetActive( false );
+			GameObject.Find( "05_mon" ).SetActive( false );
+			GameObject.Find( "08_mon" ).SetActive( false );
+			break;
+		case 7:
+			mon = GameObject.Find( "08_mon" );
+			aa = GameObject.Find( "sound/m8" ).audio;
+			GameObject.Find( "01_mon" ).SetActive( false );
+			GameObject.Find( "02_mon" ).SetActive( false );
+			GameObject.Find( "03_mon" ).SetActive( false );
+			GameObject.Find( "04_mon" ).SetActive( false );
+			GameObject.Find( "05_mon" ).SetActive( false );
+			GameObject.Find( "07_mon" ).SetActive( false );
+			break;
+		}
+
+
+		mon.transform.position = new Vector3( 0, -136, 1000 );
+		// Range(0, 2) yields only 0 or 1, so the "walk+head_no" branch is never taken.
+		int num = Random.Range( 0, 2 );
+		if( num == 0 ) {
+			mon.animation.Play( "walk" );
+		}
+		else if( num == 1 ) {
+			mon.animation.Play( "walk+head_yes" );
+		}
+		else if( num == 2 ) {
+			mon.animation.Play( "walk+head_no" );
+		}
+		
+		// Mouth objects must be set up before choosing the closed mouth.
+		run_mouth.init_stand_mouth_objs();
+		run_mouth.change_stand_mouth( 0 );
+	}
+	
+	// Update is called once per frame
+	void Update () 
+	{
+	}
+}

@@ -1,0 +1,44 @@
+using UnityEngine;
+
+public class LovesOutside_exit : MonoBehaviour
+{
+	
+	int flow;
+	float time;
+	void Start()
+	{
+		flow = 0;
+		time = 0;
+	}
+
+	void Update()
+	{
+		switch(flow)
+		{
+			case 0:
+				// The door opens first; the fade to the living room starts 3 s later, once the
+				// door frames have finished.
+				StarOutside_obj.door.AddComponent("LovesOutside_door_open");
+				flow++;
+				break;
+			case 1:
+				time += Time.deltaTime;
+				if(time > 3)
+				{
+					// FadeOut has to be added before GetComponent can find it and be given the
+					// scene id.
+					gameObject.AddComponent("FadeOut");
+					FadeOut scene = (FadeOut)GetComponent("FadeOut");
+					scene.setScreenNum(Game.get_scenes_id("Livingroom"));
+					flow++;
+					Destroy(this);
+				}
+				break;
+			case 2:break;
+			case 3:break;
+			case 4:break;
+			case 5:break;
+			
+		}
+	}
+}

@@ -1,0 +1,54 @@
+using UnityEngine;
+
+/// <summary>
+/// Unlike the first run, lights are not cleared each tick, so they fill up one by one and then go
+/// out from the top down.
+/// </summary>
+public class OpeningAnimation_anim_left_run2 : MonoBehaviour {
+	
+   int flow;
+   float time ;
+   int count;
+   	
+   void Start () {
+    flow = 0;
+    time =0;
+   }
+   
+   void Update () {
+    time += Time.deltaTime;
+    if(time > 0.1f){
+       time = 0;
+       
+       switch(flow){
+         case 0: //--開
+            OpeningAnimation_obj.l_light[count].SetActive(true);
+            count++;
+            if(count >5){count =5;flow++;}
+            break;
+         case 1://--關
+            // One idle tick keeps the full row lit before it starts turning off.
+            flow++;
+            break;
+         case 2://--左關
+            OpeningAnimation_obj.l_light[count].SetActive(false);
+            count--;
+            if(count <0){count = 0;flow++;}
+            break;
+         case 3://---次開
+            count++;
+            // Hold of wait_time ticks at 0.1 s each, then hands control back to main.
+            if(count >= OpeningAnimation_main.wait_time){
+              count =0;
+              OpeningAnimation_main.flow++;
+              Destroy (this);
+            }
+            break;
+         default:
+         	break;
+       }
+    }
+
+   }
+   
+ }

@@ -1,0 +1,29 @@
+using UnityEngine;
+
+public class StarOutside_mommy_feet_L : MonoBehaviour {
+	public Texture[] photo;
+	int wing_frame_speed = 5;
+	public static int flow;
+	// Use this for initialization
+	void Start () {
+		
+	}
+	
+	// Update is called once per frame
+	void Update () {
+		switch (flow) {
+		case 0:
+			break;
+		case 1:
+			// Frame is derived from Time.time, so left and right feet animate in sync.
+			int cnt = (int)(Time.time * wing_frame_speed % photo.Length);
+			GetComponent<Renderer>().material.mainTexture = photo[cnt];
+			break;
+		case 2:
+			// Returns to the first frame as the resting pose.
+			GetComponent<Renderer>().material.mainTexture = photo[0];
+			flow = 0;
+			break;
+		}
+	}
+}

@@ -1,0 +1,34 @@
+using UnityEngine;
+
+/// <summary>
+/// Attaches hairband 04 to the head bone with one fixed placement for every character type.
+/// </summary>
+public class add_hairband04 : MonoBehaviour
+{
+    void Start()
+    {
+        // The old hairband is hidden, not removed.
+        GameObject titlobj=Game.get_child_with_name(gameObject, "hairband");
+        if(titlobj!=null)
+        {
+            titlobj.SetActive(false);
+        }
+
+        GameObject headobj=Game.get_child_with_name(gameObject, "Bip01 Head");
+        // Without a head bone the script ends before loading the model.
+        if(headobj==null)
+        {
+            Destroy(this);
+            return;
+        }
+
+        GameObject addobj=(GameObject)Instantiate(Resources.Load("accessories/hairband04"));
+        addobj.name="hairband";
+        addobj.transform.parent=headobj.transform;
+        // Uses the same fixed transform as the other hairbands, regardless of the selected type.
+        addobj.transform.localPosition=new Vector3(-0.04765861f, 0.05068849f, -0.001248871f);
+        addobj.transform.localEulerAngles=new Vector3(270.0f, 89.24809f, 0.0f);
+        addobj.transform.localScale=new Vector3(0.2313497f, 0.2313497f, 0.2313497f);
+        Destroy(this);
+    }
+}

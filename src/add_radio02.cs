@@ -1,0 +1,40 @@
+using UnityEngine;
+
+/// <summary>
+/// Same steps as add_radio01, but loads radio02. Used for saved radio id 2.
+/// </summary>
+public class add_radio02 : MonoBehaviour
+{
+	void Start ()
+	{
+		// The previous radio is deactivated so that only one shows.
+		GameObject hd_pre = Game.get_child_with_name (gameObject, "radio");
+		if (hd_pre != null) {
+			hd_pre.SetActive (false);
+		}
+		GameObject ge = Game.get_child_with_name (gameObject, "Bip01 R Finger0");
+		if (ge == null) {
+			Object.Destroy (this);
+			return;
+		}
+		
+		GameObject radio = (GameObject)Object.Instantiate (Resources.Load ("accessories/radio02"));
+		// The fixed name "radio" is what later swaps look up.
+		radio.name = "radio";
+		
+		radio.transform.parent = ge.transform;
+		
+		// Type 2 has its own fit. Any other select_type value uses the else branch.
+		if (game_setting.select_type == 2) {
+			radio.transform.localPosition = new Vector3 (-0.0362f, 0.0213f, -0.0733f);
+			radio.transform.localEulerAngles = new Vector3 (30.31471f, 55.27874f, 5.587977f);
+			radio.transform.localScale = new Vector3 (1.263281f, 1.263281f, 1.263281f);
+		} else {
+			radio.transform.localPosition = new Vector3 (-0.02825816f, 0.01347847f, -0.04427671f);
+			radio.transform.localEulerAngles = new Vector3 (30.52877f, 58.48956f, 8.794617f);
+			radio.transform.localScale = new Vector3 (0.9564275f, 0.9564278f, 0.9564276f);
+		}
+		
+		Object.Destroy (this);
+	}
+}

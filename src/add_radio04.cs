@@ -1,0 +1,40 @@
+using UnityEngine;
+
+/// <summary>
+/// Same steps as add_radio01, but loads radio04. Used for saved radio id 4.
+/// </summary>
+public class add_radio04 : MonoBehaviour
+{
+	void Start ()
+	{
+		// The old radio is only hidden, so it stays in the hierarchy.
+		GameObject hd_pre = Game.get_child_with_name (gameObject, "radio");
+		if (hd_pre != null) {
+			hd_pre.SetActive (false);
+		}
+		GameObject ge = Game.get_child_with_name (gameObject, "Bip01 R Finger0");
+		if (ge == null) {
+			Object.Destroy (this);
+			return;
+		}
+		
+		GameObject radio = (GameObject)Object.Instantiate (Resources.Load ("accessories/radio04"));
+		// Renamed so later swaps find this piece under "radio".
+		radio.name = "radio";
+		
+		radio.transform.parent = ge.transform;
+		
+		// Type 2 gets its own fit. All other types share the else values.
+		if (game_setting.select_type == 2) {	
+			radio.transform.localPosition = new Vector3 (-0.0362f, 0.0213f, -0.0733f);
+			radio.transform.localEulerAngles = new Vector3 (30.31471f, 55.27874f, 5.587977f);
+			radio.transform.localScale = new Vector3 (1.263281f, 1.263281f, 1.263281f);
+		} else {	
+			radio.transform.localPosition = new Vector3 (-0.02825816f, 0.01347847f, -0.04427671f);
+			radio.transform.localEulerAngles = new Vector3 (30.52877f, 58.48956f, 8.794617f);
+			radio.transform.localScale = new Vector3 (0.9564275f, 0.9564278f, 0.9564276f);
+		}
+		
+		Object.Destroy (this);
+	}
+}

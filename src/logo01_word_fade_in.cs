@@ -1,0 +1,46 @@
+using UnityEngine;
+
+/// <summary>
+/// Fades the sprite's alpha from 0 to 1 at 3 per second, taking about 0.33 s, keeping its RGB, then
+/// removes itself.
+/// </summary>
+public class logo01_word_fade_in : MonoBehaviour {
+	
+	tk2dSprite	sprite;
+	int flow;
+	Color cc;
+	
+	// Use this for initialization
+	void Start () {
+
+		sprite		= v2d.GetSp( gameObject );
+		cc			= sprite.color;
+		cc.a		= 0.0f;
+
+		flow		= 0;
+	}
+	
+	// Update is called once per frame
+	void Update () {
+
+		
+		if( flow == 0 )
+		{
+			// Alpha starts at 0 in Start, which hides the sprite on its first frame.
+			cc.a += Time.deltaTime * 3.0f;
+
+			if( cc.a > 1.0f  )
+			{
+				cc.a = 1.0f;
+                sprite.color = cc;
+
+				flow = 1;
+				Destroy( this );
+			}
+
+			sprite.color = cc;
+
+		}
+
+	}
+}

@@ -1,0 +1,76 @@
+using UnityEngine;
+
+/// <summary>
+/// One of four tappable leaves; all share the same logic and differ only in position and touch
+/// name.
+/// </summary>
+public class outside_leaf_touch : MonoBehaviour {
+  private float time;
+  private int type;
+  private float next_time = 5f;
+
+  public static bool disable_flag = false;
+
+  // Use this for initialization
+  void Start () {
+    change_leaf ();
+    disable_flag = false;
+  }
+
+  // Update is called once per frame
+  void Update () {
+    // Set by any leaf when one is tapped, so every leaf hides off screen for this frame's reset.
+    if (disable_flag)
+    {
+      transform.localPosition = new Vector3 (0f, -1000f, 0f);
+      disable_flag = false;
+    }
+    time += Time.deltaTime;
+
+    if (time > next_time)
+    {
+      // Leaves change only while the wind flow is idle; the timer still resets so the next try is
+      // five seconds later.
+      if (Outside_run_wind1.flow == 0)
+        change_leaf ();
+      time = 0f;
+    }
+
+    touch ();
+  }
+
+  private void change_leaf()
+  {
+    // Range(0, 15) yields 0 to 14, giving sprite names L01 to L15.
+    type = Random.Range (0, 15);//L01~L15
+    string f = string.Empty;
+    if(type < 9)
+      f = "L0" + (type+1);
+    else
+      f = "L" + (type+1);
+    v2d.ChangeSp (gameObject, f);
+    
+    //初始化方位
+    transform.localPosition = new Vector3 (-115f, -80f, -100f);
+
+    // Two chances in three the leaf stays hidden at y = -1000.
+    int ran = Random.Range(0, 3);
+    if(ran != 0)
+      transform.localPosition = new Vector3 (0f, -1000f, 0f);
+  }
+
+  private void touch()
+  {
+    if ("leaf" == Game.touch)
+    {
+      disable_flag = true;
+      outside_leaf_touch02.disable_flag = true;
+      outside_leaf_touch03.disable_flag = true;
+      outside_leaf_touch04.disable_flag = true;
+      // Sends a pet-specific command first, then one for this leaf's sprite type, 25 to 39.
+      outside_send_command.outside_add_command(58+game_setting.select_type);
+      outside_send_command.outside_add_command(25+type);
+    }
+  }
+
+}

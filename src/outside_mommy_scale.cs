@@ -1,0 +1,26 @@
+using UnityEngine;
+
+/// <summary>
+/// Grows the pet as it moves down the screen to fake depth.
+/// </summary>
+public class outside_mommy_scale : MonoBehaviour {
+  public static bool scale_flag = true;
+
+  // Use this for initialization
+  void Start () {
+    scale_flag = true;
+  }
+  
+  // Update is called once per frame
+  void Update () {
+    if (scale_flag)
+    {
+      // Examples: y = -51 gives scale 100; y = -422 gives temp 371 and scale 450.
+      float temp = -(transform.position.y - -51f);
+      
+      float temp2 = 350f*(temp/371f);
+      
+      transform.localScale = new Vector3(100f+temp2, 100f+temp2, 100f+temp2);
+    }
+  }
+}

@@ -1,0 +1,52 @@
+using UnityEngine;
+
+/// <summary>
+/// Shows the miss screen and returns to the main menu on any tap or after 10 seconds.
+/// </summary>
+public class searching_BB_2_run_miss_contact : MonoBehaviour
+{
+	float time;
+	int flow;
+	void Start ()
+	{
+		Game.obj("miss contact").transform.position=new Vector3(0,0,1500);
+		Game.play_sound("sound/find miss");
+		flow=0;
+	}
+	void Update ()
+	{
+		switch(flow){
+		case 0:
+			touch();
+			time+=Time.deltaTime;
+			if(time>10.0f){
+				time=00;
+				flow=99;
+				this.gameObject.AddComponent("FadeOut");
+				FadeOut ff=(FadeOut)GetComponent("FadeOut");
+				ff.setScreenNum(Game.get_scenes_id("mainmenu"));
+			}
+			break;
+		case 99:
+			Destroy(this);
+			flow++;
+			break;
+		}		
+	}
+	void touch()
+	{
+		// Every ended touch in the same frame, plus a mouse click, adds another FadeOut.
+		foreach (Touch touch in Input.touches) {
+			if (touch.phase == TouchPhase.Ended) {
+				this.gameObject.AddComponent("FadeOut");
+				FadeOut ff=(FadeOut)GetComponent("FadeOut");
+				ff.setScreenNum(Game.get_scenes_id("mainmenu"));
+			}
+		}
+		if(Input.GetMouseButtonDown(0)){
+			this.gameObject.AddComponent("FadeOut");
+			FadeOut ff=(FadeOut)GetComponent("FadeOut");
+			ff.setScreenNum(Game.get_scenes_id("mainmenu"));
+		}
+	}
+}
