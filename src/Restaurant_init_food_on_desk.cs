@@ -322,9 +322,8 @@ public class Restaurant_init_food_on_desk : MonoBehaviour {
 	void touch(){
 		foreach(Touch t in Input.touches){
 			if(t.phase==TouchPhase.Began){
-				// touch_move is reset on each press, so a tap with no Moved phase gives a drag of
-				// minus the start point, not zero.
-				touch_move=new Vector2(0,0);
+				// touch_move starts at the press point, so a tap with no Moved phase is a drag of zero.
+				touch_move=new Vector2(t.position.x,t.position.y);
 				Ray ray=Camera.main.ScreenPointToRay(t.position);
 				RaycastHit hit;
 				if (Physics.Raycast(ray, out hit)) {
