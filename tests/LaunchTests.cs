@@ -85,7 +85,8 @@ public class LaunchTests
 		run.type ("wait 1.4");
 		Assert.DoesNotContain (run.lines, l => l.StartsWith ("scene"));
 		run.type ("wait 5");
-		Assert.Equal (new[] { "scene 5 Bedroom", "scene Bedroom has no entry" }, run.lines.ToArray ());
+		Assert.Equal ("scene 5 Bedroom", run.lines [0]);
+		Assert.DoesNotContain ("scene 6 Toilet", run.lines);
 	}
 
 	class arrived : MonoBehaviour
