@@ -21,7 +21,16 @@ public class BedroomTests
 	public void a_night_tells_the_toy_sleep_then_wake_and_goes_back_to_the_living_room ()
 	{
 		Run run = bedroom (0);
-		run.type ("wait 60");
+		run.type ("wait 20");
+		Assert.Contains ("sprite=02 win05", run.type ("look window") [0]);
+		Assert.Contains ("sprite=02 bad 4", run.type ("look quilt") [0]);
+		Assert.Contains ("pos=(175, 69, 200)", run.type ("look zzz") [0]);
+		run.type ("wait 32");
+		Assert.Contains ("sprite=02 clock-10", run.type ("look clock") [0]);
+		Assert.Contains ("sprite=02 win01", run.type ("look window") [0]);
+		Assert.Contains ("sprite=02 bad 1", run.type ("look quilt") [0]);
+		Assert.Contains ("pos=(100175, 69, 200)", run.type ("look zzz") [0]);
+		run.type ("wait 8");
 		Assert.Equal (new[] { "toy <- 59", "toy <- 15", "toy <- 59", "toy <- 16" }, sent (run));
 		Assert.True (run.said ("scene 3 Livingroom"));
 		Assert.Equal ("toy decoding on", run.lines.Last (l => l.StartsWith ("toy decoding")));
