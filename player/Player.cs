@@ -102,11 +102,14 @@ public static class Player
 		case "drag": {
 			// The name may hold spaces: the five numbers are the last words.
 			int k = w.Length - 5;
-			Engine.finger = GameObject.Find (string.Join (" ", w.Skip (1).Take (k - 1)));
+			// `drag A > B ...`: pressed on A, released over B.
+			string[] names = string.Join (" ", w.Skip (1).Take (k - 1)).Split ('>');
+			Engine.finger = GameObject.Find (names [0].Trim ());
 			float x1 = num (k), y1 = num (k + 1), x2 = num (k + 2), y2 = num (k + 3);
 			int n = Math.Max (1, (int)Math.Round (num (k + 4) * 30));
 			touch (TouchPhase.Began, x1, y1);
 			for (int i = 1; i <= n; i++) touch (TouchPhase.Moved, x1 + (x2 - x1) * i / n, y1 + (y2 - y1) * i / n);
+			Engine.finger = GameObject.Find (names [names.Length - 1].Trim ());
 			touch (TouchPhase.Ended, x2, y2);
 			break;
 		}
