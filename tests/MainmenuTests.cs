@@ -5,12 +5,11 @@ using Xunit;
 /// Issue 3: the main menu (choose the pet, pick a language, the web icon, idle to the tutorial).
 public class MainmenuTests
 {
-	/// A later launch (the toy link started by the logo) brought to the menu, with these saved values.
-	static Run launch (params string[] prefs)
+	/// A later launch (the toy link started by the logo) brought to the menu.
+	static Run launch ()
 	{
 		string path = Run.new_prefs ();
-		File.WriteAllLines (path, prefs);
-		File.AppendAllLines (path, new[] { "first_app_open=1" });
+		File.WriteAllLines (path, new[] { "first_app_open=1" });
 		Run run = new Run (null, path);
 		run.type ("wait 2", "tap cover01", "wait 2");
 		Assert.True (run.said ("scene 1 Mainmenu"));
@@ -119,7 +118,7 @@ public class MainmenuTests
 	[Fact]
 	public void the_web_icon_opens_the_web_page_and_the_menu_stays_usable ()
 	{
-		Run run = launch ("language_type=1");
+		Run run = launch ();
 		Assert.Equal (new[] { "activity goto_talretra_web" }, run.type ("tap web icon"));
 		run.type ("tap touch dog", "wait 8");
 		Assert.Equal (2, game_setting.select_type);
