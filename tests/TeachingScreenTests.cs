@@ -33,7 +33,9 @@ public class TeachingScreenTests
 		Run run = new Run ("TeachingScreen");
 		run.type ("wait 3", "tap ExitButton", "wait 0.5", "tap ExitButton", "wait 0.8");
 		Assert.DoesNotContain (run.lines, l => l.StartsWith ("scene 1"));
-		run.type ("wait 0.2", "wait 5");
+		run.type ("wait 0.2");
+		Assert.True (run.said ("scene 1 Mainmenu"));
+		run.type ("wait 5");
 		Assert.Equal (1, run.lines.FindAll (l => l == "scene 1 Mainmenu").Count);
 		Assert.DoesNotContain (run.lines, l => l.StartsWith ("error"));
 	}
