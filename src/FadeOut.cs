@@ -3,9 +3,9 @@ using System.Collections;
 
 /// <summary>
 /// Fades the screen out and loads the scene given by setScreenNum, which callers send in the same
-/// frame as they add it. The fade lasts 1.5 s, long enough for a Seltavik_send_2times started with
-/// it to send its second command. The first fade that runs wins; a later one, or one with no
-/// target, loads nothing.
+/// frame as they add it. The fade lasts 1.5 s, held (at most 1.5 s more) while a Seltavik_send_2times
+/// started with it still sends and restarts decoding. The first fade that runs wins; a later one, or
+/// one with no target, loads nothing.
 /// </summary>
 public class FadeOut : MonoBehaviour
 {
@@ -25,7 +25,7 @@ public class FadeOut : MonoBehaviour
 	{
 		if (running != this) return;
 		timer += Time.deltaTime;
-		if (timer < fade_time) return;
+		if (timer < fade_time || (Seltavik_send_2times.sending && timer < 2 * fade_time)) return;
 		running = null;
 		Application.LoadLevel (screen_num);
 		Destroy (this);
