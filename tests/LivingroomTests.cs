@@ -128,7 +128,7 @@ public class LivingroomTests
 	}
 
 	[Fact]
-	public void the_music_panel_sends_25_to_33_for_buttons_1_to_9_and_hides ()
+	public void music_opens_the_panel_and_its_button_3_sends_27_then_hides ()
 	{
 		Run run = living (2);
 		run.type ("wait 0.5", "tap btn_exit", "wait 1", "tap btn01_MUSIC", "wait 1");
