@@ -71,8 +71,7 @@ public class BathroomTests
 	{
 		Run run = bathroom ();
 		run.type ("wait 1", "tap btn_exit", "wait 1", "tap btn01_BATH", "wait 3");
-		Assert.DoesNotContain ("toy <- 17", run.lines);
-		Assert.DoesNotContain (run.lines, l => l.StartsWith ("scene 4") && l != "scene 4 Bathroom");
+		Assert.Equal (new[] { "toy decoding on", "scene 4 Bathroom" }, run.lines);
 		run.type ("tap btn01_BED", "wait 2");
 		Assert.Equal (new[] { "toy decoding off", "toy <- 60", "toy <- 14", "scene 5 Bedroom" }, run.lines.Skip (2).Take (4).ToArray ());
 	}
@@ -100,4 +99,5 @@ public class BathroomTests
 		Assert.Equal (1, count (run, "toy <- 18"));
 		Assert.Equal (1, count (run, "toy <- 19"));
 	}
+
 }
