@@ -99,5 +99,4 @@ public class BathroomTests
 		Assert.Equal (1, count (run, "toy <- 18"));
 		Assert.Equal (1, count (run, "toy <- 19"));
 	}
-
 }
