@@ -73,7 +73,7 @@ public class BathroomTests
 		run.type ("wait 1", "tap btn_exit", "wait 1", "tap btn01_BATH", "wait 3");
 		Assert.Equal (new[] { "toy decoding on", "scene 4 Bathroom" }, run.lines);
 		run.type ("tap btn01_BED", "wait 2");
-		Assert.Equal (new[] { "toy decoding off", "toy <- 60", "toy <- 14", "scene 5 Bedroom" }, run.lines.Skip (2).Take (4).ToArray ());
+		Assert.Equal (new[] { "toy decoding off", "toy <- 60", "toy <- 14", "toy decoding on", "scene 5 Bedroom" }, run.lines.Skip (2).Take (5).ToArray ());
 	}
 
 	[Fact]
