@@ -1,0 +1,109 @@
+using System.Collections.Generic;
+using System.Linq;
+using UnityEngine;
+using Xunit;
+
+/// Issue 13: the mother outside ("StarOutside", eight families by select_type), the demo loop and Object_fadeOut.
+public class DemoAndMothersTests
+{
+	/// The scene started with select_type set, as the scene before would leave it.
+	static Run start (string scene, int select_type)
+	{
+		Run run = new Run ("", Run.new_prefs ());
+		game_setting.select_type = select_type;
+		Player.start (scene);
+		return run;
+	}
+
+	static string texture (string path) { return GameObject.Find (path).renderer.material.mainTexture.name; }
+
+	[Fact]
+	public void the_mother_comes_out_of_her_door_and_the_door_takes_her_home_to_the_livingroom ()
+	{
+		// Windy (3): her door opens, she comes out, the door closes, she walks out and wanders.
+		Run run = start ("StarOutside", 3);
+		run.type ("wait 1.2");
+		Assert.Equal ("04 windy/outside/door-4", texture ("door"));
+		run.type ("wait 10");
+		Assert.Equal ("04 windy/outside/door-1", texture ("door"));
+		Assert.NotNull (GameObject.Find ("Main Camera").GetComponent<WindyOutside_main> ());
+		Assert.True (GameObject.Find ("mommy/mommy stand front").activeSelf);
+		Assert.StartsWith ("01 star/mommy/face/", texture ("mommy/mommy stand front/face"));
+		Assert.StartsWith ("share mommy/fumes", texture ("mommy/mommy stand front/fumes"));
+		Assert.StartsWith ("04 windy/mommy/feet/front/", texture ("mommy/mommy stand front/Windy feet"));
+		// The smoke alternates: L and H against M.
+		Assert.NotEqual (GameObject.Find ("smoke L").transform.localPosition, GameObject.Find ("smoke M").transform.localPosition);
+		// The door: she walks home, her door opens, 3 s later the fade to the living room.
+		run.type ("tap door_touch", "wait 4");
+		Assert.Equal ("04 windy/outside/door-4", texture ("door"));
+		Assert.False (run.said ("scene 3 Livingroom"));
+		run.type ("wait 6");
+		Assert.True (run.said ("scene 3 Livingroom"));
+	}
+
+	[Fact]
+	public void touch_to_chose_fades_to_the_chooser_and_then_the_door_is_ignored ()
+	{
+		Run run = start ("StarOutside", 3);
+		run.type ("wait 12", "tap touch to chose", "tap door_touch", "wait 2");
+		Assert.True (run.said ("scene 14 chose ball"));
+		Assert.Null (GameObject.Find ("Main Camera").GetComponent<WindyOutside_exit> ());
+	}
+
+	[Fact]
+	public void the_demo_pet_turns_and_talks_then_a_room_demo_loads ()
+	{
+		Run run = start ("Demo_show_BB", 0);
+		run.type ("wait 3");
+		Assert.False (GameObject.Find ("03_mon").activeSelf);
+		Assert.Equal (new Vector3 (0, -136, 1000), GameObject.Find ("01_mon").transform.position);
+		run.type ("wait 3");
+		Assert.True (run.said ("sound sound/m1"));
+		Assert.NotNull (GameObject.Find ("01_mon").GetComponent<Demo_show_BB_run_mouth> ());
+		run.type ("wait 8");
+		string[] rooms = { "Demo_livingroom", "Demo_bathroom", "Demo_restaurant", "Demo_toilet", "Demo_outside" };
+		Assert.Contains (run.lines.Last (l => l.StartsWith ("scene ")).Split (' ') [2], rooms);
+	}
+
+	[Fact]
+	public void the_demo_picks_every_room_in_turn_of_runs ()
+	{
+		HashSet<string> seen = new HashSet<string> ();
+		for (int i = 0; i < 40 && seen.Count < 5; i++) {
+			Run run = start ("Demo_show_BB", 1);
+			Random.seed (i);
+			run.type ("wait 14");
+			seen.Add (run.lines.Last (l => l.StartsWith ("scene ")));
+		}
+		Assert.Equal (new[] { "scene 17 Demo_livingroom", "scene 18 Demo_bathroom", "scene 19 Demo_restaurant", "scene 20 Demo_toilet", "scene 21 Demo_outside" }, seen.OrderBy (s => s).ToArray ());
+	}
+
+	[Fact]
+	public void each_room_demo_scrolls_then_returns_to_logo01_with_the_next_pet ()
+	{
+		var rooms = new (string name, float x) [] { ("Demo_livingroom", 382), ("Demo_bathroom", 444), ("Demo_restaruant", -443), ("Demo_toilet", 444), ("Demo_outside", 0) };
+		foreach (var room in rooms) {
+			Run run = start (room.name, 7);
+			run.type ("wait 5.5");
+			Assert.Equal (room.x, GameObject.Find ("Main Camera").transform.position.x);
+			Assert.Equal (room.x, GameObject.Find ("background").transform.position.x);
+			Assert.False (run.said ("scene 0 Logo01"));
+			run.type ("wait 3");
+			Assert.True (run.said ("scene 0 Logo01"), room.name);
+			Assert.Equal (0, game_setting.select_type);
+		}
+	}
+
+	[Fact]
+	public void object_fadeout_clears_the_colour_in_about_a_second_and_removes_itself ()
+	{
+		Run run = new Run ("");
+		GameObject body = GameObject.Find ("new_mon/body");
+		body.AddComponent ("Object_fadeOut");
+		run.type ("wait 0.5");
+		Assert.InRange (body.renderer.material.color.a, 0.4f, 0.6f);
+		run.type ("wait 0.6");
+		Assert.Equal (new Color (1, 1, 1, 0), body.renderer.material.color);
+		Assert.Null (body.GetComponent ("Object_fadeOut"));
+	}
+}
