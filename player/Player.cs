@@ -20,6 +20,8 @@ public static class Player
 			if (args [i] == "--scene") scene = args [i + 1];
 			else if (args [i] == "--prefs") PlayerPrefs.path = args [i + 1];
 		}
+		// A scene played on its own still has the toy link that Logo01 starts at launch.
+		if (scene != null) Seltavik.init ();
 		start (scene);
 		string line;
 		while ((line = Console.ReadLine ()) != null) run (line);

@@ -104,7 +104,7 @@ namespace UnityEngine
 		internal static System.Random rng = new System.Random (0);
 		/// The host sets the seed; a run with the same seed and commands plays the same.
 		public static void seed (int s) { rng = new System.Random (s); }
-		public static int Range (int min, int max) { return max <= min ? min : rng.Next (min, max); }
+		public static int Range (int min, int max) { return max == min ? min : max < min ? rng.Next (max + 1, min + 1) : rng.Next (min, max); }
 		public static float Range (float min, float max) { return min + (float)rng.NextDouble () * (max - min); }
 	}
 }
