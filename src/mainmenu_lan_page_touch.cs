@@ -79,9 +79,8 @@ public class mainmenu_lan_page_touch : MonoBehaviour {
 			
       		
 			if (touch.phase == TouchPhase.Began ){
-				// touch_move is cleared at each press, so a release without any Moved phase gives
-				// judge = -record_xy instead of a small delta.
-				touch_move = new Vector2(0,0);
+				// touch_move starts at the press point, so a release without any Moved phase is a tap.
+				touch_move = new Vector2(touch.position.x,touch.position.y);
 				Ray ray = Camera.main.ScreenPointToRay(touch.position);
 	       		RaycastHit hit;	       			       		
 				if (Physics.Raycast (ray, out hit)) {
