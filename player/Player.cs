@@ -100,17 +100,23 @@ public static class Player
 			break;
 		}
 		case "drag": {
-			// The name may hold spaces: the five numbers are the last words.
-			int k = w.Length - 5;
+			// The name may hold spaces: the numbers are the last words (an odd count: points, then S).
+			int m = 0;
+			while (m < w.Length - 2 && float.TryParse (w [w.Length - 1 - m], NumberStyles.Float, inv, out _)) m++;
+			int k = w.Length - (m % 2 == 1 ? m : m - 1);
 			// `drag A > B ...`: pressed on A, released over B.
 			string[] names = string.Join (" ", w.Skip (1).Take (k - 1)).Split ('>');
 			Engine.finger = GameObject.Find (names [0].Trim ());
-			float x1 = num (k), y1 = num (k + 1), x2 = num (k + 2), y2 = num (k + 3);
-			int n = Math.Max (1, (int)Math.Round (num (k + 4) * 30));
-			touch (TouchPhase.Began, x1, y1);
-			for (int i = 1; i <= n; i++) touch (TouchPhase.Moved, x1 + (x2 - x1) * i / n, y1 + (y2 - y1) * i / n);
+			// `drag A X1 Y1 X2 Y2 X3 Y3 ... S`: through each point in turn, the S seconds shared evenly.
+			int legs = (w.Length - 1 - k) / 2 - 1;
+			int n = Math.Max (1, (int)Math.Round (num (w.Length - 1) * 30 / legs));
+			for (int j = k; j < w.Length - 3; j += 2) {
+				float x1 = num (j), y1 = num (j + 1), x2 = num (j + 2), y2 = num (j + 3);
+				if (j == k) touch (TouchPhase.Began, x1, y1);
+				for (int i = 1; i <= n; i++) touch (TouchPhase.Moved, x1 + (x2 - x1) * i / n, y1 + (y2 - y1) * i / n);
+			}
 			Engine.finger = GameObject.Find (names [names.Length - 1].Trim ());
-			touch (TouchPhase.Ended, x2, y2);
+			touch (TouchPhase.Ended, num (w.Length - 3), num (w.Length - 2));
 			break;
 		}
 		case "back": Engine.back_key = true; Engine.frame (); Engine.back_key = false; return;
