@@ -59,6 +59,20 @@ public class OutsideTests
 	}
 
 	[Fact]
+	public void the_pet_outside_wears_what_it_wore_inside ()
+	{
+		string prefs = Run.new_prefs ();
+		File.WriteAllLines (prefs, new[] { "mon02_accessories_on_glasses=3", "mon02_accessories_on_crown=2" });
+		Run run = new Run ("", prefs);
+		game_setting.select_type = 1;
+		// The head bone of the pet's art.
+		GameObject.Find ("BearBlue/Bip01/Bip01 Spine/Bip01 Head");
+		Player.start ("outside_screen");
+		run.type ("wait 1");
+		Assert.Contains ("children=crown,glasses", run.type ("look mon/Bip01/Bip01 Spine/Bip01 Head") [0]);
+	}
+
+	[Fact]
 	public void the_pet_let_go_drops_back_and_tells_the_toy_7 ()
 	{
 		Run run = outside ();
@@ -151,5 +165,106 @@ public class OutsideTests
 		List<string> owned = run.type ("prefs").Where (l => l.StartsWith ("prefs accessories_") && !l.StartsWith ("prefs accessories_on_")).ToList ();
 		Assert.Single (owned);
 		Assert.EndsWith ("=1", owned [0]);
+	}
+
+	/// The toy code of a leaf or star: 25 + its sprite number (L01..L15, S01..S15).
+	static string code (string name) { return (24 + int.Parse (sprite (name).Substring (1))).ToString (); }
+
+	[Fact]
+	public void a_tapped_leaf_tells_the_toy_25_plus_its_number ()
+	{
+		Run run = outside ();
+		run.type ("wait 9");
+		string c = code ("leaf03");
+		run.type ("tap leaf03", "wait 2.5");
+		Assert.Equal (new[] { "58", c }, toy (run));
+		Assert.Equal (-1000, GameObject.Find ("leaf").transform.localPosition.y);
+	}
+
+	/// A star crossing the sky now (the night sky starts each with 2 chances in 3).
+	static string crossing ()
+	{
+		Assert.True (outside_touch_star.flow == 3 || outside_touch_star02.flow == 3 || outside_touch_star03.flow == 3);
+		return outside_touch_star.flow == 3 ? "star" : outside_touch_star02.flow == 3 ? "star02" : "star03";
+	}
+
+	[Fact]
+	public void shooting_stars_answer_only_at_night ()
+	{
+		Run run = outside ();
+		run.type ("wait 2.5", "tap star", "tap star02", "tap star03", "wait 2.5");
+		Assert.Empty (toy (run));
+		// The weather changes every 10 s; at night (3, 4) each star crosses with 2 chances in 3.
+		while (game_setting.weather != 3 && game_setting.weather != 4) run.type ("wait 0.5");
+		run.type ("wait 2.5");
+		string star = crossing ();
+		string c = code (star);
+		List<string> said = run.type ("tap " + star, "wait 2.5");
+		Assert.Equal (new[] { "toy <- 58", "toy <- " + c }, said.Where (l => l.StartsWith ("toy <-")));
+	}
+
+	[Fact]
+	public void queued_pairs_leave_in_order_one_pair_at_a_time ()
+	{
+		Run run = outside ();
+		run.type ("wait 9");
+		string a = code ("leaf"), b = code ("leaf02");
+		run.type ("tap leaf", "tap leaf02", "wait 1");
+		Assert.Equal (new[] { "58" }, toy (run));
+		run.type ("wait 4");
+		Assert.Equal (new[] { "toy decoding off", "toy <- 58", "toy <- " + a, "toy <- 58", "toy <- " + b, "toy decoding on" },
+			run.lines.Where (l => l.StartsWith ("toy ")).Skip (1));
+	}
+
+	[Fact]
+	public void the_door_takes_the_pet_home_to_the_living_room ()
+	{
+		Run run = outside ();
+		run.type ("wait 9", "tap door_touch", "wait 4");
+		Assert.Contains ("script=outside_go_back_home", run.type ("look mon") [0]);
+		run.type ("wait 4.5");
+		Assert.Equal (new Vector3 (-124, -51, 1000), pos ("mon"));
+		Assert.False (run.said ("scene 3 Livingroom"));
+		run.type ("wait 3");
+		Assert.True (run.said ("scene 3 Livingroom"));
+	}
+
+	[Fact]
+	public void touch_to_chose_goes_to_the_main_menu ()
+	{
+		Run run = outside ();
+		run.type ("wait 9", "tap touch to chose", "wait 2");
+		Assert.True (run.said ("scene 1 Mainmenu"));
+	}
+
+	[Fact]
+	public void left_alone_15_to_29_s_the_pet_tells_the_toy_24 ()
+	{
+		Run run = outside (1);
+		// Boredom counts from the end of the walk out (about 8.3 s).
+		run.type ("wait 23");
+		Assert.Empty (toy (run));
+		run.type ("wait 16");
+		Assert.Equal (new[] { "59", "24" }, toy (run).Take (2));
+	}
+
+	[Fact]
+	public void the_tip_icon_shows_five_tutorial_pages_and_holds_the_pet_meanwhile ()
+	{
+		Run run = outside ();
+		run.type ("wait 9", "tap tip icon", "wait 0.1");
+		Assert.Equal (new Vector3 (0, 0, 40), GameObject.Find ("OutsideTeachingPage").transform.localPosition);
+		Assert.Equal ("outside teaching page01", sprite ("OutsideTeachingPage"));
+		lift (run, 88, 266, 1f);
+		Assert.Equal (new Vector3 (0, -250, 1000), pos ("mon"));
+		for (int page = 2; page <= 5; page++) {
+			run.type ("tap OutsideTeachingPage");
+			Assert.Equal ("outside teaching page0" + page, sprite ("OutsideTeachingPage"));
+		}
+		run.type ("tap OutsideTeachingPage", "wait 0.1");
+		Assert.True (GameObject.Find ("OutsideTeachingPage").transform.localPosition.x > 50000);
+		lift (run, 88, 266, 1f);
+		run.type ("wait 2.5");
+		Assert.Equal (new[] { "58", "7" }, toy (run));
 	}
 }
