@@ -199,7 +199,7 @@ public class outside_new_bb_action : MonoBehaviour {
 
   private void init_gift_accessries()
   {
-    // Range(0, 31) yields 0 to 30; case 15 repeats case 8, so glasses01 is twice as likely.
+    // Range(0, 31) yields 0 to 30, one case per accessory.
     int ran = Random.Range (0, 31);
     float scale = 0f;
     string name = string.Empty;
@@ -297,9 +297,9 @@ public class outside_new_bb_action : MonoBehaviour {
       break;
 
     case 15:
-      name = "accessories/glasses_3d_01";
+      name = "accessories/glasses_3d_08";
       scale = 400f;
-      PlayerPrefs.SetInt("accessories_glasses01", 1);
+      PlayerPrefs.SetInt("accessories_glasses08", 1);
       break;
 
     case 16:
