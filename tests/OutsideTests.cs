@@ -33,7 +33,8 @@ public class OutsideTests
 		run.type (System.FormattableString.Invariant ($"drag mon {p.x} {p.y} {p.x + dx} {p.y + dy} {s}"));
 	}
 
-	/// Grabs the pet and shakes it across y 180 and -60 seven times in s seconds, then lets go.
+	/// Grabs the pet and shakes it across y 180 and -60 seven times in s seconds, then lets go (after a
+	/// small drop, so the release is no fling).
 	static void shake (Run run, float s)
 	{
 		while (Outside_run_wind1.flow != 0) run.type ("wait 0.1");
