@@ -196,8 +196,8 @@ public class OutsideTests
 		run.type ("wait 2.5", "tap star", "tap star02", "tap star03", "wait 2.5");
 		Assert.Empty (toy (run));
 		// The weather changes every 10 s; at night (3, 4) each star crosses with 2 chances in 3.
-		while (game_setting.weather != 3 && game_setting.weather != 4) run.type ("wait 0.5");
-		run.type ("wait 2.5");
+		for (int i = 0; i < 2000 && !(outside_touch_star.flow == 3 || outside_touch_star02.flow == 3 || outside_touch_star03.flow == 3); i++) run.type ("wait 0.5");
+		Assert.True (game_setting.weather == 3 || game_setting.weather == 4);
 		string star = crossing ();
 		string c = code (star);
 		List<string> said = run.type ("tap " + star, "wait 2.5");
