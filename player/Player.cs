@@ -20,17 +20,17 @@ public static class Player
 			if (args [i] == "--scene") scene = args [i + 1];
 			else if (args [i] == "--prefs") PlayerPrefs.path = args [i + 1];
 		}
-		// A scene played on its own still has the toy link that Logo01 starts at launch.
-		if (scene != null) Seltavik.init ();
 		start (scene);
 		string line;
 		while ((line = Console.ReadLine ()) != null) run (line);
 	}
 
-	/// Loads scene 0, or the named scene as the editor plays an open scene.
+	/// Loads scene 0, or the named scene as the editor plays an open scene; a scene played on its
+	/// own still has the toy link that Logo01 starts at launch.
 	public static void start (string scene)
 	{
 		Engine.load_level = load;
+		if (scene != null) Seltavik.init ();
 		int n = scene == null ? 0 : Game.get_scenes_id (scene);
 		if (n >= 0) load (n);
 	}

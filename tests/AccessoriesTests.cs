@@ -19,20 +19,20 @@ public class AccessoriesTests
 	static Run room (string scene, string prefs, int type = 0)
 	{
 		Run run = new Run ("", prefs);
-		Seltavik.init ();
 		game_setting.select_type = type;
-		enter (Game.get_scenes_id (scene));
+		bones ();
+		Player.start (scene);
+		System.Action<int> load = Engine.load_level;
+		Engine.load_level = n => { bones (); load (n); };
 		return run;
 	}
 
-	static void enter (int n)
+	static void bones ()
 	{
 		foreach (string pet in new[] { "BearPink", "BearBlue", "gray_dog" }) {
 			GameObject.Find (pet + "/Bip01/Bip01 Spine/Bip01 Head");
 			GameObject.Find (pet + "/Bip01/Bip01 Spine/Bip01 R Finger0");
 		}
-		Player.start (Game.scenes [n]);
-		Engine.load_level = enter;
 	}
 
 	static bool shown (string path) { return GameObject.Find (path).transform.position.x < 50000; }

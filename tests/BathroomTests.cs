@@ -9,7 +9,6 @@ public class BathroomTests
 	static Run bathroom ()
 	{
 		Run run = new Run ("");
-		Seltavik.init ();
 		Player.start ("Bathroom");
 		return run;
 	}

@@ -10,7 +10,6 @@ public class BedroomTests
 	{
 		Run run = new Run ("", Run.new_prefs ());
 		game_setting.select_type = type;
-		Seltavik.init ();
 		Player.start ("Bedroom");
 		return run;
 	}

@@ -10,7 +10,6 @@ public class LivingroomTests
 	{
 		Run run = new Run ("", prefs);
 		game_setting.select_type = type;
-		Seltavik.init ();
 		Player.start ("Livingroom");
 		return run;
 	}

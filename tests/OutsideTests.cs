@@ -15,7 +15,6 @@ public class OutsideTests
 		Run run = new Run ("", Run.new_prefs ());
 		game_setting.select_type = type;
 		game_setting.weather = weather;
-		Seltavik.init ();
 		Player.start ("outside_screen");
 		return run;
 	}

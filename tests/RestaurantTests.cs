@@ -10,7 +10,6 @@ public class RestaurantTests
 	static Run restaurant (int pet = 2)
 	{
 		Run run = new Run ("");
-		Seltavik.init ();
 		game_setting.select_type = pet;
 		Player.start ("Restaurant");
 		return run;

@@ -10,7 +10,6 @@ public class SearchingTests
 	static Run listening (string scene)
 	{
 		Run run = new Run ("", Run.new_prefs ());
-		Seltavik.init ();
 		Player.start (scene);
 		return run;
 	}

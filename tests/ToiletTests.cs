@@ -10,7 +10,6 @@ public class ToiletTests
 	static Run toilet ()
 	{
 		Run run = new Run ("", Run.new_prefs ());
-		Seltavik.init ();
 		Player.start ("Toilet");
 		return run;
 	}
