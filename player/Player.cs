@@ -35,7 +35,8 @@ public static class Player
 		if (n >= 0) load (n);
 	}
 
-	/// Builds scene n from its entry: one `object path: Script; field=value; ...` a line.
+	/// Builds scene n from its entry: one `object path: Script; field=value; ...` a line, or an
+	/// object path alone (a part of a model that the code finds by walking children, the pets' bones).
 	static void load (int n)
 	{
 		string name = Game.scenes [n];
@@ -47,6 +48,7 @@ public static class Player
 			string line = raw.Trim ();
 			if (line == "" || line.StartsWith ("#")) continue;
 			int colon = line.IndexOf (": ");
+			if (colon < 0) { GameObject.Find (line); continue; }
 			string[] parts = line.Substring (colon + 2).Split (';');
 			Component c = GameObject.Find (line.Substring (0, colon).Trim ()).AddComponent (parts [0].Trim ());
 			foreach (string p in parts.Skip (1)) {

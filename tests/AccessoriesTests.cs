@@ -14,25 +14,13 @@ public class AccessoriesTests
 		return p;
 	}
 
-	/// Enters a room as after the launch (toy link started) with pet `type`; the pets carry the bones
-	/// their art would have, so worn models can be seen.
+	/// Enters a room as after the launch (toy link started) with pet `type`.
 	static Run room (string scene, string prefs, int type = 0)
 	{
 		Run run = new Run ("", prefs);
 		game_setting.select_type = type;
-		bones ();
 		Player.start (scene);
-		System.Action<int> load = Engine.load_level;
-		Engine.load_level = n => { bones (); load (n); };
 		return run;
-	}
-
-	static void bones ()
-	{
-		foreach (string pet in new[] { "BearPink", "BearBlue", "gray_dog" }) {
-			GameObject.Find (pet + "/Bip01/Bip01 Spine/Bip01 Head");
-			GameObject.Find (pet + "/Bip01/Bip01 Spine/Bip01 R Finger0");
-		}
 	}
 
 	static bool shown (string path) { return GameObject.Find (path).transform.position.x < 50000; }
@@ -82,7 +70,7 @@ public class AccessoriesTests
 		run.type ("wait 1", "tap table", "wait 3");
 		var said = run.type ("tap glasses_3d_03_touch", "wait 3");
 		Assert.Equal (new[] { "toy decoding off", "toy <- 59", "toy <- 23", "toy decoding on" }, said.Where (l => l.StartsWith ("toy")));
-		Assert.Equal (new[] { "mon/Bip01/Bip01 Spine/Bip01 Head/glasses" }, worn (GameObject.Find ("mon"), "glasses"));
+		Assert.Equal (new[] { "mon/Bip01/Bip01 Pelvis/Bip01 Spine/Bip01 Neck/Bip01 Head/glasses" }, worn (GameObject.Find ("mon"), "glasses"));
 		Assert.False (shown ("box_glasses/glasses_3d_03"));
 		Assert.Equal (3, PlayerPrefs.GetInt ("mon01_accessories_on_glasses"));
 		run.type ("tap glasses_3d_03_touch", "wait 1");
@@ -107,7 +95,7 @@ public class AccessoriesTests
 	{
 		Run run = room ("Accessories_room01", prefs (owned.Concat (new[] { "accessories_crown02=1", "mon01_accessories_on_crown=1", "accessories_on_crown=1" }).ToArray ()));
 		run.type ("wait 1");
-		Assert.Equal (new[] { "mon/Bip01/Bip01 Spine/Bip01 Head/crown" }, worn (GameObject.Find ("mon"), "crown"));
+		Assert.Equal (new[] { "mon/Bip01/Bip01 Pelvis/Bip01 Spine/Bip01 Neck/Bip01 Head/crown" }, worn (GameObject.Find ("mon"), "crown"));
 		run.type ("tap table", "wait 3", "tap icon03_touch", "wait 2");
 		Assert.False (shown ("box_crown/crown01"));
 		run.type ("tap crown02_touch", "wait 1");

@@ -35,14 +35,13 @@ public class LivingroomTests
 		System.IO.File.WriteAllText (prefs, "mon01_accessories_on_crown=1\n");
 		Run run = new Run ("", prefs);
 		game_setting.select_type = 0;
-		GameObject head = GameObject.Find ("BearPink/Bip01 Head");
 		Player.start ("Livingroom");
 		run.type ("wait 0.5");
 		Assert.True (GameObject.Find ("BearPink").activeSelf);
 		Assert.False (GameObject.Find ("BearBlue").activeSelf);
 		Assert.False (GameObject.Find ("gray_dog").activeSelf);
 		Assert.Equal (new Vector3 (384, 71, 1000), GameObject.Find ("BearPink").transform.position);
-		Assert.NotNull (Game.child (head, "crown"));
+		Assert.NotNull (Game.child (Game.child (GameObject.Find ("BearPink"), "Bip01 Head"), "crown"));
 		Assert.Equal ("Living room/1D1", GameObject.Find ("door").renderer.material.mainTexture.name);
 		Assert.Equal ("pink bg", v2d.GetSp (GameObject.Find ("bg")).spriteName);
 	}

@@ -65,11 +65,9 @@ public class OutsideTests
 		File.WriteAllLines (prefs, new[] { "mon02_accessories_on_glasses=3", "mon02_accessories_on_crown=2" });
 		Run run = new Run ("", prefs);
 		game_setting.select_type = 1;
-		// The head bone of the pet's art.
-		GameObject.Find ("BearBlue/Bip01/Bip01 Spine/Bip01 Head");
 		Player.start ("outside_screen");
 		run.type ("wait 1");
-		Assert.Contains ("children=crown,glasses", run.type ("look mon/Bip01/Bip01 Spine/Bip01 Head") [0]);
+		Assert.Contains ("children=crown,glasses", run.type ("look mon/Bip01/Bip01 Pelvis/Bip01 Spine/Bip01 Neck/Bip01 Head") [0]);
 	}
 
 	[Fact]

@@ -59,8 +59,7 @@ public class TeachingScreenTests
 	public void the_wardrobe_acts_put_the_guitar_and_the_glasses_on_the_bear_and_take_them_off ()
 	{
 		Run run = new Run ("TeachingScreen");
-		// The bear model's bones (art the stand-in lacks).
-		GameObject spine = GameObject.Find ("Acc02Screen/BearPink/Bip01 Spine"), head = GameObject.Find ("Acc01Screen/BearPink/Bip01 Head");
+		GameObject spine = Game.child (GameObject.Find ("Acc02Screen/BearPink"), "Bip01 Spine"), head = Game.child (GameObject.Find ("Acc01Screen/BearPink"), "Bip01 Head");
 		run.type ("wait 37");
 		Assert.NotNull (Game.get_child_with_name (spine, "guitar"));
 		Assert.True (at ("Acc02Screen/box_guitar/guitar_3d_01").x > 50000);
