@@ -397,7 +397,7 @@ public class Restaurant_init_food_on_desk : MonoBehaviour {
 		
 		
 		if(Input.GetMouseButtonDown(0)){
-			touch_move=new Vector2(0,0);
+			touch_move=new Vector2(Input.mousePosition.x,Input.mousePosition.y);
 			
 			Ray ray=Camera.main.ScreenPointToRay(Input.mousePosition);
 			RaycastHit hit;

@@ -153,7 +153,7 @@ public class mainmenu_lan_page_touch : MonoBehaviour {
         // desktop, and any change made here must be made in both places.
         if(Input.GetMouseButtonDown (0))
         {
-			touch_move = new Vector2(0,0);        
+			touch_move = new Vector2(Input.mousePosition.x,Input.mousePosition.y);        
         	Ray ray = Camera.main.ScreenPointToRay(Input.mousePosition);
        		RaycastHit hit;	       			       		
 			if (Physics.Raycast (ray, out hit)) {

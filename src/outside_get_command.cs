@@ -15,6 +15,7 @@ public class outside_get_command : MonoBehaviour {
 	void Start () {
 		exit_flag=false;
 		dec=-1;
+		new_bb_flag=false;
 		Seltavik.start_decode();
 	}
 	

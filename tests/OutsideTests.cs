@@ -165,6 +165,17 @@ public class OutsideTests
 		Assert.EndsWith ("=1", owned [0]);
 	}
 
+	[Fact]
+	public void a_visitor_still_comes_on_a_later_trip_outside_after_a_visit_cut_short ()
+	{
+		Run run = outside ();
+		run.type ("wait 9", "hear 59", "wait 0.1", "hear 9", "wait 3", "tap touch to chose", "wait 2");
+		run.type ("tap touch pink", "wait 8", "tap btn_exit", "wait 1", "tap btn_outside", "wait 12");
+		Assert.True (run.said ("scene 3 Livingroom"));
+		run.type ("hear 59", "wait 0.1", "hear 9", "wait 3");
+		Assert.Equal (new[] { "49", "49", "49", "49" }, toy (run));
+	}
+
 	/// The toy code of a leaf or star: 25 + its sprite number (L01..L15, S01..S15).
 	static string code (string name) { return (24 + int.Parse (sprite (name).Substring (1))).ToString (); }
 

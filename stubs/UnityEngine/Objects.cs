@@ -153,7 +153,7 @@ namespace UnityEngine
 		}
 
 		/// A path "a/b" is looked up from an object named "a" anywhere in the scene, active or not.
-		/// There are no scene files, so missing parts are made as blank placeholders.
+		/// There are no scene files, so missing parts are made as blank placeholders at their parent's place.
 		public static GameObject Find (string name)
 		{
 			string[] parts = name.Split ('/');
@@ -165,7 +165,7 @@ namespace UnityEngine
 					if (c.go.name == parts [i] && !c.go.destroyed) { next = c.go; break; }
 				if (next == null) {
 					next = new GameObject (parts [i]);
-					next.transform.parent = cur.transform;
+					next.transform.reparent (cur.transform);
 				}
 				cur = next;
 			}
