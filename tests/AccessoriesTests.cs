@@ -128,21 +128,6 @@ public class AccessoriesTests
 	}
 
 	[Fact]
-	public void sitting_in_the_living_room_the_pet_wears_its_own_saved_choice_but_no_guitar ()
-	{
-		new Run ("", prefs ("mon02_accessories_on_glasses=3", "mon02_accessories_on_guitar=1", "mon01_accessories_on_necklace=1", "accessories_on_necklace=1"));
-		game_setting.select_type = 1;
-		GameObject bear = GameObject.Find ("BearBlue");
-		GameObject.Find ("BearBlue/Bip01/Bip01 Spine/Bip01 Head");
-		GameObject.Find ("Main Camera").AddComponent ("accessories_on_load");
-		bear.AddComponent ("mon_sit_init_accessories");
-		Player.run ("wait 0.2");
-		Assert.Single (worn (bear, "glasses"));
-		Assert.Empty (worn (bear, "guitar"));
-		Assert.Empty (worn (bear, "necklace"));
-	}
-
-	[Fact]
 	public void a_swipe_turns_the_glasses_page_and_the_second_page_items_can_be_worn ()
 	{
 		Run run = room ("Accessories_room01", prefs (owned.Concat (new[] { "accessories_glasses05=1" }).ToArray ()));

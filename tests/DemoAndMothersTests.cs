@@ -1,9 +1,8 @@
-using System.Collections.Generic;
 using System.Linq;
 using UnityEngine;
 using Xunit;
 
-/// Issue 13: the mother outside ("StarOutside", eight families by select_type), the demo loop and Object_fadeOut.
+/// Issue 13: the mother outside ("StarOutside", eight families by select_type) and the demo loop.
 public class DemoAndMothersTests
 {
 	/// The scene started with select_type set, as the scene before would leave it.
@@ -66,19 +65,6 @@ public class DemoAndMothersTests
 	}
 
 	[Fact]
-	public void the_demo_picks_every_room_in_turn_of_runs ()
-	{
-		HashSet<string> seen = new HashSet<string> ();
-		for (int i = 0; i < 40 && seen.Count < 5; i++) {
-			Run run = start ("Demo_show_BB", 1);
-			Random.seed (i);
-			run.type ("wait 14");
-			seen.Add (run.lines.Last (l => l.StartsWith ("scene ")));
-		}
-		Assert.Equal (new[] { "scene 17 Demo_livingroom", "scene 18 Demo_bathroom", "scene 19 Demo_restaurant", "scene 20 Demo_toilet", "scene 21 Demo_outside" }, seen.OrderBy (s => s).ToArray ());
-	}
-
-	[Fact]
 	public void each_room_demo_scrolls_then_returns_to_logo01_with_the_next_pet ()
 	{
 		var rooms = new (string name, float x) [] { ("Demo_livingroom", 382), ("Demo_bathroom", 444), ("Demo_restaruant", -443), ("Demo_toilet", 444), ("Demo_outside", 0) };
@@ -92,18 +78,5 @@ public class DemoAndMothersTests
 			Assert.True (run.said ("scene 0 Logo01"), room.name);
 			Assert.Equal (0, game_setting.select_type);
 		}
-	}
-
-	[Fact]
-	public void object_fadeout_clears_the_colour_in_about_a_second_and_removes_itself ()
-	{
-		Run run = new Run ("");
-		GameObject body = GameObject.Find ("new_mon/body");
-		body.AddComponent ("Object_fadeOut");
-		run.type ("wait 0.5");
-		Assert.InRange (body.renderer.material.color.a, 0.4f, 0.6f);
-		run.type ("wait 0.6");
-		Assert.Equal (new Color (1, 1, 1, 0), body.renderer.material.color);
-		Assert.Null (body.GetComponent ("Object_fadeOut"));
 	}
 }

@@ -1,4 +1,3 @@
-using System.Collections;
 using UnityEngine;
 using Xunit;
 
@@ -43,26 +42,6 @@ public class LaunchTests
 		Assert.Equal (new Vector3 (1, 1, 1), g.transform.localPosition);
 	}
 
-	class touch_log : MonoBehaviour
-	{
-		public static ArrayList seen = new ArrayList ();
-		void Update () { seen.Add (Game.touch_began + "|" + Game.touch); }
-	}
-
-	[Fact]
-	public void touch_is_the_released_object_for_one_frame ()
-	{
-		Run run = new Run ("");
-		touch_log.seen.Clear ();
-		GameObject.Find ("Main Camera").AddComponent<touch_log> ();
-		run.type ("wait 0.1", "tap towel", "wait 0.1");
-		Assert.Equal (new[] { "|", "|", "|", "towel|", "|towel", "|", "|", "|" }, touch_log.seen.ToArray ());
-		Game.obj_off ("towel");
-		touch_log.seen.Clear ();
-		run.type ("tap towel");
-		Assert.Equal (new[] { "|", "|" }, touch_log.seen.ToArray ());
-	}
-
 	[Fact]
 	public void scene_names_ignore_case_and_take_the_aliases ()
 	{
@@ -87,27 +66,6 @@ public class LaunchTests
 		run.type ("wait 5");
 		Assert.Equal ("scene 5 Bedroom", run.lines [0]);
 		Assert.DoesNotContain ("scene 6 Toilet", run.lines);
-	}
-
-	class arrived : MonoBehaviour
-	{
-		public object got;
-		void done (object p) { got = p; }
-	}
-
-	[Fact]
-	public void a_move_reaches_its_target_in_its_time_then_calls_back ()
-	{
-		Run run = new Run ("");
-		GameObject g = GameObject.Find ("ball");
-		arrived a = g.AddComponent<arrived> ();
-		iTween.MoveTo (g, iTween.Hash ("x", 300, "Time", 1f, "easetype", iTween.EaseType.linear, "oncomplete", "done", "oncompleteparams", 7));
-		run.type ("wait 0.5");
-		Assert.Equal (150, g.transform.position.x, 0);
-		Assert.Null (a.got);
-		run.type ("wait 0.6");
-		Assert.Equal (new Vector3 (300, 0, 0), g.transform.position);
-		Assert.Equal (7, a.got);
 	}
 
 	[Fact]

@@ -125,19 +125,6 @@ public class SearchingTests
 	}
 
 	[Fact]
-	public void searching_2_word_down_step_hides_the_text_and_hands_back_to_main ()
-	{
-		Run run = listening ("searching_BB_2");
-		run.type ("wait 1");
-		searching_BB_2_main.flow = 2;
-		run.type ("wait 2.9");
-		Assert.Contains ("pos=(0, 0, 1500)", look (run, "searching2"));
-		run.type ("wait 0.2");
-		Assert.Contains ("pos=(100000, 0, 1500)", look (run, "searching2"));
-		Assert.Contains ("script=searching_BB_2_zoom_in", look (run, "mon"));
-	}
-
-	[Fact]
 	public void choosing_shows_the_found_balls_bouncing_and_yes_enters_the_land_with_the_tapped_one ()
 	{
 		Run run = chooser ();

@@ -1,5 +1,5 @@
 // Stand-in for Unity's Android bridge and for the game's Android activity (the toy link plugin).
-// The activity keeps the decoder state, frequencies and language; `send_command` prints `toy <- N`;
+// The activity prints the decoder turned on or off and the language set; `send_command` prints `toy <- N`;
 // `get_command` hands out what the host queued as heard from the toy; the sensor answers the tilt the
 // host set. No sound is made or heard, and nothing is sent anywhere.
 using System;
@@ -29,11 +29,6 @@ namespace UnityEngine
 				return (T)(object)activity;
 			throw new Exception ("AndroidJavaClass: no field " + className + "." + fieldName);
 		}
-
-		public override T Call<T> (string methodName, params object[] args)
-		{
-			throw new Exception ("AndroidJavaClass: no static method " + className + "." + methodName);
-		}
 	}
 
 	/// The activity: what the host hears from the toy, and the phone's tilt.
@@ -42,9 +37,6 @@ namespace UnityEngine
 		public static Activity current { get { return activity; } }
 		public Queue<int> heard = new Queue<int> ();
 		public Vector3 tilt;
-		public bool decoding;
-		public int language;
-		public Dictionary<string, int> settings = new Dictionary<string, int> ();
 
 		public override T Call<T> (string methodName, params object[] args)
 		{
@@ -52,18 +44,16 @@ namespace UnityEngine
 			switch (methodName) {
 			case "set_decode_mode": case "set_encode_mode": case "set_decode_Freq":
 			case "set_encode_Freq": case "set_decode_iDf": case "set_encode_iDf":
-				settings [methodName] = (int)args [0];
-				break;
-			case "start_decode": decoding = true; Engine.print ("toy decoding on"); r = 1; break;
-			case "stop_decode": decoding = false; Engine.print ("toy decoding off"); r = 1; break;
+			case "init_sensor": case "destroy_sensor": break;
+			case "start_decode": Engine.print ("toy decoding on"); r = 1; break;
+			case "stop_decode": Engine.print ("toy decoding off"); r = 1; break;
 			case "get_command": r = heard.Count > 0 ? heard.Dequeue () : -1; break;
 			case "clear_command": heard.Clear (); break;
 			case "send_command": Engine.print ("toy <- " + args [0]); break;
-			case "init_sensor": case "destroy_sensor": break;
 			case "get_GX": r = tilt.x; break;
 			case "get_GY": r = tilt.y; break;
 			case "get_GZ": r = tilt.z; break;
-			case "set_language": language = (int)args [0]; Engine.print ("activity set_language " + language); break;
+			case "set_language": Engine.print ("activity set_language " + args [0]); break;
 			case "goto_talretra_web": case "show_dialog": Engine.print ("activity " + methodName); break;
 			default: return base.Call<T> (methodName, args);
 			}

@@ -15,7 +15,6 @@ namespace UnityEngine
 	{
 		public float x, y, z;
 		public Vector3 (float x, float y, float z) { this.x = x; this.y = y; this.z = z; }
-		public Vector3 (float x, float y) { this.x = x; this.y = y; z = 0; }
 		public static Vector3 zero { get { return new Vector3 (0, 0, 0); } }
 		public static Vector3 forward { get { return new Vector3 (0, 0, 1); } }
 		public float magnitude { get { return (float)Math.Sqrt (x * x + y * y + z * z); } }
@@ -93,7 +92,6 @@ namespace UnityEngine
 	{
 		public const float PI = (float)Math.PI;
 		public static int Abs (int v) { return Math.Abs (v); }
-		public static float Abs (float v) { return Math.Abs (v); }
 		public static float Atan2 (float y, float x) { return (float)Math.Atan2 (y, x); }
 		public static float Clamp01 (float v) { return v < 0 ? 0 : v > 1 ? 1 : v; }
 		public static float Repeat (float t, float length) { return t - (float)Math.Floor (t / length) * length; }
@@ -101,9 +99,8 @@ namespace UnityEngine
 
 	public static class Random
 	{
+		/// Seeded: a run with the same commands plays the same.
 		internal static System.Random rng = new System.Random (0);
-		/// The host sets the seed; a run with the same seed and commands plays the same.
-		public static void seed (int s) { rng = new System.Random (s); }
 		public static int Range (int min, int max) { return max == min ? min : max < min ? rng.Next (max + 1, min + 1) : rng.Next (min, max); }
 		public static float Range (float min, float max) { return min + (float)rng.NextDouble () * (max - min); }
 	}

@@ -221,7 +221,6 @@ namespace UnityEngine
 			set { eulerAngles = value.eulerAngles; }
 		}
 		public Quaternion localRotation {
-			get { Vector3 e = localEulerAngles; return Quaternion.Euler (e.x, e.y, e.z); }
 			set { localEulerAngles = value.eulerAngles; }
 		}
 
@@ -355,7 +354,7 @@ namespace UnityEngine
 		public Ray ScreenPointToRay (Vector3 p)
 		{
 			Vector3 o = ScreenToWorldPoint (new Vector3 (p.x, p.y, 0));
-			return new Ray (o, Vector3.forward);
+			return new Ray (o);
 		}
 	}
 }
