@@ -17,10 +17,7 @@ public class AccessoriesTests
 	/// Enters a room as after the launch (toy link started) with pet `type`.
 	static Run room (string scene, string prefs, int type = 0)
 	{
-		Run run = new Run ("", prefs);
-		game_setting.select_type = type;
-		Player.start (scene);
-		return run;
+		return new Run (scene, prefs, type);
 	}
 
 	static bool shown (string path) { return GameObject.Find (path).transform.position.x < 50000; }

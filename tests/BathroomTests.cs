@@ -8,9 +8,7 @@ public class BathroomTests
 	/// The bathroom as reached from the launch: the toy link is set up (Logo01 does it), then the scene loads.
 	static Run bathroom ()
 	{
-		Run run = new Run ("");
-		Player.start ("Bathroom");
-		return run;
+		return new Run ("Bathroom");
 	}
 
 	/// Shakes through the bubble game, the bath and the shower, up to the towel.

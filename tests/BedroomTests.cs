@@ -8,10 +8,7 @@ public class BedroomTests
 	/// The Bedroom as the menu opens it: the toy link was started by the logo, the pet chosen in the main menu.
 	static Run bedroom (int type)
 	{
-		Run run = new Run ("", Run.new_prefs ());
-		game_setting.select_type = type;
-		Player.start ("Bedroom");
-		return run;
+		return new Run ("Bedroom", null, type);
 	}
 
 	static string[] sent (Run run) { return run.lines.Where (l => l.StartsWith ("toy <-")).ToArray (); }

@@ -8,10 +8,7 @@ public class DemoAndMothersTests
 	/// The scene started with select_type set, as the scene before would leave it.
 	static Run start (string scene, int select_type)
 	{
-		Run run = new Run ("", Run.new_prefs ());
-		game_setting.select_type = select_type;
-		Player.start (scene);
-		return run;
+		return new Run (scene, null, select_type);
 	}
 
 	static string texture (string path) { return GameObject.Find (path).renderer.material.mainTexture.name; }

@@ -8,10 +8,7 @@ public class LivingroomTests
 	/// The living room with pet type, the toy link set up as the launch leaves it.
 	static Run living (int type, string prefs = null)
 	{
-		Run run = new Run ("", prefs);
-		game_setting.select_type = type;
-		Player.start ("Livingroom");
-		return run;
+		return new Run ("Livingroom", prefs, type);
 	}
 
 	/// What the living room did after loading: the toy lines up to the next scene.
@@ -33,9 +30,7 @@ public class LivingroomTests
 	{
 		string prefs = Run.new_prefs ();
 		System.IO.File.WriteAllText (prefs, "mon01_accessories_on_crown=1\n");
-		Run run = new Run ("", prefs);
-		game_setting.select_type = 0;
-		Player.start ("Livingroom");
+		Run run = living (0, prefs);
 		run.type ("wait 0.5");
 		Assert.True (GameObject.Find ("BearPink").activeSelf);
 		Assert.False (GameObject.Find ("BearBlue").activeSelf);

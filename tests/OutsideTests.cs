@@ -12,8 +12,7 @@ public class OutsideTests
 	/// Outside as the menu opens it: the toy link was started by the logo, the pet chosen in the main menu.
 	static Run outside (int type = 0, int weather = 0)
 	{
-		Run run = new Run ("", Run.new_prefs ());
-		game_setting.select_type = type;
+		Run run = new Run ("", null, type);
 		game_setting.weather = weather;
 		Player.start ("outside_screen");
 		return run;
@@ -63,9 +62,7 @@ public class OutsideTests
 	{
 		string prefs = Run.new_prefs ();
 		File.WriteAllLines (prefs, new[] { "mon02_accessories_on_glasses=3", "mon02_accessories_on_crown=2" });
-		Run run = new Run ("", prefs);
-		game_setting.select_type = 1;
-		Player.start ("outside_screen");
+		Run run = new Run ("outside_screen", prefs, 1);
 		run.type ("wait 1");
 		Assert.Contains ("children=crown,glasses", run.type ("look mon/Bip01/Bip01 Pelvis/Bip01 Spine/Bip01 Neck/Bip01 Head") [0]);
 	}

@@ -9,10 +9,7 @@ public class RestaurantTests
 	/// The restaurant with the toy link set up, as the launch leaves it.
 	static Run restaurant (int pet = 2)
 	{
-		Run run = new Run ("");
-		game_setting.select_type = pet;
-		Player.start ("Restaurant");
-		return run;
+		return new Run ("Restaurant", null, pet);
 	}
 
 	static string sprite (string name) { return GameObject.Find (name).GetComponent<tk2dSprite> ().spriteName; }

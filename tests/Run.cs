@@ -25,8 +25,9 @@ public class Run
 		}
 	}
 
-	/// A new run: the engine emptied and every static of the game set back as at program start.
-	public Run (string scene = null, string prefs = null)
+	/// A new run: the engine emptied and every static of the game set back as at program start; the
+	/// pet chosen (select_type) as the scene before would leave it, then the scene started.
+	public Run (string scene = null, string prefs = null, int? select_type = null)
 	{
 		Engine.reset ();
 		foreach (var kv in start_values) {
@@ -37,6 +38,7 @@ public class Run
 		}
 		PlayerPrefs.path = prefs ?? new_prefs ();
 		Engine.output = lines.Add;
+		if (select_type != null) game_setting.select_type = select_type.Value;
 		if (scene != "") Player.start (scene);
 	}
 

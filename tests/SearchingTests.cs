@@ -6,14 +6,6 @@ using Xunit;
 /// Issue 12: the opening, finding the toy (two versions) and choosing its ball.
 public class SearchingTests
 {
-	/// A searching scene as after the launch: the toy link was started by the logo.
-	static Run listening (string scene)
-	{
-		Run run = new Run ("", Run.new_prefs ());
-		Player.start (scene);
-		return run;
-	}
-
 	/// The ball chooser after the toys 05 and 07 were found.
 	static Run chooser ()
 	{
@@ -43,7 +35,7 @@ public class SearchingTests
 	[Fact]
 	public void searching_hears_the_toy_saves_it_as_found_shows_it_and_goes_to_choose_its_ball ()
 	{
-		Run run = listening ("searching");
+		Run run = new Run ("searching");
 		run.type ("wait 1");
 		Assert.Contains ("texture=Searching/", look (run, "searching/search_s"));
 		run.type ("hear 56", "wait 5");
@@ -61,7 +53,7 @@ public class SearchingTests
 	[Fact]
 	public void searching_ignores_other_ids_and_after_60_s_shows_the_miss_then_a_tap_or_10_s_goes_to_the_main_menu ()
 	{
-		Run run = listening ("searching");
+		Run run = new Run ("searching");
 		run.type ("wait 1", "hear 49", "wait 1", "hear 58", "wait 57");
 		Assert.False (run.said ("sound sound/find miss"));
 		run.type ("wait 1.5");
@@ -72,7 +64,7 @@ public class SearchingTests
 		run.type ("tap miss contact", "wait 2");
 		Assert.True (run.said ("scene 1 Mainmenu"));
 
-		run = listening ("searching");
+		run = new Run ("searching");
 		run.type ("wait 69");
 		Assert.False (run.said ("scene 1 Mainmenu"));
 		run.type ("wait 3");
@@ -82,7 +74,7 @@ public class SearchingTests
 	[Fact]
 	public void searching_2_hears_the_toy_shows_its_ball_and_character_and_goes_to_choose_its_ball ()
 	{
-		Run run = listening ("searching_BB_2");
+		Run run = new Run ("searching_BB_2");
 		run.type ("wait 1");
 		Assert.Contains ("pos=(0, 0, 1500)", look (run, "searching2"));
 		Assert.Contains ("pos=(231, -377, 100)", look (run, "touch to chose"));
@@ -102,7 +94,7 @@ public class SearchingTests
 	[Fact]
 	public void searching_2_ignores_51_52_53_55_and_after_120_s_shows_miss_contact_then_the_main_menu ()
 	{
-		Run run = listening ("searching_BB_2");
+		Run run = new Run ("searching_BB_2");
 		foreach (string id in new[] { "51", "52", "53", "55" }) run.type ("hear " + id, "wait 1");
 		run.type ("wait 115");
 		Assert.False (run.said ("sound sound/find miss"));
@@ -119,7 +111,7 @@ public class SearchingTests
 	[Fact]
 	public void searching_2_touch_to_chose_goes_to_the_main_menu ()
 	{
-		Run run = listening ("searching_BB_2");
+		Run run = new Run ("searching_BB_2");
 		run.type ("wait 1", "tap touch to chose", "wait 2");
 		Assert.True (run.said ("scene 1 Mainmenu"));
 	}

@@ -9,9 +9,7 @@ public class ToiletTests
 	/// The Toilet scene with the toy link up, as after the logo.
 	static Run toilet ()
 	{
-		Run run = new Run ("", Run.new_prefs ());
-		Player.start ("Toilet");
-		return run;
+		return new Run ("Toilet");
 	}
 
 	/// Flushes the three toilets every second for s seconds.
