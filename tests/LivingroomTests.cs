@@ -141,4 +141,12 @@ public class LivingroomTests
 		Assert.NotEqual (Vector3.zero, GameObject.Find ("music_button").transform.localPosition);
 		Assert.False (run.said ("toy <- 25"));
 	}
+
+	[Fact]
+	public void the_back_key_asks_the_activity_for_its_dialog_once ()
+	{
+		Run run = living (2);
+		Assert.DoesNotContain ("activity show_dialog", run.type ("wait 0.5"));
+		Assert.Single (run.type ("back"), "activity show_dialog");
+	}
 }
