@@ -26,8 +26,8 @@ public class Livingroom_init_door : MonoBehaviour {
                 renderer.material.mainTexture = Game.get_sp("Living room/5D1");
             break;
 
-        // Type 5 sets no texture, so the door keeps its scene default.
         case (5):
+                renderer.material.mainTexture = Game.get_sp("Living room/6D1");
                 break;
 
         case (6):
