@@ -87,9 +87,10 @@ public class eyes_status : MonoBehaviour
 					GetComponent<Renderer>().material.mainTexture=used_photo[anim_cnt];
 					anim_cnt++;
 					// The closed frame (index 2) is now on screen. Swapping strips here means
-					// frames 3 and 4 already open into the new look.
+					// frames 3 and 4 already open into the new look. A smile or wink waits for the
+					// blink to end and then starts from case 0.
 					if(anim_cnt==3){
-						if(status!=now_status){
+						if(status!=now_status&&status<3){
 							now_status=status;
 							change_photo();
 						}
