@@ -15,15 +15,16 @@ public class Seltavik_send_2times : MonoBehaviour {
 	// Use this for initialization
 	void Start () {		
 		if(game_setting.DEBUG_MODE==true){
-			// Debug mode jumps past every case, so nothing is sent and the decoder is left as it
-			// is.
+			// Debug mode jumps past every case, so nothing is sent, the decoder is left as it
+			// is and the component removes itself at once.
 			flow=5;
+			Object.Destroy(this);
 		}else{
 			// The decoder must be stopped, or Seltavik.send_command ignores the sends.
 			Seltavik.stop_decode();
 			flow=0;
+			sending=true;
 		}
-		sending=true;
 	}
 	
 	// Update is called once per frame
