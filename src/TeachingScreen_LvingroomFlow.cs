@@ -621,7 +621,7 @@ public class TeachingScreen_LvingroomFlow : MonoBehaviour {
         Game.obj_off(Game.obj("RestaurantScreen/food_select_03"));
         yield return new WaitForSeconds(1.5f);
         Game.obj("RestaurantScreen/BearPink").animation.Play("am04");
-        Game.obj("RestaurantScreen/BearPink").animation["am07"].speed = 1.5f;
+        Game.obj("RestaurantScreen/BearPink").animation["am04"].speed = 1.5f;
         Game.obj("RestaurantScreen/BearPink").animation.wrapMode = WrapMode.Loop;
         yield return new WaitForSeconds(3f);
 
