@@ -81,6 +81,7 @@ public class sit_rotate_feet_L : MonoBehaviour {
 				renderer.transform.eulerAngles = new Vector3(0, 0, rotate_val);
 				if(rotate_val < 190) {
 					rotate_flow = 0;
+					rotate_val = 190;
 					run_flag = false;
 					// Later waits are 0 to 5 s, and a 0 wait restarts on the next frame.
 					next_run_time = Random.Range(0, 6);
@@ -91,7 +92,8 @@ public class sit_rotate_feet_L : MonoBehaviour {
 
 	/// <summary>
 	/// There are five phases: up past 210, down below 170 twice, then back up past 190. The rest
-	/// angle shifts by the 2-degree overshoot.
+	/// angle is set back to 190 after the 2-degree overshoot, as in type01, so every cycle takes
+	/// as many frames as the right foot's.
 	/// </summary>
 	void type02() {
 		switch (rotate_flow) {
@@ -128,6 +130,7 @@ public class sit_rotate_feet_L : MonoBehaviour {
 			renderer.transform.eulerAngles = new Vector3(0, 0, rotate_val);
 			if(rotate_val > 190) {
 				rotate_flow = 0;
+				rotate_val = 190;
 				run_flag = false;
 				next_run_time = Random.Range(0, 6);
 			}

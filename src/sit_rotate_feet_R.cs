@@ -66,6 +66,7 @@ public class sit_rotate_feet_R : MonoBehaviour {
 			renderer.transform.eulerAngles = new Vector3(0, 0, rotate_val);
 			if(rotate_val > 170) {
 				rotate_flow = 0;
+				rotate_val = 170;
 				// This clears only this foot's flag, and the left foot clears its own, so the two
 				// finish independently.
 				run_flag = false;
@@ -112,6 +113,7 @@ public class sit_rotate_feet_R : MonoBehaviour {
 			renderer.transform.eulerAngles = new Vector3(0, 0, rotate_val);
 			if(rotate_val > 170) {
 				rotate_flow = 0;
+				rotate_val = 170;
 				run_flag = false;
 			}
 			break;
