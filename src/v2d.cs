@@ -30,8 +30,8 @@ public class v2d {
 	}
 	
 	/// <summary>
-	/// The move is linear with no delay and no loop, so speed stays constant over time seconds. z
-	/// is taken from the current local position.
+	/// The move is linear with no delay and no loop, so speed stays constant over time seconds. x
+	/// and y are local coordinates, as in SetPosition, and z is taken from the current local position.
 	/// </summary>
 	public static void MoveTo(GameObject obj,float x, float y, float time) {
 		Hashtable hashtable = new Hashtable();
@@ -42,6 +42,7 @@ public class v2d {
 		hashtable.Add("x", x);
 		hashtable.Add("y", y);
 		hashtable.Add("z", obj.transform.localPosition.z);
+		hashtable.Add("islocal", true);
 		iTween.MoveTo(obj, hashtable);
 	}
 	
