@@ -33,7 +33,7 @@ public class MusicButtonTouch : MonoBehaviour {
     	else if(ss =="music_button_btn07"){SendCommand(6);}
     	else if(ss =="music_button_btn08"){SendCommand(7);}
     	else if(ss =="music_button_btn09"){SendCommand(8);}
-    	else if(ss =="music_button_btn10"){SendCommand(10);}
+    	else if(ss =="music_button_btn10"){SendCommand(9);}
     	else if(ss =="music_button_close"){exit_music_button();}
      }
      

@@ -132,11 +132,11 @@ public class LivingroomTests
 	}
 
 	[Fact]
-	public void music_button_10_sends_35_and_close_sends_nothing ()
+	public void music_button_10_sends_34_and_close_sends_nothing ()
 	{
 		Run run = living (2);
 		run.type ("wait 0.5", "tap btn_exit", "wait 1", "tap btn01_MUSIC", "wait 1", "tap music_button_btn10", "wait 2");
-		Assert.True (run.said ("toy <- 35"));
+		Assert.True (run.said ("toy <- 34"));
 		run.type ("tap btn_exit", "wait 1", "tap btn01_MUSIC", "wait 1", "tap music_button_close", "wait 1", "tap music_button_btn01", "wait 2");
 		Assert.NotEqual (Vector3.zero, GameObject.Find ("music_button").transform.localPosition);
 		Assert.False (run.said ("toy <- 25"));
