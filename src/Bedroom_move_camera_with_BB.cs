@@ -34,7 +34,7 @@ public class Bedroom_move_camera_with_BB : MonoBehaviour
 		}
 		else if(dis < 0)
 		{
-			if(dis < add_dis)
+			if(dis < -add_dis)
 			{
 				vv_camera.transform.position = new Vector3(vv_camera.transform.position.x - add_dis,vv_camera.transform.position.y,vv_camera.transform.position.z);
 				background.transform.position = new Vector3(vv_camera.transform.position.x - add_dis,background.transform.position.y,background.transform.position.z);
