@@ -139,11 +139,14 @@ public class mainmenu_lan_page_touch : MonoBehaviour {
 				float h_judge = 10 * Screen.width/320;
 				if (judge.y < h_judge && judge.y > -h_judge)
 				{
+					// The catcher, back on above, is in front of the buttons: off again for the tap's ray.
+					Game.obj_off ("lan page touch");
 					Ray ray = Camera.main.ScreenPointToRay(touch.position);
 		       		RaycastHit hit;	       			       		
 					if (Physics.Raycast (ray, out hit)) {
 						check_touch(hit.collider.name);
 					}
+					Game.obj_on ("lan page touch");
 				
 				}
    			}         
@@ -203,11 +206,13 @@ public class mainmenu_lan_page_touch : MonoBehaviour {
 				float h_judge = 10 * Screen.width/320;
 				if (judge.y < h_judge && judge.y > -h_judge)
 				{
+					Game.obj_off ("lan page touch");
 					Ray ray = Camera.main.ScreenPointToRay(Input.mousePosition);
 		       		RaycastHit hit;	       			       		
 					if (Physics.Raycast (ray, out hit)) {
 						check_touch(hit.collider.name);
 					}
+					Game.obj_on ("lan page touch");
 				
 				}
 	   			}  
