@@ -35,18 +35,21 @@ public class searching_BB_2_run_miss_contact : MonoBehaviour
 	}
 	void touch()
 	{
-		// Every ended touch in the same frame, plus a mouse click, adds another FadeOut.
+		// The first ended touch or mouse click adds the FadeOut and ends this screen, as the timer does.
 		foreach (Touch touch in Input.touches) {
 			if (touch.phase == TouchPhase.Ended) {
 				this.gameObject.AddComponent("FadeOut");
 				FadeOut ff=(FadeOut)GetComponent("FadeOut");
 				ff.setScreenNum(Game.get_scenes_id("mainmenu"));
+				flow=99;
+				return;
 			}
 		}
 		if(Input.GetMouseButtonDown(0)){
 			this.gameObject.AddComponent("FadeOut");
 			FadeOut ff=(FadeOut)GetComponent("FadeOut");
 			ff.setScreenNum(Game.get_scenes_id("mainmenu"));
+			flow=99;
 		}
 	}
 }

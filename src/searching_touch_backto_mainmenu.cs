@@ -24,6 +24,8 @@ public class searching_touch_backto_mainmenu : MonoBehaviour {
                 gameObject.AddComponent("FadeOut");
                 FadeOut fade = (FadeOut)GetComponent("FadeOut");  //讓FadeOut出場
                 fade.setScreenNum(Game.get_scenes_id("mainmenu"));
+                Destroy(this);
+                return;
 
             }
         }
@@ -33,6 +35,7 @@ public class searching_touch_backto_mainmenu : MonoBehaviour {
             gameObject.AddComponent("FadeOut");
             FadeOut fade = (FadeOut)GetComponent("FadeOut");  //讓FadeOut出場
             fade.setScreenNum(Game.get_scenes_id("mainmenu"));
+            Destroy(this);
 
         }
     }

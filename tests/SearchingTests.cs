@@ -1,5 +1,6 @@
 using System.IO;
 using System.Linq;
+using System.Text.RegularExpressions;
 using UnityEngine;
 using Xunit;
 
@@ -69,6 +70,18 @@ public class SearchingTests
 		Assert.False (run.said ("scene 1 Mainmenu"));
 		run.type ("wait 3");
 		Assert.True (run.said ("scene 1 Mainmenu"));
+	}
+
+	[Fact]
+	public void a_second_tap_on_either_miss_screen_adds_no_second_fade ()
+	{
+		foreach (var (scene, miss) in new[] { ("searching", "wait 62"), ("searching_BB_2", "wait 122") }) {
+			Run run = new Run (scene);
+			run.type (miss, "tap miss contact", "wait 0.5", "tap miss contact");
+			Assert.Single (Regex.Matches (look (run, "Main Camera"), "script=FadeOut"));
+			run.type ("wait 2");
+			Assert.True (run.said ("scene 1 Mainmenu"));
+		}
 	}
 
 	[Fact]
