@@ -64,7 +64,7 @@ public class searching_find_bb : MonoBehaviour
                     time = 0;
                     init_bb();
                     // The first frame is shown right away and count moves to 1. Case 2 then steps
-                    // every 0.2 s until frame 7 has been shown.
+                    // every 0.2 s until frame 9, the last, has been shown.
                     renderer.material.mainTexture = photo[count];
                     count++;
                     flow++;
@@ -76,7 +76,7 @@ public class searching_find_bb : MonoBehaviour
                     time = 0;
                     renderer.material.mainTexture = photo[count];
                     count++;
-                    if (count > 7) flow++;
+                    if (count > 9) flow++;
                 }
                 break;
             case 3:

@@ -43,7 +43,7 @@ public class SearchingTests
 		Assert.Equal ("toy decoding off", run.lines.Last (l => l.StartsWith ("toy decoding")));
 		Assert.True (run.said ("sound sound/find it"));
 		Assert.Contains ("pos=(100000, 0, 0)", look (run, "searching"));
-		Assert.Contains ("texture=Find BB/07-curls-mommy08", look (run, "FindBB"));
+		Assert.Contains ("texture=Find BB/07-curls-mommy10", look (run, "FindBB"));
 		Assert.Contains ("texture=Chose ball/07 curls/day", look (run, "01/01-1"));
 		Assert.Contains ("script=searching_BB_run_wing texture=07 curls/mommy/WING/FRONT/", look (run, "mommy07/wing"));
 		Assert.Equal (1, PlayerPrefs.GetInt ("searching_mommy07"));
