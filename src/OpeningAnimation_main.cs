@@ -97,16 +97,17 @@ public class OpeningAnimation_main : MonoBehaviour {
             if (touch.phase == TouchPhase.Ended) {
             	touch_flag = false;
                 gameObject.AddComponent("OpeningAnimation_end");
-                // Advancing flow2 as well pushes the step list forward, since flow returns to 0
-                // when a child component finishes.
-                flow = 1;flow2++;
+                // flow2 goes past the last step, so the list ends even though flow returns to 0
+                // when a child component finishes; one ended touch is enough.
+                flow = 1;flow2 = 7;
+                return;
             }
         }
           
         if(Input.GetMouseButtonDown(0)){
         	touch_flag = false;
             gameObject.AddComponent("OpeningAnimation_end");
-            flow = 1;flow2++;
+            flow = 1;flow2 = 7;
         }
      }
    }
