@@ -13,7 +13,7 @@ public class searching_words : MonoBehaviour
     private float time;
 
 	// Use this for initialization
-	void Start ()
+	void Awake ()
     {
         count = 99;
         time = 0;
