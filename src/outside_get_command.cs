@@ -41,8 +41,8 @@ public class outside_get_command : MonoBehaviour {
 			Seltavik.clear_command();
 			}
 		if(dec==9){
-		  // Stops all tweens before the bear walks to the new one.
-		  iTween.Stop();
+		  // Stops the bear's tweens before it walks to the new one.
+		  iTween.Stop(outside_obj.mon);
 		  outside_bb_random_move.flow = 0;
 		  outside_obj.mon.AddComponent("outside_walk_near_new_bb");
 		  outside_touch_bb_move.enable_touch=false;

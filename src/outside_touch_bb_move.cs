@@ -71,7 +71,7 @@ public class outside_touch_bb_move : MonoBehaviour {
 						fly_up_start_time = Time.time;
 
 						outside_bb_random_move.flow = 0;
-						iTween.Stop();
+						iTween.Stop(gameObject);
 
 						game_setting.bb_rotate_angel = 180;
 						this.gameObject.AddComponent("bb_rotate");

@@ -108,6 +108,25 @@ public class OutsideTests
 		Assert.Equal (new[] { "58", "7", "58", "7", "58", "9" }, toy (run));
 	}
 
+	static bool blowing (Run run) { return run.type ("look wind") [0].Contains ("script=iTween"); }
+
+	/// The wind that crosses by tween (touch stays on) crosses on when the pet is grabbed or a visitor comes.
+	[Fact]
+	public void a_grab_or_a_visitor_while_the_wind_crosses_lets_it_cross_on ()
+	{
+		Run run = outside ();
+		run.type ("wait 9");
+		while (!blowing (run) || Outside_run_wind1.flow != 0) run.type ("wait 0.1");
+		lift (run, 0, 100, 0.5f);
+		run.type ("wait 2.5");
+		Assert.Equal (new[] { "58", "7" }, toy (run));
+		Assert.Equal (new Vector3 (600, 0, 400), pos ("wind"));
+		while (!blowing (run)) run.type ("wait 0.1");
+		run.type ("hear 59", "wait 0.1", "hear 9", "wait 2.5");
+		Assert.Equal (new[] { "58", "7", "49", "49" }, toy (run));
+		Assert.Equal (new Vector3 (600, 0, 400), pos ("wind"));
+	}
+
 	[Fact]
 	public void a_flung_pet_unanswered_asks_again_at_5_s_and_parachutes_back_at_10_s ()
 	{

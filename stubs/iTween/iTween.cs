@@ -34,6 +34,13 @@ public class iTween : MonoBehaviour
 		foreach (iTween t in live.ToArray ()) t.end ();
 	}
 
+	/// Stops every tween on the object.
+	public static void Stop (GameObject target)
+	{
+		foreach (Component c in Engine.components (target))
+			if (c is iTween) ((iTween)c).end ();
+	}
+
 	static System.Collections.Generic.List<iTween> live = new System.Collections.Generic.List<iTween> ();
 	bool ended;
 	void end () { ended = true; live.Remove (this); Destroy (this); }
