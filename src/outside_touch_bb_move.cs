@@ -36,7 +36,7 @@ public class outside_touch_bb_move : MonoBehaviour {
 	
 	// Update is called once per frame
 	void Update () {
-		if(enable_touch){
+		if(enable_touch && !falling){
 			touch();
 		}
 
@@ -49,6 +49,9 @@ public class outside_touch_bb_move : MonoBehaviour {
 	Vector2 move_began_y;//上にとばすやつ
 
 	public static bool falling_flag;//ヘリコプターで落下--
+	// Set for the parachute fall: touch handed back meanwhile (a wind pass or the tutorial ending)
+	// must not stop the fall's tween, whose end lands the pet.
+	bool falling;
 
 	//---タッチした時の処理
 	void touch(){
@@ -242,6 +245,7 @@ public class outside_touch_bb_move : MonoBehaviour {
 
 	//ヘリコプターで落ちるよ
 	void bb_move_falling(){
+		falling = true;
 		outside_send_command.outside_add_command(58+game_setting.select_type);
 		outside_send_command.outside_add_command(10);
 
@@ -300,6 +304,7 @@ public class outside_touch_bb_move : MonoBehaviour {
 	/// adds command listening to the camera.
 	/// </summary>
 	void outside_touch_bb_move_move_end4(string f){
+		falling = false;
 		outside_bb_random_move.flow = 2;
 		outside_mommy_scale.scale_flag = true;
 		outside_touch.close_touch = false;

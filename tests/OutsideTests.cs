@@ -148,6 +148,23 @@ public class OutsideTests
 		Assert.Contains ("script=outside_get_command", run.type ("look Main Camera") [0]);
 	}
 
+	/// Touch given back during the parachute fall (here by closing the tutorial) does not stop the fall.
+	[Fact]
+	public void a_pet_grabbed_while_it_parachutes_back_still_lands ()
+	{
+		Run run = outside ();
+		run.type ("wait 9");
+		lift (run, 0, 266, 0.2f);
+		run.type ("wait 11", "tap tip icon");
+		for (int page = 1; page <= 5; page++) run.type ("tap OutsideTeachingPage");
+		while (pos ("mon").y > 300) run.type ("wait 0.1");
+		lift (run, 0, 100, 0.5f);
+		run.type ("wait 4");
+		Assert.Equal (new Vector3 (0, -250, 1000), pos ("mon"));
+		Assert.DoesNotContain ("script=outside_run_parachute", run.type ("look Parachute") [0]);
+		Assert.Contains ("script=outside_get_command", run.type ("look Main Camera") [0]);
+	}
+
 	[Fact]
 	public void a_flung_pet_answered_49_stays_away_20_s_more ()
 	{
