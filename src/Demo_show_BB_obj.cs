@@ -103,9 +103,10 @@ public class Demo_show_BB_obj : MonoBehaviour {
 			mon.animation.Play( "walk+head_no" );
 		}
 		
-		// Mouth objects must be set up before choosing the closed mouth.
+		// Mouth objects must be set up before choosing the closed mouth; type 5 has none in
+		// run_mouth, so its mouth is left as it is.
 		run_mouth.init_stand_mouth_objs();
-		run_mouth.change_stand_mouth( 0 );
+		if( game_setting.select_type != 5 ) run_mouth.change_stand_mouth( 0 );
 	}
 	
 	// Update is called once per frame

@@ -2,7 +2,7 @@ using UnityEngine;
 
 /// <summary>
 /// While attached, flips the mouth between shapes 1 and 2 every 0.1 seconds; removing the component
-/// stops the flipping.
+/// stops the flipping. Type 5 has no mouth objects in run_mouth, so for it the component idles.
 /// </summary>
 public class Demo_show_BB_run_mouth : MonoBehaviour {
 	float time;
@@ -10,6 +10,7 @@ public class Demo_show_BB_run_mouth : MonoBehaviour {
 	// Use this for initialization
 	void Start () {
 		flow = 0;
+		if( game_setting.select_type == 5 ) flow = 2;
 	}
 	
 	// Update is called once per frame
