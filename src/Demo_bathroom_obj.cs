@@ -17,7 +17,7 @@ public class Demo_bathroom_obj : MonoBehaviour
 				mouth_status = 1;
 				
 				// GameObject.Find sees only active objects, so all the characters must still be
-				// active here. 06_mon is never named in any case.
+				// active here.
 				switch (game_setting.select_type) {
 				case 0:
 						mon = GameObject.Find ("01_mon");
@@ -70,6 +70,15 @@ public class Demo_bathroom_obj : MonoBehaviour
 						GameObject.Find ("08_mon").SetActive (false);
 						break;
 				case 5:
+						mon = GameObject.Find ("06_mon");
+
+						GameObject.Find ("01_mon").SetActive (false);
+						GameObject.Find ("02_mon").SetActive (false);
+						GameObject.Find ("03_mon").SetActive (false);
+						GameObject.Find ("04_mon").SetActive (false);
+						GameObject.Find ("05_mon").SetActive (false);
+						GameObject.Find ("07_mon").SetActive (false);
+						GameObject.Find ("08_mon").SetActive (false);
 						break;
 				case 6:
 						mon = GameObject.Find ("07_mon");

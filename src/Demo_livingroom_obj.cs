@@ -17,8 +17,8 @@ public class Demo_livingroom_obj : MonoBehaviour {
 	{
 		mouth_status = 1;
 		
-		// Each case keeps one character active and hides the other six; "06_mon" never appears, so
-		// select_type 6 maps to "07_mon" and 7 to "08_mon".
+		// Each case keeps one character active and hides the others; select_type 5 maps to "06_mon",
+		// 6 to "07_mon" and 7 to "08_mon".
 		switch( game_setting.select_type ) {
 		case 0:
 			mon = GameObject.Find( "01_mon" );
@@ -65,9 +65,15 @@ public class Demo_livingroom_obj : MonoBehaviour {
 			GameObject.Find( "07_mon" ).SetActive( false );
 			GameObject.Find( "08_mon" ).SetActive( false );
 			break;
-		// Case 5 assigns nothing, so mon keeps whatever it held before; on a first load it is null
-		// and the position line below throws.
 		case 5:
+			mon = GameObject.Find( "06_mon" );
+			GameObject.Find( "01_mon" ).SetActive( false );
+			GameObject.Find( "02_mon" ).SetActive( false );
+			GameObject.Find( "03_mon" ).SetActive( false );
+			GameObject.Find( "04_mon" ).SetActive( false );
+			GameObject.Find( "05_mon" ).SetActive( false );
+			GameObject.Find( "07_mon" ).SetActive( false );
+			GameObject.Find( "08_mon" ).SetActive( false );
 			break;
 		case 6:
 			mon = GameObject.Find( "07_mon" );

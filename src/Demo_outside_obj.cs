@@ -8,8 +8,8 @@ public class Demo_outside_obj : MonoBehaviour {
 	// Use this for initialization
 	void Start () 
 	{
-		// Only one of the seven character objects stays active; there is no "06_mon", so cases 6
-		// and 7 pick "07_mon" and "08_mon".
+		// Only one of the character objects stays active; case 5 picks "06_mon", cases 6 and 7 pick
+		// "07_mon" and "08_mon".
 		switch( game_setting.select_type ) {
 		case 0:
 			mon = GameObject.Find( "01_mon" );
@@ -56,9 +56,15 @@ public class Demo_outside_obj : MonoBehaviour {
 			GameObject.Find( "07_mon" ).SetActive( false );
 			GameObject.Find( "08_mon" ).SetActive( false );
 			break;
-		// Case 5 sets no character, so mon keeps its previous value (null on first load) and the
-		// position line fails.
 		case 5:
+			mon = GameObject.Find( "06_mon" );
+			GameObject.Find( "01_mon" ).SetActive( false );
+			GameObject.Find( "02_mon" ).SetActive( false );
+			GameObject.Find( "03_mon" ).SetActive( false );
+			GameObject.Find( "04_mon" ).SetActive( false );
+			GameObject.Find( "05_mon" ).SetActive( false );
+			GameObject.Find( "07_mon" ).SetActive( false );
+			GameObject.Find( "08_mon" ).SetActive( false );
 			break;
 		case 6:
 			mon = GameObject.Find( "07_mon" );

@@ -26,8 +26,7 @@ public class Demo_restaurant_obj : MonoBehaviour
 				case 0:
 						mon = GameObject.Find ("01_mon");
 						
-						// Each case hides the other characters by name. 06_mon is never named in
-						// any case.
+						// Each case hides the other characters by name.
 						GameObject.Find ("02_mon").SetActive (false);
 						GameObject.Find ("03_mon").SetActive (false);
 						GameObject.Find ("04_mon").SetActive (false);
@@ -76,6 +75,15 @@ public class Demo_restaurant_obj : MonoBehaviour
 						GameObject.Find ("08_mon").SetActive (false);
 						break;
 				case 5:
+						mon = GameObject.Find ("06_mon");
+
+						GameObject.Find ("01_mon").SetActive (false);
+						GameObject.Find ("02_mon").SetActive (false);
+						GameObject.Find ("03_mon").SetActive (false);
+						GameObject.Find ("04_mon").SetActive (false);
+						GameObject.Find ("05_mon").SetActive (false);
+						GameObject.Find ("07_mon").SetActive (false);
+						GameObject.Find ("08_mon").SetActive (false);
 						break;
 				case 6:
 						mon = GameObject.Find ("07_mon");

@@ -11,8 +11,7 @@ public class Demo_show_BB_obj : MonoBehaviour {
 	// Use this for initialization
 	void Start () 
 	{
-		// Index to character and sound: 0..4 use "01_mon".."05_mon" with "sound/m1".."m5", 6 and 7
-		// use "07"/"08" with "m7"/"m8".
+		// Index to character and sound: 0..7 use "01_mon".."08_mon" with "sound/m1".."m8".
 		switch( game_setting.select_type ) {
 		case 0:
 			mon = GameObject.Find( "01_mon" );
@@ -64,8 +63,16 @@ public class Demo_show_BB_obj : MonoBehaviour {
 			GameObject.Find( "07_mon" ).SetActive( false );
 			GameObject.Find( "08_mon" ).SetActive( false );
 			break;
-		// Case 5 sets neither mon nor aa, so both keep earlier values (null on first load).
 		case 5:
+			mon = GameObject.Find( "06_mon" );
+			aa = GameObject.Find( "sound/m6" ).audio;
+			GameObject.Find( "01_mon" ).SetActive( false );
+			GameObject.Find( "02_mon" ).SetActive( false );
+			GameObject.Find( "03_mon" ).SetActive( false );
+			GameObject.Find( "04_mon" ).SetActive( false );
+			GameObject.Find( "05_mon" ).SetActive( false );
+			GameObject.Find( "07_mon" ).SetActive( false );
+			GameObject.Find( "08_mon" ).SetActive( false );
 			break;
 		case 6:
 			mon = GameObject.Find( "07_mon" );

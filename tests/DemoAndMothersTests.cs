@@ -62,6 +62,26 @@ public class DemoAndMothersTests
 	}
 
 	[Fact]
+	public void the_sixth_pet_06_mon_stands_alone_in_the_show_and_in_each_room_demo ()
+	{
+		var scenes = new (string name, Vector3 at) [] { ("Demo_show_BB", new Vector3 (0, -136, 1000)), ("Demo_livingroom", new Vector3 (374, -78, 1000)),
+			("Demo_bathroom", new Vector3 (417, -201, 1000)), ("Demo_restaruant", new Vector3 (-455, -147, 1000)),
+			("Demo_toilet", new Vector3 (492, -122, 1000)), ("Demo_outside", new Vector3 (0, -233, 1000)) };
+		foreach (var scene in scenes) {
+			Run run = start (scene.name, 5);
+			run.type ("wait 1");
+			Assert.Equal (scene.at, GameObject.Find ("06_mon").transform.position);
+			Assert.True (GameObject.Find ("06_mon").activeSelf, scene.name);
+			foreach (string other in new[] { "01_mon", "02_mon", "03_mon", "04_mon", "05_mon", "07_mon", "08_mon" })
+				Assert.False (GameObject.Find (other).activeSelf, scene.name + " " + other);
+			run.type ("wait 14");
+			Assert.DoesNotContain (run.lines, l => l.StartsWith ("error "));
+			Assert.Contains (run.lines, l => l.StartsWith ("scene ") && l != run.lines.First (x => x.StartsWith ("scene ")));
+		}
+		Assert.Contains ("sound sound/m6", new Run ("Demo_show_BB", null, 5).type ("wait 6"));
+	}
+
+	[Fact]
 	public void each_room_demo_scrolls_then_returns_to_logo01_with_the_next_pet ()
 	{
 		var rooms = new (string name, float x) [] { ("Demo_livingroom", 382), ("Demo_bathroom", 444), ("Demo_restaruant", -443), ("Demo_toilet", 444), ("Demo_outside", 0) };
