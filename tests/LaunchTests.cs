@@ -1,7 +1,7 @@
 using UnityEngine;
 using Xunit;
 
-/// Issue 2: the launch, and the helpers and replacements every job rests on.
+/// The launch, and the helpers and replacements every job rests on.
 public class LaunchTests
 {
 	[Fact]

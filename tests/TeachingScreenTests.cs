@@ -2,7 +2,7 @@ using System.Collections.Generic;
 using UnityEngine;
 using Xunit;
 
-/// Issue 4: the tutorial (TeachingScreen), its ten acts and its exit.
+/// The tutorial (TeachingScreen), its ten acts and its exit.
 public class TeachingScreenTests
 {
 	static Vector3 at (string path) { return GameObject.Find (path).transform.localPosition; }
