@@ -32,7 +32,7 @@ public class TeachingScreen_ButtonFlow : MonoBehaviour
     float angel01;
     float angel02;
     int rotate_speed = 600;
-    float aa;
+    float bg_alpha;
     int fade_speed = 5;
     bool exit_flag;
 
@@ -156,7 +156,7 @@ public class TeachingScreen_ButtonFlow : MonoBehaviour
                 angel02 = -180;
 
                 Game.obj_off("btn01_CHOSE");
-                aa = 0.0f;
+                bg_alpha = 0.0f;
                 flow = (int)BTN_FLOW_NAME.BTN_IN_01;
                 Game.obj_on(button_bg);
                 break;
@@ -177,7 +177,7 @@ public class TeachingScreen_ButtonFlow : MonoBehaviour
         exit_flag = true;
         angel01 = 0.0f;
         angel02 = 0.0f;
-        aa = 1.0f;
+        bg_alpha = 1.0f;
         flow = (int)BTN_FLOW_NAME.BTN_OUT_02;
     }
 
@@ -185,44 +185,44 @@ public class TeachingScreen_ButtonFlow : MonoBehaviour
     {
         // Does nothing once alpha reaches 1, so repeated calls are cheap and leave the colour
         // alone.
-        if (aa < 1)
+        if (bg_alpha < 1)
         {
-            aa += Time.deltaTime * fade_speed;
-            if (aa >= 1)
+            bg_alpha += Time.deltaTime * fade_speed;
+            if (bg_alpha >= 1)
             {
-                aa = 1;
+                bg_alpha = 1;
             }
 
             tk2dSprite sp = v2d.GetSp(btn01_bg);
             Color col = sp.color;
-            col.a = aa;
+            col.a = bg_alpha;
             sp.color = col;
 
             sp = v2d.GetSp(btn02_bg);
             col = sp.color;
-            col.a = aa;
+            col.a = bg_alpha;
             sp.color = col;
         }
     }
 
     void bg_fade_out()
     {
-        if (aa > 0)
+        if (bg_alpha > 0)
         {
-            aa -= Time.deltaTime * fade_speed;
-            if (aa <= 0)
+            bg_alpha -= Time.deltaTime * fade_speed;
+            if (bg_alpha <= 0)
             {
-                aa = 0;
+                bg_alpha = 0;
             }
 
             tk2dSprite sp = v2d.GetSp(btn01_bg);
             Color col = sp.color;
-            col.a = aa;
+            col.a = bg_alpha;
             sp.color = col;
 
             sp = v2d.GetSp(btn02_bg);
             col = sp.color;
-            col.a = aa;
+            col.a = bg_alpha;
             sp.color = col;
         }
     }

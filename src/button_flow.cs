@@ -51,7 +51,7 @@ public class button_flow : MonoBehaviour
 	/// <summary>
 	/// Current alpha of both button backgrounds, from 0 to 1.
 	/// </summary>
-	private float aa=0f;
+	private float bg_alpha=0f;
 	private int fade_speed=5;
 	
     void Start ()
@@ -61,17 +61,17 @@ public class button_flow : MonoBehaviour
 		btn01.transform.localEulerAngles = new Vector3(0f,0f,-180f);
 		btn02.transform.localEulerAngles = new Vector3(0f,0f,-180f);
 		
-		tk2dSprite temp;
-		Color temp2;
-		temp = v2d.GetSp(btn01_bg);
-		temp2 = temp.color;
-		temp2.a = 0f;
-		temp.color = temp2;
+		tk2dSprite sprite;
+		Color color;
+		sprite = v2d.GetSp(btn01_bg);
+		color = sprite.color;
+		color.a = 0f;
+		sprite.color = color;
 		
-		temp = v2d.GetSp(btn02_bg);
-		temp2 = temp.color;
-		temp2.a = 0f;
-		temp.color = temp2;
+		sprite = v2d.GetSp(btn02_bg);
+		color = sprite.color;
+		color.a = 0f;
+		sprite.color = color;
 		
 		flow = 0;
 		exit_flag=false;
@@ -82,56 +82,56 @@ public class button_flow : MonoBehaviour
 	//==判斷目前時段,把它加亮==
 	void init_buttons()
 	{
-		tk2dSprite temp = v2d.GetSp(Game.obj("btn01_BATH"));
-		Color temp2 = temp.color;
-		temp2.r = 0.3f;
-		temp2.g = 0.3f;
-		temp2.b = 0.3f;
+		tk2dSprite sprite = v2d.GetSp(Game.obj("btn01_BATH"));
+		Color color = sprite.color;
+		color.r = 0.3f;
+		color.g = 0.3f;
+		color.b = 0.3f;
 		
 		if ( Game.screen_now == "Bathroom" )
 		{
-			temp = v2d.GetSp(Game.obj("btn01_BATH"));
-			temp.color = temp2;
+			sprite = v2d.GetSp(Game.obj("btn01_BATH"));
+			sprite.color = color;
 		}
 		else if ( Game.screen_now == "Bedroom" )
 		{
-			temp = v2d.GetSp(Game.obj("btn01_BED"));
-			temp.color = temp2;	
+			sprite = v2d.GetSp(Game.obj("btn01_BED"));
+			sprite.color = color;	
 		}
 		else if ( Game.screen_now == "Livingroom" )
 		{
-			temp = v2d.GetSp(Game.obj("btn01_LIVING"));
-			temp.color = temp2;	
+			sprite = v2d.GetSp(Game.obj("btn01_LIVING"));
+			sprite.color = color;	
 		}
 		else if ( Game.screen_now == "Toilet" )
 		{
-			temp = v2d.GetSp(Game.obj("btn01_TOILET"));
-			temp.color = temp2;	
+			sprite = v2d.GetSp(Game.obj("btn01_TOILET"));
+			sprite.color = color;	
 		}
 		else if ( Game.screen_now == "Accessories_room01" )
 		{
-			temp = v2d.GetSp(Game.obj("btn01_ACC1"));
-			temp.color = temp2;	
+			sprite = v2d.GetSp(Game.obj("btn01_ACC1"));
+			sprite.color = color;	
 		}
 		else if ( Game.screen_now == "Accessories_room02" )
 		{
-			temp = v2d.GetSp(Game.obj("btn01_ACC2"));
-			temp.color = temp2;	
+			sprite = v2d.GetSp(Game.obj("btn01_ACC2"));
+			sprite.color = color;	
 		}
 		else if ( Game.screen_now == "Chose ball 2" )
 		{
-			temp = v2d.GetSp(Game.obj("btn01_CHOSE"));
-			temp.color = temp2;	
+			sprite = v2d.GetSp(Game.obj("btn01_CHOSE"));
+			sprite.color = color;	
 		}
 		else if ( Game.screen_now == "Restaurant" )
 		{
-			temp = v2d.GetSp(Game.obj("btn01_FOOD"));
-			temp.color = temp2;	
+			sprite = v2d.GetSp(Game.obj("btn01_FOOD"));
+			sprite.color = color;	
 		}
 		else if ( Game.screen_now == "outside_screen" )
 		{
-			temp = v2d.GetSp(Game.obj("btn_outside"));
-			temp.color = temp2;	
+			sprite = v2d.GetSp(Game.obj("btn_outside"));
+			sprite.color = color;	
 		}
 	}
      void Update ()
@@ -246,29 +246,29 @@ public class button_flow : MonoBehaviour
 	//==抓選到的按鈕==
 	private void check_touch()
 	{
-		string temp = string.Empty;
-		temp = Game.touch;
-		if ( string.Empty == temp )
+		string touched = string.Empty;
+		touched = Game.touch;
+		if ( string.Empty == touched )
 		{
 return;}
 		
 		//==最早的兩個== = = = = = = = = = = = = = = = 
 		//===展開啊==
-		if ( "btn_exit" == temp )
+		if ( "btn_exit" == touched )
 		{
 			// Resets both angles to hidden before the open animation, so a repeat tap always
 			// swings from -180.
 			angel01 = -180;
 			angel02 = -180;
 			Game.obj_off("btn01_CHOSE");
-			aa = 0;
+			bg_alpha = 0;
 			flow = (int)BTN_FLOW_NAME.BTN_IN_01;
 			Game.obj_on(button_bg);
 return;}
 		
 		// Leaves for the Mainmenu scene unless already on "Chose ball 2". Choosing it from there
 		// does nothing.
-		if ( "btn01_CHOSE" == temp )//chose a ball...
+		if ( "btn01_CHOSE" == touched )//chose a ball...
 		{
 			if (Game.screen_now != "Chose ball 2")
 			{
@@ -285,15 +285,15 @@ return;}
 	//==抓選到的按鈕==
 	private void check_touch2()
 	{
-		string temp = string.Empty;
-		temp = Game.touch;
-		if ( string.Empty == temp )
+		string touched = string.Empty;
+		touched = Game.touch;
+		if ( string.Empty == touched )
 		{
 return;
 		}
 		
 		//==最後 バスルーム
-		if ( "btn01_BATH" == temp )//bathroom
+		if ( "btn01_BATH" == touched )//bathroom
 		{
 			if (Game.screen_now != "Bathroom")
 			{
@@ -315,7 +315,7 @@ return;
 return;
 		}
 		
-		if ( "btn01_BED" == temp )//Bedroom
+		if ( "btn01_BED" == touched )//Bedroom
 		{
 			if (Game.screen_now != "Bedroom")
 			{
@@ -333,7 +333,7 @@ return;
 return;
 		}
 		
-		if ( "btn01_LIVING" == temp )//livingroom
+		if ( "btn01_LIVING" == touched )//livingroom
 		{
 			if (Game.screen_now != "Livingroom")
 			{
@@ -348,7 +348,7 @@ return;
 return;
 		}
 		
-		if ( "btn01_TOILET" == temp )//toilet
+		if ( "btn01_TOILET" == touched )//toilet
 		{
 			if (Game.screen_now != "Toilet")
 			{
@@ -366,7 +366,7 @@ return;
 return;
 		}
 		
-		if ( "btn01_ACC1" == temp )//ACC1(shower)
+		if ( "btn01_ACC1" == touched )//ACC1(shower)
 		{
 			if (Game.screen_now != "Accessories_room01")
 			{
@@ -381,7 +381,7 @@ return;
 return;
 		}
 		
-		if ( "btn01_ACC2" == temp )//ACC2(music)
+		if ( "btn01_ACC2" == touched )//ACC2(music)
 		{
 			if (Game.screen_now != "Accessories_room02")
 			{
@@ -396,7 +396,7 @@ return;
 return;
 		}
 		
-		if ( "btn01_FOOD" == temp )//Food
+		if ( "btn01_FOOD" == touched )//Food
 		{
 			if (Game.screen_now != "Restaurant")
 			{
@@ -416,7 +416,7 @@ return;
 		
 		// Opens the music panel without changing scene, then collapses the menu without setting
 		// exit_flag, so the menu stays usable.
-		if ( "btn01_MUSIC" == temp )
+		if ( "btn01_MUSIC" == touched )
 		{
 			//==只開音樂==
 			Game.obj("music_button").transform.localPosition = new Vector3(0,0,0);
@@ -425,12 +425,12 @@ return;
 			//==直接開啟==
 			angel01 = 0; 
 			angel02 = 0;
-			aa = 1;
+			bg_alpha = 1;
 			flow = (int)BTN_FLOW_NAME.BTN_OUT_02;
 return;
 		}
 		
-		if ( "btn_outside" == temp )
+		if ( "btn_outside" == touched )
 		{
 			if (Game.screen_now != "outside_screen")
 			{
@@ -448,7 +448,7 @@ return;
 		//==直接開啟==
 		angel01 = 0; 
 		angel02 = 0;
-		aa = 1;
+		bg_alpha = 1;
 		flow = (int)BTN_FLOW_NAME.BTN_OUT_02;
 	}
 	
@@ -462,58 +462,58 @@ return;
 		
 		angel01 = 0;
 		angel02 = 0;
-			aa = 1;
+			bg_alpha = 1;
 		flow = (int)BTN_FLOW_NAME.BTN_OUT_02;
 	}
 	
 	void bg_fade_in()
 	{
-		if ( aa < 1 )
+		if ( bg_alpha < 1 )
 		{
 			// fade_speed 5 gives 0.2 s from transparent to opaque.
-			aa += Time.deltaTime*fade_speed;
+			bg_alpha += Time.deltaTime*fade_speed;
 			
-			if ( aa >= 1 )
+			if ( bg_alpha >= 1 )
 			{
-				aa = 1;
+				bg_alpha = 1;
 			}
 			
-			tk2dSprite temp;
-			Color temp2;
-			temp = v2d.GetSp(btn01_bg);
-			temp2 = temp.color;
-			temp2.a = aa;
-			temp.color = temp2;
+			tk2dSprite sprite;
+			Color color;
+			sprite = v2d.GetSp(btn01_bg);
+			color = sprite.color;
+			color.a = bg_alpha;
+			sprite.color = color;
 			
-			temp = v2d.GetSp(btn02_bg);
-			temp2 = temp.color;
-			temp2.a = aa;
-			temp.color = temp2;
+			sprite = v2d.GetSp(btn02_bg);
+			color = sprite.color;
+			color.a = bg_alpha;
+			sprite.color = color;
 		}	
 	}
 	
 	void bg_fade_out()
 	{
-		if ( aa > 0 )
+		if ( bg_alpha > 0 )
 		{
-			aa -= Time.deltaTime*fade_speed;
+			bg_alpha -= Time.deltaTime*fade_speed;
 			
-			if ( aa <= 0 )
+			if ( bg_alpha <= 0 )
 			{
-				aa = 0;
+				bg_alpha = 0;
 			}
 			
-			tk2dSprite temp;
-			Color temp2;
-			temp = v2d.GetSp(btn01_bg);
-			temp2 = temp.color;
-			temp2.a = aa;
-			temp.color = temp2;
+			tk2dSprite sprite;
+			Color color;
+			sprite = v2d.GetSp(btn01_bg);
+			color = sprite.color;
+			color.a = bg_alpha;
+			sprite.color = color;
 			
-			temp = v2d.GetSp(btn02_bg);
-			temp2 = temp.color;
-			temp2.a = aa;
-			temp.color = temp2;
+			sprite = v2d.GetSp(btn02_bg);
+			color = sprite.color;
+			color.a = bg_alpha;
+			sprite.color = color;
 		}	
 	}
 }
