@@ -26,7 +26,7 @@ public class TeachingScreen_LvingroomFlow : MonoBehaviour {
         Game.obj("button").transform.localPosition = new Vector3(0f, 0f, 0f);
         // Hands step 1 to the button tutorial script. Acts 01 and 10 later set it to 50 and 51, so
         // this script and that one must agree on those values.
-        TeachingScreen_ButtonFlow.flow = 1;
+        TeachingScreen_ButtonFlow.flow = (int)TeachingScreen_ButtonFlow.BTN_FLOW_NAME.INIT;
 	}
 	
 	// Update is called once per frame

@@ -73,7 +73,7 @@ public class button_flow : MonoBehaviour
 		color.a = 0f;
 		sprite.color = color;
 		
-		flow = 0;
+		flow = (int)BTN_FLOW_NAME.NONE;
 		exit_flag=false;
 		
 		Game.obj_off(button_bg);
@@ -216,14 +216,14 @@ public class button_flow : MonoBehaviour
 					angel01 = -180;
 					Game.obj_on("btn01_CHOSE");
 					// Goes back to CHECK01 (value 2) so the collapsed menu still takes taps.
-					flow = 2;
+					flow = (int)BTN_FLOW_NAME.CHECK01;
 					Game.obj_off(button_bg);
 					
 					// After a room change, flow becomes 0 and the menu stops while FadeOut loads
 					// the next scene.
 					if ( exit_flag == true )
 					{
-						flow = 0;	//==重新開始==
+						flow = (int)BTN_FLOW_NAME.NONE;	//==重新開始==
 						exit_flag = false;
 						Game.obj_on(button_bg);
 					}
