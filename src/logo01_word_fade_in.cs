@@ -8,14 +8,14 @@ public class logo01_word_fade_in : MonoBehaviour {
 	
 	tk2dSprite	sprite;
 	int flow;
-	Color cc;
+	Color color;
 	
 	// Use this for initialization
 	void Start () {
 
 		sprite		= v2d.GetSp( gameObject );
-		cc			= sprite.color;
-		cc.a		= 0.0f;
+		color			= sprite.color;
+		color.a		= 0.0f;
 
 		flow		= 0;
 	}
@@ -27,18 +27,18 @@ public class logo01_word_fade_in : MonoBehaviour {
 		if( flow == 0 )
 		{
 			// Alpha starts at 0 in Start, which hides the sprite on its first frame.
-			cc.a += Time.deltaTime * 3.0f;
+			color.a += Time.deltaTime * 3.0f;
 
-			if( cc.a > 1.0f  )
+			if( color.a > 1.0f  )
 			{
-				cc.a = 1.0f;
-                sprite.color = cc;
+				color.a = 1.0f;
+                sprite.color = color;
 
 				flow = 1;
 				Destroy( this );
 			}
 
-			sprite.color = cc;
+			sprite.color = color;
 
 		}
 

@@ -46,9 +46,9 @@ public class v2d {
 		iTween.MoveTo(obj, hashtable);
 	}
 	
-	public static void SetScale(GameObject obj, Vector3 vv) {
+	public static void SetScale(GameObject obj, Vector3 scale) {
 		tk2dSprite spr = obj.GetComponent<tk2dSprite>();
-		spr.scale = vv;
+		spr.scale = scale;
 	}
 	
 	/// <summary>
@@ -67,8 +67,8 @@ public class v2d {
 	/// </summary>
 	public static void SetAlpha(GameObject obj, float alpha) {
 		tk2dSprite spr = obj.GetComponent<tk2dSprite>();
-		Color vv = spr.color;
-		vv.a = alpha;
-		spr.color = vv;
+		Color color = spr.color;
+		color.a = alpha;
+		spr.color = color;
 	}
 }
