@@ -96,10 +96,8 @@ public class Seltavik
 			if (decode_status == 1)
 					return -1;
 		
-			int cmd = -1;
 			//------
-			cmd = Seltavik_Android.get_command ();
-			return cmd;
+			return Seltavik_Android.get_command ();
 	}
 	//清除指令
 	public static void clear_command ()

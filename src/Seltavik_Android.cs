@@ -55,20 +55,17 @@ public class Seltavik_Android
 	public static int start_decode ()
 	{
 		// The plugin's int result is returned, but Seltavik ignores it and tracks the state itself.
-		int n = jo.Call<int> ("start_decode");
-		return n;
+		return jo.Call<int> ("start_decode");
 	}
 	//-------------------
 	public static int stop_decode ()
 	{
-		int n = jo.Call<int> ("stop_decode");
-		return n;
+		return jo.Call<int> ("stop_decode");
 	}	
 	
 	public static int get_command ()
 	{
-		int n = jo.Call<int> ("get_command");
-		return n;
+		return jo.Call<int> ("get_command");
 	}
 	//-------------------------------
 	public static void clear_command ()
@@ -101,18 +98,15 @@ public class Seltavik_Android
 	public static float get_GX ()
 	{	
 		// The float comes from the plugin's sensor reading; call init_sensor first.
-		float rtn = jo.Call<float> ("get_GX");
-		return rtn;
+		return jo.Call<float> ("get_GX");
 	}
 	public static float get_GY ()
 	{
-		float rtn = jo.Call<float> ("get_GY");
-		return rtn;
+		return jo.Call<float> ("get_GY");
 	}
 	public static float get_GZ ()
 	{
-		float rtn = jo.Call<float> ("get_GZ");
-		return rtn;
+		return jo.Call<float> ("get_GZ");
 	}
 	public static void destroy_sensor(){
 		jo.Call("destroy_sensor");
