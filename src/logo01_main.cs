@@ -33,9 +33,9 @@ public class logo01_main : MonoBehaviour {
 			time += Time.deltaTime;
 			if( time >= run_time ){
 
-				Game.obj_on( logo01_obj.obj01 );
+				Game.obj_on( logo01_obj.cover01 );
 
-				logo01_obj.obj01.AddComponent("logo01_word_fade_in");
+				logo01_obj.cover01.AddComponent("logo01_word_fade_in");
 
 				flow++;
 				time = 0;
@@ -48,11 +48,11 @@ public class logo01_main : MonoBehaviour {
 			time += Time.deltaTime;
 			if( time >= 0.15f ){
 				
-				Game.obj_on( logo01_obj.obj02 );
+				Game.obj_on( logo01_obj.cover02 );
 
 				// Only the second cover also gets the heart scale-in, on top of the fade.
-				logo01_obj.obj02.AddComponent("logo01_scale_heart_in");
-				logo01_obj.obj02.AddComponent("logo01_word_fade_in");
+				logo01_obj.cover02.AddComponent("logo01_scale_heart_in");
+				logo01_obj.cover02.AddComponent("logo01_word_fade_in");
 
 				flow++;
 				time = 0;
@@ -64,9 +64,9 @@ public class logo01_main : MonoBehaviour {
 			time += Time.deltaTime;
 			if( time >= run_time ){
 				
-				Game.obj_on( logo01_obj.obj03 );
+				Game.obj_on( logo01_obj.cover03 );
 
-				logo01_obj.obj03.AddComponent("logo01_word_fade_in");
+				logo01_obj.cover03.AddComponent("logo01_word_fade_in");
 
 				flow++;
 				time = 0;
@@ -78,9 +78,9 @@ public class logo01_main : MonoBehaviour {
 			time += Time.deltaTime;
 			if( time >= run_time ){
 				
-				Game.obj_on( logo01_obj.obj04 );
+				Game.obj_on( logo01_obj.cover04 );
 
-				logo01_obj.obj04.AddComponent("logo01_word_fade_in");
+				logo01_obj.cover04.AddComponent("logo01_word_fade_in");
 
 				flow++;
 				time = 0;
@@ -92,9 +92,9 @@ public class logo01_main : MonoBehaviour {
 			time += Time.deltaTime;
 			if( time >= run_time ){
 				
-				Game.obj_on( logo01_obj.obj05 );
+				Game.obj_on( logo01_obj.cover05 );
 
-				logo01_obj.obj05.AddComponent("logo01_word_fade_in");
+				logo01_obj.cover05.AddComponent("logo01_word_fade_in");
 
 				flow++;
 				time = 0;

@@ -6,26 +6,26 @@ using UnityEngine;
 /// </summary>
 public class logo01_obj : MonoBehaviour {
 
-    public static GameObject obj01 = null;
-	public static GameObject obj02;
-	public static GameObject obj03;
-	public static GameObject obj04;
-	public static GameObject obj05;
+    public static GameObject cover01 = null;
+	public static GameObject cover02;
+	public static GameObject cover03;
+	public static GameObject cover04;
+	public static GameObject cover05;
 
 
 	void Awake () {
 
-        obj01 = GameObject.Find("cover01");
-		obj02 = GameObject.Find("cover02");
-		obj03 = GameObject.Find("cover03");
-		obj04 = GameObject.Find("cover04");
-		obj05 = GameObject.Find("cover05");
+        cover01 = GameObject.Find("cover01");
+		cover02 = GameObject.Find("cover02");
+		cover03 = GameObject.Find("cover03");
+		cover04 = GameObject.Find("cover04");
+		cover05 = GameObject.Find("cover05");
 
-		Game.obj_off( obj01 );
-		Game.obj_off( obj02 );
-		Game.obj_off( obj03 );
-		Game.obj_off( obj04 );
-		Game.obj_off( obj05 );
+		Game.obj_off( cover01 );
+		Game.obj_off( cover02 );
+		Game.obj_off( cover03 );
+		Game.obj_off( cover04 );
+		Game.obj_off( cover05 );
 	}
 
 	// Use this for initialization
