@@ -14,11 +14,11 @@ public class FadeOut : MonoBehaviour
 	int screen_num = -1;
 	float timer;
 
-	public void setScreenNum (int num)
+	public void setScreenNum (int screen)
 	{
-		if (num < 0 || (running != null && running != this)) return;
+		if (screen < 0 || (running != null && running != this)) return;
 		running = this;
-		screen_num = num;
+		screen_num = screen;
 	}
 
 	void Update ()
