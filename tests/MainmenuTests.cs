@@ -2,7 +2,7 @@ using System.IO;
 using UnityEngine;
 using Xunit;
 
-/// Issue 3: the main menu (choose the pet, pick a language, the web icon, idle to the tutorial).
+/// The main menu (choose the pet, pick a language, the web icon, idle to the tutorial).
 public class MainmenuTests
 {
 	/// A later launch (the toy link started by the logo) brought to the menu.

@@ -4,7 +4,7 @@ using System.Text.RegularExpressions;
 using UnityEngine;
 using Xunit;
 
-/// Issue 12: the opening, finding the toy (two versions) and choosing its ball.
+/// The opening, finding the toy (two versions) and choosing its ball.
 public class SearchingTests
 {
 	/// The ball chooser after the toys 05 and 07 were found.
