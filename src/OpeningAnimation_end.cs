@@ -9,8 +9,8 @@ public class OpeningAnimation_end : MonoBehaviour {
    		gameObject.AddComponent("FadeOut");
 		// The FadeOut instance is fetched by name right after being added so its target scene can
 		// be set.
-		FadeOut comp = (FadeOut)GetComponent("FadeOut");
-	  	comp.setScreenNum(Game.get_scenes_id("mainmenu"));
+		FadeOut fade_out = (FadeOut)GetComponent("FadeOut");
+	  	fade_out.setScreenNum(Game.get_scenes_id("mainmenu"));
 	  	
     	Destroy(this);
    }

@@ -13,7 +13,7 @@ public class OpeningAnimation_main : MonoBehaviour {
 	public static AudioSource audio_bg;
 	
     public static int flow;
-    int flow2;
+    int step;
 
     bool touch_flag;
     
@@ -27,7 +27,7 @@ public class OpeningAnimation_main : MonoBehaviour {
 		audio_bg = GameObject.Find("sound/bg").audio;
 		audio_bg.Play ();
         flow = 0;
-        flow2 = 0;
+        step = 0;
         
         touch_flag = true;
     }
@@ -36,7 +36,7 @@ public class OpeningAnimation_main : MonoBehaviour {
     void Update () {
         if(flow == 0){
         	
-            switch(flow2) {
+            switch(step) {
                case 0:
                  // Each step sets flow to 1; a child component adding 1 makes it 2, which the else
                  // branch turns back to 0 on the next frame.
@@ -44,15 +44,15 @@ public class OpeningAnimation_main : MonoBehaviour {
                  gameObject.AddComponent("OpeningAnimation_anim_right_run");
                  // Left and right runs both add 1, so flow can reach 3; any value above 1 still
                  // restarts the step.
-                 flow = 1;flow2++;
+                 flow = 1;step++;
                break;
                case 1:
                  gameObject.AddComponent("OpeningAnimation_anim_lr_random");
-                 flow = 1;flow2++;
+                 flow = 1;step++;
                break;
                case 2:
                  gameObject.AddComponent("OpeningAnimation_anim_top_run");
-                 flow = 1;flow2++;
+                 flow = 1;step++;
                break;
                case 3:
                  // Step 3 removes the random blinker before restarting the side runs so they do
@@ -60,23 +60,23 @@ public class OpeningAnimation_main : MonoBehaviour {
                  Destroy(gameObject.GetComponent("OpeningAnimation_anim_lr_random"));
                  gameObject.AddComponent("OpeningAnimation_anim_left_run");
                  gameObject.AddComponent("OpeningAnimation_anim_right_run");
-                 flow = 1;flow2++;
+                 flow = 1;step++;
                break;
                case 4:
                  gameObject.AddComponent("OpeningAnimation_anim_lr_random");
                  // The wait adds only one random blinker while the one from step 4 is still
                  // running, so each repeat stacks another.
                  gameObject.AddComponent("OpeningAnimation_anim_wait_3s");
-                 flow = 1;flow2++;
+                 flow = 1;step++;
                break;
                case 5:
                  gameObject.AddComponent("OpeningAnimation_anim_lr_random");
                  gameObject.AddComponent("OpeningAnimation_anim_wait_3s");
-                 flow = 1;flow2++;
+                 flow = 1;step++;
                break;
            	   case 6:
                  gameObject.AddComponent("OpeningAnimation_end");
-                 flow = 1;flow2++;
+                 flow = 1;step++;
                 break;
              }
         }else if(flow == 1) {//--wait
@@ -97,9 +97,9 @@ public class OpeningAnimation_main : MonoBehaviour {
             if (touch.phase == TouchPhase.Ended) {
             	touch_flag = false;
                 gameObject.AddComponent("OpeningAnimation_end");
-                // flow2 goes past the last step, so the list ends even though flow returns to 0
+                // step goes past the last one, so the list ends even though flow returns to 0
                 // when a child component finishes; one ended touch is enough.
-                flow = 1;flow2 = 7;
+                flow = 1;step = 7;
                 return;
             }
         }
@@ -107,7 +107,7 @@ public class OpeningAnimation_main : MonoBehaviour {
         if(Input.GetMouseButtonDown(0)){
         	touch_flag = false;
             gameObject.AddComponent("OpeningAnimation_end");
-            flow = 1;flow2 = 7;
+            flow = 1;step = 7;
         }
      }
    }

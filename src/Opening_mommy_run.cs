@@ -9,7 +9,7 @@ public class Opening_mommy_run : MonoBehaviour {
 	public const string ANIM_NAME4 = "head_no";
 
 	private int flow = 0;
-	private GameObject obj;
+	private GameObject dancer;
 	private float time;
 	private int anim_type;
 	private float speed = 200;
@@ -17,7 +17,7 @@ public class Opening_mommy_run : MonoBehaviour {
 	// Use this for initialization
 	void Start () {
 		// Looked up once here; the hand-off in step 3 moves this object and plays its clip.
-		obj = GameObject.Find("mondance");
+		dancer = GameObject.Find("mondance");
 		animation.wrapMode = WrapMode.Default;
 		animation.Play(ANIM_NAME1);
 		anim_type = 1;
@@ -86,13 +86,13 @@ public class Opening_mommy_run : MonoBehaviour {
 			// is seen during the dance.
 			if(animation.isPlaying == false){
 				transform.position = new Vector3(450, transform.position.y, transform.position.z);
-				obj.transform.position = new Vector3(0, transform.position.y, transform.position.z);
-				obj.animation.Play("Take 001");
+				dancer.transform.position = new Vector3(0, transform.position.y, transform.position.z);
+				dancer.animation.Play("Take 001");
 				flow ++;
 			}
 			break;
 		case 4:
-			if(obj.animation.isPlaying == false){
+			if(dancer.animation.isPlaying == false){
 				GameObject.Find("Main Camera").gameObject.AddComponent("OpeningAnimation_end");
 				// Step 5 is terminal, so the end component is added only once.
 				flow = 5;
