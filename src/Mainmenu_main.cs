@@ -105,8 +105,7 @@ public class Mainmenu_main : MonoBehaviour {
 
 			Mainmenu_audio_bg.sound_bg.Stop();
 
-            AudioSource sound = GameObject.Find("sound/button_sound").audio;
-            sound.Play(); 
+            GameObject.Find("sound/button_sound").audio.Play(); 
 
 			// Destroying this also ends the idle countdown, so the timeout cannot race the chosen
 			// transition.
@@ -131,8 +130,7 @@ public class Mainmenu_main : MonoBehaviour {
 
 			Mainmenu_audio_bg.sound_bg.Stop();
 			
-            AudioSource sound = GameObject.Find("sound/button_sound").audio;
-            sound.Play(); 
+            GameObject.Find("sound/button_sound").audio.Play(); 
 
             
 			Destroy( this );
@@ -156,8 +154,7 @@ public class Mainmenu_main : MonoBehaviour {
 
             Mainmenu_audio_bg.sound_bg.Stop();
 
-            AudioSource sound = GameObject.Find("sound/button_sound").audio;
-            sound.Play();
+            GameObject.Find("sound/button_sound").audio.Play();
 
 
             Destroy(this);

@@ -7,17 +7,17 @@ using UnityEngine;
 public class Mainmenu_screen_rotate : MonoBehaviour {
 
 	float angel;
-	bool  flag;
+	bool  rotating;
 
 	// Use this for initialization
 	void Start () {
-		flag = true;
+		rotating = true;
 
 		if( game_setting.screen_rotate_180 )
 		{
             gameObject.AddComponent("Mainmenu_wait_3s_exit");
 			
-			flag = false;
+			rotating = false;
             Destroy(this);
             return;
 		}
@@ -29,7 +29,7 @@ public class Mainmenu_screen_rotate : MonoBehaviour {
 	// Update is called once per frame
 	void Update () {
 
-		if( flag == true )
+		if( rotating == true )
 		{
 			angel += 70.0f * Time.deltaTime;
 
@@ -47,7 +47,7 @@ public class Mainmenu_screen_rotate : MonoBehaviour {
 
                 gameObject.AddComponent("Mainmenu_wait_3s_exit");
 				
-				flag = false;
+				rotating = false;
 				Destroy(this);
 				return;
 			}
