@@ -8,9 +8,8 @@ public class searching_BB_2_MissContact_init : MonoBehaviour
 {
 	void Start()
 	{
-		int langue_id=PlayerPrefs.GetInt("language_type");
 		// Unlisted language ids leave the material's existing texture in place.
-		switch(langue_id){
+		switch(PlayerPrefs.GetInt("language_type")){
 		case 0:
 			renderer.material.mainTexture=Game.get_sp("miss contact/Oops/Oops-english");
 			break;

@@ -22,8 +22,8 @@ public class searching_BB_2_exit_touch : MonoBehaviour
 			// Exit is detected by a touch string that Game sets, not by this object's own input.
 			if(Game.touch=="touch to chose"){
 				this.gameObject.AddComponent("FadeOut");
-				FadeOut ff=(FadeOut)GetComponent("FadeOut");
-				ff.setScreenNum(Game.get_scenes_id("mainmenu"));
+				FadeOut fade_out=(FadeOut)GetComponent("FadeOut");
+				fade_out.setScreenNum(Game.get_scenes_id("mainmenu"));
 				// Parks main at 99 so no further scene steps start while the fade runs.
 				searching_BB_2_main.flow=99;
 				flow++;

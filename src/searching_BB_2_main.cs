@@ -56,8 +56,8 @@ public class searching_BB_2_main : MonoBehaviour
 			break;
 		case 6:
 			this.gameObject.AddComponent("FadeOut");
-			FadeOut ff=(FadeOut)GetComponent("FadeOut");
-			ff.setScreenNum(Game.get_scenes_id("Chose ball 2"));
+			FadeOut fade_out=(FadeOut)GetComponent("FadeOut");
+			fade_out.setScreenNum(Game.get_scenes_id("Chose ball 2"));
 			flow=99;
 			break;
 		case 7:

@@ -23,8 +23,8 @@ public class searching_BB_2_run_miss_contact : MonoBehaviour
 				time=00;
 				flow=99;
 				this.gameObject.AddComponent("FadeOut");
-				FadeOut ff=(FadeOut)GetComponent("FadeOut");
-				ff.setScreenNum(Game.get_scenes_id("mainmenu"));
+				FadeOut fade_out=(FadeOut)GetComponent("FadeOut");
+				fade_out.setScreenNum(Game.get_scenes_id("mainmenu"));
 			}
 			break;
 		case 99:
@@ -39,16 +39,16 @@ public class searching_BB_2_run_miss_contact : MonoBehaviour
 		foreach (Touch touch in Input.touches) {
 			if (touch.phase == TouchPhase.Ended) {
 				this.gameObject.AddComponent("FadeOut");
-				FadeOut ff=(FadeOut)GetComponent("FadeOut");
-				ff.setScreenNum(Game.get_scenes_id("mainmenu"));
+				FadeOut fade_out=(FadeOut)GetComponent("FadeOut");
+				fade_out.setScreenNum(Game.get_scenes_id("mainmenu"));
 				flow=99;
 				return;
 			}
 		}
 		if(Input.GetMouseButtonDown(0)){
 			this.gameObject.AddComponent("FadeOut");
-			FadeOut ff=(FadeOut)GetComponent("FadeOut");
-			ff.setScreenNum(Game.get_scenes_id("mainmenu"));
+			FadeOut fade_out=(FadeOut)GetComponent("FadeOut");
+			fade_out.setScreenNum(Game.get_scenes_id("mainmenu"));
 			flow=99;
 		}
 	}

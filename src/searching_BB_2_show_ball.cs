@@ -49,10 +49,10 @@ public class searching_BB_2_show_ball : MonoBehaviour
 			break;
 		case 3:
 			// One shared duration keeps the ball and character moves in step.
-			float aa=3.2f;
-			iTween.MoveTo(this.gameObject, new Vector3(0,0,1500), aa);
-			iTween.MoveTo(searching_BB_2_obj.mon, new Vector3(0,-50,1000), aa);
-			iTween.ScaleTo(searching_BB_2_obj.mon,new Vector3(233,233,233), aa);
+			float move_time=3.2f;
+			iTween.MoveTo(this.gameObject, new Vector3(0,0,1500), move_time);
+			iTween.MoveTo(searching_BB_2_obj.mon, new Vector3(0,-50,1000), move_time);
+			iTween.ScaleTo(searching_BB_2_obj.mon,new Vector3(233,233,233), move_time);
 			searching_BB_2_obj.mon.AddComponent("searching_BB_2_BB_rotate");
 			flow++;
 			break;
