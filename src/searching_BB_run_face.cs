@@ -36,29 +36,29 @@ public class searching_BB_run_face : MonoBehaviour
 		// Picks one of three blink patterns; the range bound 3 is exclusive.
 		type=UnityEngine.Random.Range(0,3);
 		// Example: type 2 starts at index 10.
-		int ii=searching_find_bb.type*5;
+		int first=searching_find_bb.type*5;
 		photo1=new Texture2D[5];
 		photo2=new Texture2D[5];
 		photo3=new Texture2D[5];
 		// Each pattern goes out and back: frames 0,1,k,1,0, where k is 2, 3 or 4.
-		photo1[0]=Game.get_sp(file_name[ii]);
-		photo1[1]=Game.get_sp(file_name[ii+1]);
-		photo1[2]=Game.get_sp(file_name[ii+2]);
-		photo1[3]=Game.get_sp(file_name[ii+1]);
-		photo1[4]=Game.get_sp(file_name[ii]);
+		photo1[0]=Game.get_sp(file_name[first]);
+		photo1[1]=Game.get_sp(file_name[first+1]);
+		photo1[2]=Game.get_sp(file_name[first+2]);
+		photo1[3]=Game.get_sp(file_name[first+1]);
+		photo1[4]=Game.get_sp(file_name[first]);
 
-		photo2[0]=Game.get_sp(file_name[ii]);
-		photo2[1]=Game.get_sp(file_name[ii+1]);
-		photo2[2]=Game.get_sp(file_name[ii+3]);
-		photo2[3]=Game.get_sp(file_name[ii+1]);
-		photo2[4]=Game.get_sp(file_name[ii]);
+		photo2[0]=Game.get_sp(file_name[first]);
+		photo2[1]=Game.get_sp(file_name[first+1]);
+		photo2[2]=Game.get_sp(file_name[first+3]);
+		photo2[3]=Game.get_sp(file_name[first+1]);
+		photo2[4]=Game.get_sp(file_name[first]);
 
 
-		photo3[0]=Game.get_sp(file_name[ii]);
-		photo3[1]=Game.get_sp(file_name[ii+1]);
-		photo3[2]=Game.get_sp(file_name[ii+4]);
-		photo3[3]=Game.get_sp(file_name[ii+1]);
-		photo3[4]=Game.get_sp(file_name[ii]);
+		photo3[0]=Game.get_sp(file_name[first]);
+		photo3[1]=Game.get_sp(file_name[first+1]);
+		photo3[2]=Game.get_sp(file_name[first+4]);
+		photo3[3]=Game.get_sp(file_name[first+1]);
+		photo3[4]=Game.get_sp(file_name[first]);
 	}
 	void Update ()
 	{

@@ -219,11 +219,11 @@ public class searching_BB_run_wing : MonoBehaviour {
     {
         // The frame is worked out from absolute time rather than counted per frame, so the flap
         // speed does not depend on the frame rate.
-        int tmp;
+        int frame;
 
         // Example: Time.time 7.3 gives 7.3 * 5 = 36.5, and 36.5 % 15 = 6.5, which casts down to
         // frame 6.
-        tmp = (int)(Time.time * wing_frame_speed % photo.Length); 
-        renderer.material.mainTexture = photo[tmp];
+        frame = (int)(Time.time * wing_frame_speed % photo.Length); 
+        renderer.material.mainTexture = photo[frame];
 	}
 }

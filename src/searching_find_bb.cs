@@ -19,7 +19,7 @@ public class searching_find_bb : MonoBehaviour
     /// This has the same order as bb_name. Index = type, so even entries are babies and odd entries
     /// are mommies.
     /// </summary>
-    private string[] name_02 = { "baby01", "mommy01",
+    private string[] bb_obj_name = { "baby01", "mommy01",
                                  "baby02", "mommy02",
                                  "baby03", "mommy03",
                                  "baby04", "mommy04",
@@ -83,16 +83,16 @@ public class searching_find_bb : MonoBehaviour
                     // From here on, type must be 0-15. It picks the character object that receives
                     // the follow-up components.
                     int n = type;
-                    Game.obj(name_02[n]).AddComponent("searching_ball_texture");
-                    Game.obj_on(name_02[n]);
-                    Game.obj(name_02[n]).AddComponent("searching_BB_moveto_right_down");
+                    Game.obj(bb_obj_name[n]).AddComponent("searching_ball_texture");
+                    Game.obj_on(bb_obj_name[n]);
+                    Game.obj(bb_obj_name[n]).AddComponent("searching_BB_moveto_right_down");
 
                     Game.obj_on("01");
                     Game.obj("01").AddComponent("searching_show_ball");
 
                     //wing&face control
-                    Game.obj(name_02[n]+"/wing").AddComponent("searching_BB_run_wing");
-                    Game.obj(name_02[n]+"/face").AddComponent("searching_BB_run_face");
+                    Game.obj(bb_obj_name[n]+"/wing").AddComponent("searching_BB_run_wing");
+                    Game.obj(bb_obj_name[n]+"/face").AddComponent("searching_BB_run_face");
                     // Hides this object, resets the shared flow and removes this script, so the
                     // hand-off runs only once.
                     gameObject.SetActive(false);

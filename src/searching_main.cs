@@ -138,16 +138,14 @@ public class searching_main : MonoBehaviour {
         {
             if (t.phase == TouchPhase.Ended)
             {
-                int n = UnityEngine.Random.Range(0, 8);
-                dec = 50 + n;
+                dec = 50 + UnityEngine.Random.Range(0, 8);
                 
             }
         }
 
         if (Input.GetMouseButtonDown(0))
         {
-            int n = UnityEngine.Random.Range(0, 8);
-            dec = 50 + n;
+            dec = 50 + UnityEngine.Random.Range(0, 8);
         }
     }
 

@@ -9,7 +9,7 @@ public class searching_show_ball : MonoBehaviour
     private int flow;
     private float time;
 
-    private string[] name_02 = { "baby01", "mommy01",
+    private string[] bb_obj_name = { "baby01", "mommy01",
                                  "baby02", "mommy02",
                                  "baby03", "mommy03",
                                  "baby04", "mommy04",
@@ -56,15 +56,15 @@ public class searching_show_ball : MonoBehaviour
                 break;
 
             case 3:
-                float speed = 3.2f;
-                iTween.MoveTo(gameObject, new Vector3(0, 0, 500), speed);
+                float move_time = 3.2f;
+                iTween.MoveTo(gameObject, new Vector3(0, 0, 500), move_time);
 
                 // Uses the same type index as searching_find_bb, so this must be the character
                 // that was shown there.
                 int n = searching_find_bb.type;
-                iTween.MoveTo(Game.obj(name_02[n]), new Vector3(0, -60, 250), speed);
-                iTween.ScaleTo(Game.obj(name_02[n]), new Vector3(0.4f, 0.4f, 1), speed);
-                Game.obj(name_02[n]).AddComponent("searching_BB_rotate");
+                iTween.MoveTo(Game.obj(bb_obj_name[n]), new Vector3(0, -60, 250), move_time);
+                iTween.ScaleTo(Game.obj(bb_obj_name[n]), new Vector3(0.4f, 0.4f, 1), move_time);
+                Game.obj(bb_obj_name[n]).AddComponent("searching_BB_rotate");
 
                 flow++;
                 break;
