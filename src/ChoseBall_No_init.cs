@@ -8,47 +8,46 @@ public class ChoseBall_No_init : MonoBehaviour
     void Start()
     {
 		// An unset key reads as 0; codes outside 0 to 12 keep the current texture.
-		int tt = PlayerPrefs.GetInt("language_type");
-		switch(tt)
+		switch(PlayerPrefs.GetInt("language_type"))
 		{
 		case 0:
-			renderer.material.mainTexture = (Texture)Game.get_sp("enter the land/yesno/no-english");
+			renderer.material.mainTexture = Game.get_sp("enter the land/yesno/no-english");
 			break;
 		case 1:
-			renderer.material.mainTexture = (Texture)Game.get_sp("enter the land/yesno/no-english");
+			renderer.material.mainTexture = Game.get_sp("enter the land/yesno/no-english");
 			break;
 		case 2:
-			renderer.material.mainTexture = (Texture)Game.get_sp("enter the land/yesno/no-russian");
+			renderer.material.mainTexture = Game.get_sp("enter the land/yesno/no-russian");
 			break;
 		case 3:
-			renderer.material.mainTexture = (Texture)Game.get_sp("enter the land/yesno/no-simple.tranditional");
+			renderer.material.mainTexture = Game.get_sp("enter the land/yesno/no-simple.tranditional");
 			break;
 		case 4:
-			renderer.material.mainTexture = (Texture)Game.get_sp("enter the land/yesno/no-german");
+			renderer.material.mainTexture = Game.get_sp("enter the land/yesno/no-german");
 			break;
 		case 5:
-			renderer.material.mainTexture = (Texture)Game.get_sp("enter the land/yesno/no-english");			
+			renderer.material.mainTexture = Game.get_sp("enter the land/yesno/no-english");			
 			break;
 		case 6:
-			renderer.material.mainTexture = (Texture)Game.get_sp("enter the land/yesno/no-english");			
+			renderer.material.mainTexture = Game.get_sp("enter the land/yesno/no-english");			
 			break;
 		case 7:
-			renderer.material.mainTexture = (Texture)Game.get_sp("enter the land/yesno/no-spanish");			
+			renderer.material.mainTexture = Game.get_sp("enter the land/yesno/no-spanish");			
 			break;
 		case 8:
-			renderer.material.mainTexture = (Texture)Game.get_sp("enter the land/yesno/no-italian");			
+			renderer.material.mainTexture = Game.get_sp("enter the land/yesno/no-italian");			
 			break;
 		case 9:
-			renderer.material.mainTexture = (Texture)Game.get_sp("enter the land/yesno/no-franch");			
+			renderer.material.mainTexture = Game.get_sp("enter the land/yesno/no-franch");			
 			break;
 		case 10:
-			renderer.material.mainTexture = (Texture)Game.get_sp("enter the land/yesno/no-turkish");			
+			renderer.material.mainTexture = Game.get_sp("enter the land/yesno/no-turkish");			
 			break;
 		case 11:
-			renderer.material.mainTexture = (Texture)Game.get_sp("enter the land/yesno/no-simple.tranditional");			
+			renderer.material.mainTexture = Game.get_sp("enter the land/yesno/no-simple.tranditional");			
 			break;
 		case 12:
-			renderer.material.mainTexture = (Texture)Game.get_sp("enter the land/yesno/no-english");			
+			renderer.material.mainTexture = Game.get_sp("enter the land/yesno/no-english");			
 			break;
 		}
 		// Runs once then removes itself.
