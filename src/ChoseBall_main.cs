@@ -113,16 +113,16 @@ public class ChoseBall_main : MonoBehaviour
 		// Reactivated here after all_ball_disable hid it.
 		Game.obj_on(ballname);
 
-		GameObject obj;
-		obj = Game.obj(ballname);
+		GameObject ball;
+		ball = Game.obj(ballname);
 
 		record_name = ballname;
-		record_ball = obj;
+		record_ball = ball;
 		// Start position is saved before the tween moves it.
-		record_ball_x = obj.transform.position.x;
-		record_ball_y = obj.transform.position.y;
+		record_ball_x = ball.transform.position.x;
+		record_ball_y = ball.transform.position.y;
 
-		iTween.ScaleTo(obj,new Vector3(1,1,1),2f);
+		iTween.ScaleTo(ball,new Vector3(1,1,1),2f);
 		
 		Hashtable ht = new Hashtable();
 		ht.Add("easeType", iTween.EaseType.linear);
@@ -140,7 +140,7 @@ public class ChoseBall_main : MonoBehaviour
 		ht.Add("y", 212);
 		ht.Add("z", 500);
 		
-		iTween.MoveTo(obj, ht);
+		iTween.MoveTo(ball, ht);
 	}
 	
 	void AnimationEnd(string f)

@@ -92,7 +92,7 @@ public class ChoseBall_main_2 : MonoBehaviour
 		else if(name == "word yes")
 		{
 			gameObject.AddComponent("FadeOut");
-			FadeOut ff = (FadeOut)GetComponent("FadeOut");
+			FadeOut fade_out = (FadeOut)GetComponent("FadeOut");
 			// Maps ball names to select_type: 01 is 0, 05 is 4, 07 is 6, 08 is 7; an unknown name
 			// keeps the previous value.
 			if(ChoseBall_main.record_name == "01")
@@ -111,7 +111,7 @@ public class ChoseBall_main_2 : MonoBehaviour
 			{
 				game_setting.select_type = 7;
 			}
-			ff.setScreenNum(Game.get_scenes_id("Livingroom"));
+			fade_out.setScreenNum(Game.get_scenes_id("Livingroom"));
 			Destroy(this);
 			return true;
 		}
