@@ -2,7 +2,7 @@ using System.Linq;
 using UnityEngine;
 using Xunit;
 
-/// Issue 6: the Bathroom (shake for bubbles, bath and shower, towel, the in-game menu).
+/// The Bathroom (shake for bubbles, bath and shower, towel, the in-game menu).
 public class BathroomTests
 {
 	/// The bathroom as reached from the launch: the toy link is set up (Logo01 does it), then the scene loads.

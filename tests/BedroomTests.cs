@@ -2,7 +2,7 @@ using System.Linq;
 using UnityEngine;
 using Xunit;
 
-/// Issue 7: the Bedroom, where the pet sleeps and wakes and the game goes back to the living room.
+/// The Bedroom, where the pet sleeps and wakes and the game goes back to the living room.
 public class BedroomTests
 {
 	/// The Bedroom as the menu opens it: the toy link was started by the logo, the pet chosen in the main menu.

@@ -2,7 +2,7 @@ using System.Linq;
 using UnityEngine;
 using Xunit;
 
-/// Issue 5: the living room, the in-game menu (button_flow) and the music panel.
+/// The living room, the in-game menu (button_flow) and the music panel.
 public class LivingroomTests
 {
 	/// The living room with pet type, the toy link set up as the launch leaves it.

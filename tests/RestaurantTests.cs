@@ -3,7 +3,7 @@ using System.Linq;
 using UnityEngine;
 using Xunit;
 
-/// Issue 9: the restaurant. The pet asks for a dish; the player browses six and serves one.
+/// The restaurant. The pet asks for a dish; the player browses six and serves one.
 public class RestaurantTests
 {
 	/// The restaurant with the toy link set up, as the launch leaves it.

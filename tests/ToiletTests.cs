@@ -3,7 +3,7 @@ using System.Linq;
 using UnityEngine;
 using Xunit;
 
-/// Issue 8: the Toilet scene, the flushing game (grey dog, the default pet; the round plays from about 9 s to 29 s).
+/// The Toilet scene, the flushing game (grey dog, the default pet; the round plays from about 9 s to 29 s).
 public class ToiletTests
 {
 	/// The Toilet scene with the toy link up, as after the logo.
