@@ -199,33 +199,32 @@ public class Livingroom_ball_falling_touch : MonoBehaviour {
 	/// </summary>
 	void add_sing_ball()
 	{
-		int num = 0;
-		int num2;
+		int ball = 0;
+		int drop_x;
 		while( true ) {
 			// Only indices 0..14 are drawn; if all fifteen are in flight this loop never ends.
-			num = Random.Range( 0, 15 );
-			if( this.icon[num].transform.position.y >= 800 ) {
+			ball = Random.Range( 0, 15 );
+			if( this.icon[ball].transform.position.y >= 800 ) {
 				break;
 			}
 		}
 		// Random whole-number x in 146..612 inside the room.
-		num2 = Random.Range( 146, 613 );
-		this.icon[num].transform.position = new Vector3( num2, 570, 300 );
+		drop_x = Random.Range( 146, 613 );
+		this.icon[ball].transform.position = new Vector3( drop_x, 570, 300 );
 		
-		int time = 6;
 		Hashtable args = new Hashtable();
 		args.Add( "easeType", iTween.EaseType.linear );
-		args.Add( "time", time );
+		args.Add( "time", 6 );
 		args.Add( "delay", 0.0f );
 		args.Add( "loopType", "none" );
 		// On arrival iTween calls Livingroom_ball_move_end with the ball index to park it again.
 		args.Add( "oncomplete", "Livingroom_ball_move_end" );
-		args.Add( "oncompleteparams", num );
+		args.Add( "oncompleteparams", ball );
 		args.Add( "oncompletetarget", this.gameObject );
-		args.Add( "x", num2 );
+		args.Add( "x", drop_x );
 		args.Add( "y", -160 );
 		args.Add( "z", 300 );
-		iTween.MoveTo( this.icon[num], args );
+		iTween.MoveTo( this.icon[ball], args );
 	}
 		
 	void Livingroom_ball_move_end( int index )
