@@ -6,13 +6,13 @@ using UnityEngine;
 /// </summary>
 public class MusicButtonTouch : MonoBehaviour {
 	
-	string ss = string.Empty;
+	string touch_name = string.Empty;
 	
 	bool start_flag = true;
 
 	  void Start () {
 		
-		ss = string.Empty;
+		touch_name = string.Empty;
 		
 		start_flag = true;
       }
@@ -22,19 +22,19 @@ public class MusicButtonTouch : MonoBehaviour {
     	// at frame end.
     	if(!start_flag) return;
     	
-    	ss = Game.touch;
+    	touch_name = Game.touch;
     	
-    	if(ss =="music_button_btn01"){SendCommand(0);}
-    	else if(ss =="music_button_btn02"){SendCommand(1);}
-    	else if(ss =="music_button_btn03"){SendCommand(2);}
-    	else if(ss =="music_button_btn04"){SendCommand(3);}
-    	else if(ss =="music_button_btn05"){SendCommand(4);}
-    	else if(ss =="music_button_btn06"){SendCommand(5);}
-    	else if(ss =="music_button_btn07"){SendCommand(6);}
-    	else if(ss =="music_button_btn08"){SendCommand(7);}
-    	else if(ss =="music_button_btn09"){SendCommand(8);}
-    	else if(ss =="music_button_btn10"){SendCommand(9);}
-    	else if(ss =="music_button_close"){exit_music_button();}
+    	if(touch_name =="music_button_btn01"){SendCommand(0);}
+    	else if(touch_name =="music_button_btn02"){SendCommand(1);}
+    	else if(touch_name =="music_button_btn03"){SendCommand(2);}
+    	else if(touch_name =="music_button_btn04"){SendCommand(3);}
+    	else if(touch_name =="music_button_btn05"){SendCommand(4);}
+    	else if(touch_name =="music_button_btn06"){SendCommand(5);}
+    	else if(touch_name =="music_button_btn07"){SendCommand(6);}
+    	else if(touch_name =="music_button_btn08"){SendCommand(7);}
+    	else if(touch_name =="music_button_btn09"){SendCommand(8);}
+    	else if(touch_name =="music_button_btn10"){SendCommand(9);}
+    	else if(touch_name =="music_button_close"){exit_music_button();}
      }
      
      void exit_music_button(){
