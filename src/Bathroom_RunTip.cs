@@ -29,11 +29,11 @@ public class Bathroom_RunTip : MonoBehaviour {
 		case 1:
 			// The tip starts 50 below the towel and towel2 starts on the towel, with the tip at z
 			// 290 and towel2 at 300.
-			Vector3 set = Game.obj("towel").transform.localPosition;
-			Game.obj("towel2").transform.localPosition = set;
-			set.y = set.y - 50;
-			set.z = 290;
-			Game.obj("tip").transform.localPosition = set;
+			Vector3 pos = Game.obj("towel").transform.localPosition;
+			Game.obj("towel2").transform.localPosition = pos;
+			pos.y = pos.y - 50;
+			pos.z = 290;
+			Game.obj("tip").transform.localPosition = pos;
 			flow ++;
 			break;
 		case 2:

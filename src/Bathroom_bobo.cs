@@ -17,10 +17,10 @@ public class Bathroom_bobo : MonoBehaviour {
 		
 		// The integer Range excludes its upper bound, so the offset is -30 to 29. The scale of 50
 		// to 79 works the same way.
-		int set = Random.Range(-30, 30);
-		float x = Game.obj("towel").transform.position.x + set;
-		set = Random.Range(-30, 30);
-		float y =  Game.obj("towel").transform.position.y + set;
+		int offset = Random.Range(-30, 30);
+		float x = Game.obj("towel").transform.position.x + offset;
+		offset = Random.Range(-30, 30);
+		float y =  Game.obj("towel").transform.position.y + offset;
 		gameObject.transform.localPosition = new Vector3(x, y, 900);
 		
 		int set_scale = Random.Range(50, 80);

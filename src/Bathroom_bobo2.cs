@@ -11,10 +11,10 @@ public class Bathroom_bobo2 : MonoBehaviour {
 	
 	void Start () {
 		flow = 0;
-		int set = Random.Range(-30, 30);
-		x = Game.obj("towel").transform.position.x + set;
-		set = Random.Range(-30, 30);
-		y =  Game.obj("towel").transform.position.y + set;
+		int offset = Random.Range(-30, 30);
+		x = Game.obj("towel").transform.position.x + offset;
+		offset = Random.Range(-30, 30);
+		y =  Game.obj("towel").transform.position.y + offset;
 		gameObject.transform.localPosition = new Vector3(x, y, 900);
 		
 		int set_scale = Random.Range(50, 80);

@@ -49,14 +49,14 @@ public class Bathroom_towel : MonoBehaviour {
 
         if (touch_flag)
         {
-            Vector3 a = Game.touch_move;
+            Vector3 drag = Game.touch_move;
             // A zero vector means no drag data this frame, so a real drag to exactly (0, 0) is
             // ignored.
-            if (a != new Vector3 (0, 0, 0))
+            if (drag != new Vector3 (0, 0, 0))
             { 
-                transform.position = new Vector3 (a.x, a.y, 300); //移動
+                transform.position = new Vector3 (drag.x, drag.y, 300); //移動
                 //================碰撞===================
-                check_collision (a);
+                check_collision (drag);
             }
 
 
@@ -73,11 +73,11 @@ public class Bathroom_towel : MonoBehaviour {
         }
     }
 
-    private void check_collision(Vector3 vv)
+    private void check_collision(Vector3 point)
     {
         // Square box of plus or minus 150 units around the character's start position. For bb (0,
         // -160), that is x from -150 to 150 and y from -310 to 10.
-        if (vv.x > bb.x - 150 && vv.x < bb.x + 150 && vv.y > bb.y - 150 && vv.y < bb.y + 150)
+        if (point.x > bb.x - 150 && point.x < bb.x + 150 && point.y > bb.y - 150 && point.y < bb.y + 150)
         {
             collision_time += Time.deltaTime;
             // Time only counts frames that are inside the box, and it is not reset when the towel
@@ -89,8 +89,7 @@ public class Bathroom_towel : MonoBehaviour {
             }
             // Range(0, 4) returns 0 to 3, so a bubble spawns on about a quarter of the frames
             // spent in the box.
-            int s1 = Random.Range (0, 4);
-            if (s1 == 0)
+            if (Random.Range (0, 4) == 0)
             {
                 GameObject go = (GameObject)Instantiate (Resources.Load ("prefab/bobo"));
                 go.AddComponent("Bathroom_bobo2");
