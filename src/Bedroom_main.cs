@@ -107,13 +107,13 @@ public class Bedroom_main : MonoBehaviour
 			// Only select_type 0, 1 and 2 have sleep textures here; any other value leaves the
 			// textures unchanged.
 			if(game_setting.select_type == 0)
-				Game.obj("mon/Box02").renderer.material.mainTexture = (Texture)Game.get_sp("Bear3D/pink_close_eye");
+				Game.obj("mon/Box02").renderer.material.mainTexture = Game.get_sp("Bear3D/pink_close_eye");
 			else if(game_setting.select_type == 1)
-				Game.obj("mon/Box02").renderer.material.mainTexture = (Texture)Game.get_sp("Bear3D/blue_close_eye");
+				Game.obj("mon/Box02").renderer.material.mainTexture = Game.get_sp("Bear3D/blue_close_eye");
 			else if(game_setting.select_type == 2)
 			{
-				Game.obj("mon/ears").renderer.material.mainTexture = (Texture)Game.get_sp("Bear3D/gray dog_0714_sleep");
-				Game.obj("mon/headusOBJexport").renderer.material.mainTexture = (Texture)Game.get_sp("Bear3D/gray dog_0714_sleep");
+				Game.obj("mon/ears").renderer.material.mainTexture = Game.get_sp("Bear3D/gray dog_0714_sleep");
+				Game.obj("mon/headusOBJexport").renderer.material.mainTexture = Game.get_sp("Bear3D/gray dog_0714_sleep");
 			}
 
 			flow += 1;
@@ -141,13 +141,13 @@ public class Bedroom_main : MonoBehaviour
 			// Restores the awake textures swapped at step 10; types other than 0 to 2 are left
 			// alone.
 			if(game_setting.select_type == 0)
-				Game.obj("mon/Box02").renderer.material.mainTexture = (Texture)Game.get_sp("Bear3D/pink");
+				Game.obj("mon/Box02").renderer.material.mainTexture = Game.get_sp("Bear3D/pink");
 			else if(game_setting.select_type == 1)
-				Game.obj("mon/Box02").renderer.material.mainTexture = (Texture)Game.get_sp("Bear3D/blue");
+				Game.obj("mon/Box02").renderer.material.mainTexture = Game.get_sp("Bear3D/blue");
 			else if(game_setting.select_type == 2)
 			{
-				Game.obj("mon/ears").renderer.material.mainTexture = (Texture)Game.get_sp("Bear3D/gray dog_0629");
-				Game.obj("mon/headusOBJexport").renderer.material.mainTexture = (Texture)Game.get_sp("Bear3D/gray dog_0629");
+				Game.obj("mon/ears").renderer.material.mainTexture = Game.get_sp("Bear3D/gray dog_0629");
+				Game.obj("mon/headusOBJexport").renderer.material.mainTexture = Game.get_sp("Bear3D/gray dog_0629");
 			}
 			eyes_status.status = 4;
 

@@ -93,7 +93,7 @@ public class Restaurant_door_close : MonoBehaviour {
 			// after the last frame and stops the loop before photo[5] would be read.
 			if(time >= 0.15f){
 				time = 0;
-				door.renderer.material.mainTexture = (Texture)photo[cnt];
+				door.renderer.material.mainTexture = photo[cnt];
 				cnt ++;
 				if(cnt > 4){
 					flow ++;

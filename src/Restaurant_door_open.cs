@@ -94,7 +94,7 @@ public class Restaurant_door_open : MonoBehaviour {
 			// stops the loop before photo[5] would be read.
 			if(time >= 0.15f){
 				time = 0;
-				door.renderer.material.mainTexture = (Texture)photo[cnt];
+				door.renderer.material.mainTexture = photo[cnt];
 				cnt ++;
 				if(cnt > 4){
 					flow ++;
