@@ -398,7 +398,7 @@ public class Toilet_game : MonoBehaviour
 	
 
 	//設置 衛生紙夾 剩餘的衛生紙數量設定
-	private void set_paper_num(int num){
+	private void set_paper_num(int count){
 
 		Game.obj_off("game/wc paper 01");
 
@@ -407,15 +407,15 @@ public class Toilet_game : MonoBehaviour
 		Game.obj_off("game/wc paper 03");
 
 		// Shows one holder per sheet, so 0 hides all three and values above 3 show all three.
-		if(num > 0){
+		if(count > 0){
 			Game.obj_on("game/wc paper 01");
 		}
 		
-		if(num > 1){
+		if(count > 1){
 			Game.obj_on("game/wc paper 02");
 		}
 		
-		if(num > 2){
+		if(count > 2){
 			Game.obj_on("game/wc paper 03");
 		}
 
@@ -481,7 +481,7 @@ public class Toilet_game : MonoBehaviour
 	private void random_bb_location(){
 
 		// bb_location 0 means the pet has not been placed yet.
-		int tmp_pos = 0;
+		int next_location = 0;
 
 		//如果不是初始狀態
 		if(bb_location != 0){
@@ -523,14 +523,14 @@ public class Toilet_game : MonoBehaviour
 			
 			// Range's upper bound is exclusive, so this yields 1 to 3, redrawn until it differs
 			// from the current toilet.
-			tmp_pos = Random.Range(1 , 4);
+			next_location = Random.Range(1 , 4);
 			
-			if(tmp_pos != bb_location){
+			if(next_location != bb_location){
 				break;
 			}	
 		}
 		
-		bb_location = tmp_pos;
+		bb_location = next_location;
 
 		switch (bb_location) {
 		case 1: 
