@@ -315,15 +315,12 @@ public class Restaurant_obj : MonoBehaviour {
 	/// 3 = 21.
 	/// </summary>
 	public static int get_food_num(int type,int num){
-		int tempA=food_type_num[type]+num;
-		return tempA;
+		return food_type_num[type]+num;
 	}
 	public static string get_food_name(int type,int num){
-		int tempA=food_type_num[type]+num;
+		int index=food_type_num[type]+num;
 		// Each dish uses four entries, so its first sprite name is at 4 * global index.
-		string tempB=food_name[tempA*4];
-		
-		return tempB;
+		return food_name[index*4];
 	}
 	
 	void Start(){
