@@ -46,7 +46,7 @@ public class Restaurant_init_food_on_desk : MonoBehaviour {
 		int ans=Restaurant_obj.get_food_num(Restaurant_obj.food_type,Restaurant_obj.food_select);
 		
 		bool more_flag=true;
-		int[] food_num2=new int[6];
+		int[] dish_num=new int[6];
 		// Draws each of the six dishes again until its global index differs from the asked dish
 		// and from every earlier pick. Global indices 1 and 28 are always redrawn.
 		for(int i=0;i<6;i++){
@@ -54,13 +54,13 @@ public class Restaurant_init_food_on_desk : MonoBehaviour {
 			while(more_flag){
 				food_type[i]=Random.Range(0,5);
 				food_num[i]=Random.Range(0,Restaurant_obj.food_num[food_type[i]]);
-				food_num2[i]=Restaurant_obj.get_food_num(food_type[i],food_num[i]);
+				dish_num[i]=Restaurant_obj.get_food_num(food_type[i],food_num[i]);
 				
 				// If the pick equals the asked dish, more_flag stays true from the top of the
 				// loop, so it is drawn again.
-				if(food_num2[i]!=ans){
+				if(dish_num[i]!=ans){
 					for(int t=0;t<i;t++){
-						if(food_num2[i]==food_num2[t]){
+						if(dish_num[i]==dish_num[t]){
 							more_flag=true;
 							break;
 						}else{
@@ -75,10 +75,10 @@ public class Restaurant_init_food_on_desk : MonoBehaviour {
 				}
 				
 				
-				if(food_num2[i]==1){
+				if(dish_num[i]==1){
 					more_flag=true;
 				}
-				if(food_num2[i]==28){
+				if(dish_num[i]==28){
 					more_flag=true;
 				}
 			}
@@ -121,8 +121,7 @@ public class Restaurant_init_food_on_desk : MonoBehaviour {
 			
 			// Picks which arrow the tip points at; the x value is checked again in step 13 to
 			// choose the slide direction.
-			int ran=Random.Range(0,2);
-			if(ran==0){
+			if(Random.Range(0,2)==0){
 				next_x=-536;
 			}else{
 				next_x=-178;
@@ -139,18 +138,18 @@ public class Restaurant_init_food_on_desk : MonoBehaviour {
 			}
 			break;
 		case 12:
-			Hashtable Hashparameter3 = new Hashtable();
-			Hashparameter3.Add("easeType",iTween.EaseType.linear);
-			Hashparameter3.Add("speed",400);
-			Hashparameter3.Add("delay",0f);
-			Hashparameter3.Add("loopType","none");
-			Hashparameter3.Add("oncomplete","TipMoveEnd");
-			Hashparameter3.Add("oncompleteparams","end");
-			Hashparameter3.Add("oncompletetarget",this.gameObject);
-			Hashparameter3.Add("x",next_x);
-			Hashparameter3.Add("y",-184);
-			Hashparameter3.Add("z",100);
-			iTween.MoveTo(Game.obj("tip"),Hashparameter3);
+			Hashtable args = new Hashtable();
+			args.Add("easeType",iTween.EaseType.linear);
+			args.Add("speed",400);
+			args.Add("delay",0f);
+			args.Add("loopType","none");
+			args.Add("oncomplete","TipMoveEnd");
+			args.Add("oncompleteparams","end");
+			args.Add("oncompletetarget",this.gameObject);
+			args.Add("x",next_x);
+			args.Add("y",-184);
+			args.Add("z",100);
+			iTween.MoveTo(Game.obj("tip"),args);
 			// Parks the state machine until iTween calls TipMoveEnd, which sets step 13.
 			flow=99;
 
@@ -272,18 +271,18 @@ public class Restaurant_init_food_on_desk : MonoBehaviour {
 	/// spot, ready to slide left into the centre.
 	/// </summary>
 	private void init_food_select_1(){
-		int num=select_num_now-1;
-		if(num<0){
-			num=5;
+		int prev_num=select_num_now-1;
+		if(prev_num<0){
+			prev_num=5;
 		}
-		file_name=Restaurant_obj.get_food_name(food_type[num],food_num[num]);
+		file_name=Restaurant_obj.get_food_name(food_type[prev_num],food_num[prev_num]);
 		v2d.ChangeSp(Game.obj("food_select_01"),file_name);
 		
-		int m_num=Restaurant_obj.get_food_num(food_type[num],food_num[num]);
+		int dish_num=Restaurant_obj.get_food_num(food_type[prev_num],food_num[prev_num]);
 		// food_xy is indexed by the global dish index, so it must have an entry for every index
 		// get_food_num can return.
-		x=Restaurant_obj.food_xy[m_num].x+200 ;
-		y=	Restaurant_obj.food_xy[m_num].y ;
+		x=Restaurant_obj.food_xy[dish_num].x+200 ;
+		y=	Restaurant_obj.food_xy[dish_num].y ;
 		Game.obj("food_select_01").transform.position=new Vector3(x,y,480);
 	}
 	private void init_food_select_2(){
@@ -291,9 +290,9 @@ public class Restaurant_init_food_on_desk : MonoBehaviour {
 		
 		v2d.ChangeSp(Game.obj("food_select_02"),file_name);
 		
-		int num=Restaurant_obj.get_food_num(food_type[select_num_now],food_num[select_num_now]);
-		x=Restaurant_obj.food_xy[num].x;
-		y=	Restaurant_obj.food_xy[num].y;
+		int dish_num=Restaurant_obj.get_food_num(food_type[select_num_now],food_num[select_num_now]);
+		x=Restaurant_obj.food_xy[dish_num].x;
+		y=	Restaurant_obj.food_xy[dish_num].y;
 		Game.obj("food_select_02").transform.position=new Vector3(x,y,480);
 		
 	}
@@ -301,17 +300,17 @@ public class Restaurant_init_food_on_desk : MonoBehaviour {
 	/// Shows the next dish, wrapping 5 to 0, in the right slot, 200 units left of its table spot.
 	/// </summary>
 	private void init_food_select_3(){
-		int num=select_num_now+1;
-		if(num>5){
-			num=0;
+		int next_num=select_num_now+1;
+		if(next_num>5){
+			next_num=0;
 		}
-		file_name=Restaurant_obj.get_food_name(food_type[num],food_num[num]);
+		file_name=Restaurant_obj.get_food_name(food_type[next_num],food_num[next_num]);
 		v2d.ChangeSp(Game.obj("food_select_03"),file_name);
 		
 		
-		int m_num=Restaurant_obj.get_food_num(food_type[num],food_num[num]);
-		x=Restaurant_obj.food_xy[m_num].x-200;
-		y=Restaurant_obj.food_xy[m_num].y;
+		int dish_num=Restaurant_obj.get_food_num(food_type[next_num],food_num[next_num]);
+		x=Restaurant_obj.food_xy[dish_num].x-200;
+		y=Restaurant_obj.food_xy[dish_num].y;
 		Game.obj("food_select_03").transform.position=new Vector3(x,y,480);
 	}
 	/// <summary>

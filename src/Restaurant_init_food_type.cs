@@ -81,9 +81,9 @@ public class Restaurant_init_food_type : MonoBehaviour {
 			if(time>=0.05){
 				time=0;
 				
-				int ran=Random.Range(0,5);
-				int ran2=Random.Range(0,Restaurant_obj.food_num[ran]);
-				file_name=Restaurant_obj.get_food_name(ran,ran2);
+				int ran_type=Random.Range(0,5);
+				int ran_num=Random.Range(0,Restaurant_obj.food_num[ran_type]);
+				file_name=Restaurant_obj.get_food_name(ran_type,ran_num);
 				
 				v2d.ChangeSp(Game.obj("food_in_baloon"),file_name);
 				
