@@ -68,7 +68,7 @@ public class Toilet_game : MonoBehaviour
 		Toilet_obj.mon.animation.Play("am03");
 		Toilet_obj.mon.animation.wrapMode = WrapMode.Loop;
 
-		flow              = 0;
+		flow              = (int)TOILET_GAME_FLOW.INIT;
 		paper_num         = 3;
 		clock             = Game.obj("game/clock");
 		clock_sp          = v2d.GetSp(clock);
