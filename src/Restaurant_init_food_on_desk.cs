@@ -362,8 +362,8 @@ public class Restaurant_init_food_on_desk : MonoBehaviour {
 					
 					// A release within 10 px (scaled) counts as a tap. Drags between 10 and 25 px
 					// do nothing.
-					float t_min_dist_2=10*Screen.width/320;
-					if(distance_2D.x<t_min_dist_2 && distance_2D.x>-t_min_dist_2){
+					float t_max_tap_dist=10*Screen.width/320;
+					if(distance_2D.x<t_max_tap_dist && distance_2D.x>-t_max_tap_dist){
 						Ray ray=Camera.main.ScreenPointToRay(t.position);
 						RaycastHit hit;
 						if (Physics.Raycast(ray, out hit)) {
@@ -433,8 +433,8 @@ public class Restaurant_init_food_on_desk : MonoBehaviour {
 				return;
 			}else{
 				
-				float t_min_dist_2=10*Screen.width/320;
-				if(distance_2D.x<t_min_dist_2 && distance_2D.x>-t_min_dist_2){
+				float t_max_tap_dist=10*Screen.width/320;
+				if(distance_2D.x<t_max_tap_dist && distance_2D.x>-t_max_tap_dist){
 					Ray ray=Camera.main.ScreenPointToRay(Input.mousePosition);
 					RaycastHit hit;
 					if (Physics.Raycast(ray, out hit)) {
