@@ -9,7 +9,7 @@ public class Accessories_room01_box_crown_touch : MonoBehaviour
 	/// <summary>
 	/// Collider name hit on press; empty means no pending press.
 	/// </summary>
-	private string ss;
+	private string press_name;
 
 	public Accessories_room01_box_crown_touch()
 	{
@@ -17,7 +17,7 @@ public class Accessories_room01_box_crown_touch : MonoBehaviour
 
 	private void Start()
 	{
-		this.ss = string.Empty;
+		this.press_name = string.Empty;
 	}
 
 	private void Update()
@@ -30,7 +30,7 @@ public class Accessories_room01_box_crown_touch : MonoBehaviour
 				RaycastHit hit;
 				if (Physics.Raycast(ray, out hit))
 				{
-					this.ss = hit.collider.name;
+					this.press_name = hit.collider.name;
 				}
 			}
 			if (touch.phase == TouchPhase.Ended)
@@ -39,13 +39,13 @@ public class Accessories_room01_box_crown_touch : MonoBehaviour
 				RaycastHit hit;
 				if (Physics.Raycast(ray, out hit))
 				{
-					if (this.ss == hit.collider.name)
+					if (this.press_name == hit.collider.name)
 					{
-						this.check_touch(this.ss);
+						this.check_touch(this.press_name);
 					}
 					// Cleared only when the release ray hits something, so a release over empty
 					// space leaves the old name pending.
-					this.ss = string.Empty;
+					this.press_name = string.Empty;
 				}
 			}
 		}
@@ -55,7 +55,7 @@ public class Accessories_room01_box_crown_touch : MonoBehaviour
 			RaycastHit hit;
 			if (Physics.Raycast(ray, out hit))
 			{
-				this.ss = hit.collider.name;
+				this.press_name = hit.collider.name;
 			}
 		}
 		if (Input.GetMouseButtonUp(0))
@@ -64,23 +64,23 @@ public class Accessories_room01_box_crown_touch : MonoBehaviour
 			RaycastHit hit;
 			if (Physics.Raycast(ray, out hit))
 			{
-				if (this.ss == hit.collider.name)
+				if (this.press_name == hit.collider.name)
 				{
-					this.check_touch(this.ss);
+					this.check_touch(this.press_name);
 				}
-				this.ss = string.Empty;
+				this.press_name = string.Empty;
 			}
 		}
 	}
 
-	private void check_touch(string ss)
+	private void check_touch(string touch_name)
 	{
-		if (ss != string.Empty)
+		if (touch_name != string.Empty)
 		{
 			// Added on every non-empty release match, even one that is not a crown.
 			base.gameObject.AddComponent("accessories_on_save");
 		}
-		if (ss == "crown01_touch")
+		if (touch_name == "crown01_touch")
 		{
 			// Stored crown slot: 0 means none worn, 1 to 4 name the worn crown.
 			int num = PlayerPrefs.GetInt("accessories_on_crown", 0);
@@ -101,7 +101,7 @@ public class Accessories_room01_box_crown_touch : MonoBehaviour
 				Game.obj_on("box_crown/crown01");
 			}
 		}
-		if (ss == "crown02_touch")
+		if (touch_name == "crown02_touch")
 		{
 			int num2 = PlayerPrefs.GetInt("accessories_on_crown", 0);
 			if (num2 != 2)
@@ -119,7 +119,7 @@ public class Accessories_room01_box_crown_touch : MonoBehaviour
 				Game.obj_on("box_crown/crown02");
 			}
 		}
-		if (ss == "crown03_touch")
+		if (touch_name == "crown03_touch")
 		{
 			int num3 = PlayerPrefs.GetInt("accessories_on_crown", 0);
 			if (num3 != 3)
@@ -137,7 +137,7 @@ public class Accessories_room01_box_crown_touch : MonoBehaviour
 				Game.obj_on("box_crown/crown03");
 			}
 		}
-		if (ss == "crown04_touch")
+		if (touch_name == "crown04_touch")
 		{
 			int num4 = PlayerPrefs.GetInt("accessories_on_crown", 0);
 			if (num4 != 4)

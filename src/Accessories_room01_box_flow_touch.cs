@@ -5,7 +5,7 @@ using UnityEngine;
 /// </summary>
 public class Accessories_room01_box_flow_touch : MonoBehaviour
 {
-	private string ss;
+	private string press_name;
 
 	public Accessories_room01_box_flow_touch()
 	{
@@ -13,7 +13,7 @@ public class Accessories_room01_box_flow_touch : MonoBehaviour
 
 	private void Start()
 	{
-		this.ss = string.Empty;
+		this.press_name = string.Empty;
 	}
 
 	private void Update()
@@ -26,7 +26,7 @@ public class Accessories_room01_box_flow_touch : MonoBehaviour
 				RaycastHit hit;
 				if (Physics.Raycast(ray, out hit))
 				{
-					this.ss = hit.collider.name;
+					this.press_name = hit.collider.name;
 				}
 			}
 			if (touch.phase == TouchPhase.Ended)
@@ -35,11 +35,11 @@ public class Accessories_room01_box_flow_touch : MonoBehaviour
 				RaycastHit hit;
 				if (Physics.Raycast(ray, out hit))
 				{
-					if (this.ss == hit.collider.name)
+					if (this.press_name == hit.collider.name)
 					{
-						this.check_touch(this.ss);
+						this.check_touch(this.press_name);
 					}
-					this.ss = string.Empty;
+					this.press_name = string.Empty;
 				}
 			}
 		}
@@ -49,7 +49,7 @@ public class Accessories_room01_box_flow_touch : MonoBehaviour
 			RaycastHit hit;
 			if (Physics.Raycast(ray, out hit))
 			{
-				this.ss = hit.collider.name;
+				this.press_name = hit.collider.name;
 			}
 		}
 		if (Input.GetMouseButtonUp(0))
@@ -58,22 +58,22 @@ public class Accessories_room01_box_flow_touch : MonoBehaviour
 			RaycastHit hit;
 			if (Physics.Raycast(ray, out hit))
 			{
-				if (this.ss == hit.collider.name)
+				if (this.press_name == hit.collider.name)
 				{
-					this.check_touch(this.ss);
+					this.check_touch(this.press_name);
 				}
-				this.ss = string.Empty;
+				this.press_name = string.Empty;
 			}
 		}
 	}
 
-	private void check_touch(string ss)
+	private void check_touch(string touch_name)
 	{
-		if (ss != string.Empty)
+		if (touch_name != string.Empty)
 		{
 			base.gameObject.AddComponent("accessories_on_save");
 		}
-		if (ss == "flow01_touch")
+		if (touch_name == "flow01_touch")
 		{
 			// Stored flow slot: 0 means none worn, 1 to 4 name the worn item.
 			int num = PlayerPrefs.GetInt("accessories_on_flow", 0);
@@ -94,7 +94,7 @@ public class Accessories_room01_box_flow_touch : MonoBehaviour
 				Game.obj_on("box_flow/flow01");
 			}
 		}
-		if (ss == "flow02_touch")
+		if (touch_name == "flow02_touch")
 		{
 			int num2 = PlayerPrefs.GetInt("accessories_on_flow", 0);
 			if (num2 != 2)
@@ -112,7 +112,7 @@ public class Accessories_room01_box_flow_touch : MonoBehaviour
 				Game.obj_on("box_flow/flow02");
 			}
 		}
-		if (ss == "flow03_touch")
+		if (touch_name == "flow03_touch")
 		{
 			int num3 = PlayerPrefs.GetInt("accessories_on_flow", 0);
 			if (num3 != 3)
@@ -130,7 +130,7 @@ public class Accessories_room01_box_flow_touch : MonoBehaviour
 				Game.obj_on("box_flow/flow03");
 			}
 		}
-		if (ss == "flow04_touch")
+		if (touch_name == "flow04_touch")
 		{
 			int num4 = PlayerPrefs.GetInt("accessories_on_flow", 0);
 			if (num4 != 4)

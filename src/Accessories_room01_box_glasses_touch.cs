@@ -6,7 +6,7 @@ using UnityEngine;
 /// </summary>
 public class Accessories_room01_box_glasses_touch : MonoBehaviour
 {
-	private string ss;
+	private string press_name;
 
 	/// <summary>
 	/// Ray origin at press, in world units; only x decides direction, but the full 3D distance
@@ -28,7 +28,7 @@ public class Accessories_room01_box_glasses_touch : MonoBehaviour
 
 	private void Start()
 	{
-		this.ss = string.Empty;
+		this.press_name = string.Empty;
 		this.touch_in_box = false;
 	}
 
@@ -47,7 +47,7 @@ public class Accessories_room01_box_glasses_touch : MonoBehaviour
 				RaycastHit hit;
 				if (Physics.Raycast(ray, out hit))
 				{
-					this.ss = hit.collider.name;
+					this.press_name = hit.collider.name;
 				}
 			}
 			if (touch.phase == TouchPhase.Ended)
@@ -74,7 +74,7 @@ public class Accessories_room01_box_glasses_touch : MonoBehaviour
 								Game.obj("box_glasses2").transform.position = Game.obj("box_glasses").transform.position;
 								Game.obj("box_glasses").transform.position = position3;
 								Accessories_room01.glasses_page_status = 1;
-								this.ss = string.Empty;
+								this.press_name = string.Empty;
 								// Returning here skips the tap check, so a swipe that ends on an
 								// item never toggles it.
 								return;
@@ -89,7 +89,7 @@ public class Accessories_room01_box_glasses_touch : MonoBehaviour
 								Game.obj("box_glasses").transform.position = Game.obj("box_glasses2").transform.position;
 								Game.obj("box_glasses2").transform.position = position4;
 								Accessories_room01.glasses_page_status = 0;
-								this.ss = string.Empty;
+								this.press_name = string.Empty;
 								return;
 							}
 						}
@@ -99,11 +99,11 @@ public class Accessories_room01_box_glasses_touch : MonoBehaviour
 				RaycastHit hit;
 				if (Physics.Raycast(ray, out hit))
 				{
-					if (this.ss == hit.collider.name)
+					if (this.press_name == hit.collider.name)
 					{
-						this.check_touch(this.ss);
+						this.check_touch(this.press_name);
 					}
-					this.ss = string.Empty;
+					this.press_name = string.Empty;
 				}
 			}
 		}
@@ -118,7 +118,7 @@ public class Accessories_room01_box_glasses_touch : MonoBehaviour
 			RaycastHit hit;
 			if (Physics.Raycast(ray, out hit))
 			{
-				this.ss = hit.collider.name;
+				this.press_name = hit.collider.name;
 			}
 		}
 		if (Input.GetMouseButtonUp(0))
@@ -140,7 +140,7 @@ public class Accessories_room01_box_glasses_touch : MonoBehaviour
 							Game.obj("box_glasses2").transform.position = Game.obj("box_glasses").transform.position;
 							Game.obj("box_glasses").transform.position = position;
 							Accessories_room01.glasses_page_status = 1;
-							this.ss = string.Empty;
+							this.press_name = string.Empty;
 							return;
 						}
 					}
@@ -152,7 +152,7 @@ public class Accessories_room01_box_glasses_touch : MonoBehaviour
 							Game.obj("box_glasses").transform.position = Game.obj("box_glasses2").transform.position;
 							Game.obj("box_glasses2").transform.position = position2;
 							Accessories_room01.glasses_page_status = 0;
-							this.ss = string.Empty;
+							this.press_name = string.Empty;
 							return;
 						}
 					}
@@ -161,22 +161,22 @@ public class Accessories_room01_box_glasses_touch : MonoBehaviour
 			RaycastHit hit2;
 			if (Physics.Raycast(ray, out hit2))
 			{
-				if (this.ss == hit2.collider.name)
+				if (this.press_name == hit2.collider.name)
 				{
-					this.check_touch(this.ss);
+					this.check_touch(this.press_name);
 				}
-				this.ss = string.Empty;
+				this.press_name = string.Empty;
 			}
 		}
 	}
 
-	private void check_touch(string ss)
+	private void check_touch(string touch_name)
 	{
-		if (ss != string.Empty)
+		if (touch_name != string.Empty)
 		{
 			base.gameObject.AddComponent("accessories_on_save");
 		}
-		if (ss == "glasses_3d_01_touch")
+		if (touch_name == "glasses_3d_01_touch")
 		{
 			// Stored glasses slot: 0 means none; 1 to 4 live on box_glasses, 5 to 8 on
 			// box_glasses2.
@@ -197,7 +197,7 @@ public class Accessories_room01_box_glasses_touch : MonoBehaviour
 				Game.obj_on("box_glasses/glasses_3d_01");
 			}
 		}
-		if (ss == "glasses_3d_02_touch")
+		if (touch_name == "glasses_3d_02_touch")
 		{
 			int num2 = PlayerPrefs.GetInt("accessories_on_glasses", 0);
 			if (num2 != 2)
@@ -215,7 +215,7 @@ public class Accessories_room01_box_glasses_touch : MonoBehaviour
 				Game.obj_on("box_glasses/glasses_3d_02");
 			}
 		}
-		if (ss == "glasses_3d_03_touch")
+		if (touch_name == "glasses_3d_03_touch")
 		{
 			int num3 = PlayerPrefs.GetInt("accessories_on_glasses", 0);
 			if (num3 != 3)
@@ -233,7 +233,7 @@ public class Accessories_room01_box_glasses_touch : MonoBehaviour
 				Game.obj_on("box_glasses/glasses_3d_03");
 			}
 		}
-		if (ss == "glasses_3d_04_touch")
+		if (touch_name == "glasses_3d_04_touch")
 		{
 			int num4 = PlayerPrefs.GetInt("accessories_on_glasses", 0);
 			if (num4 != 4)
@@ -251,7 +251,7 @@ public class Accessories_room01_box_glasses_touch : MonoBehaviour
 				Game.obj_on("box_glasses/glasses_3d_04");
 			}
 		}
-		if (ss == "glasses_3d_05_touch")
+		if (touch_name == "glasses_3d_05_touch")
 		{
 			int num5 = PlayerPrefs.GetInt("accessories_on_glasses", 0);
 			if (num5 != 5)
@@ -270,7 +270,7 @@ public class Accessories_room01_box_glasses_touch : MonoBehaviour
 				Game.obj_on("box_glasses2/glasses_3d_05");
 			}
 		}
-		if (ss == "glasses_3d_06_touch")
+		if (touch_name == "glasses_3d_06_touch")
 		{
 			int num6 = PlayerPrefs.GetInt("accessories_on_glasses", 0);
 			if (num6 != 6)
@@ -288,7 +288,7 @@ public class Accessories_room01_box_glasses_touch : MonoBehaviour
 				Game.obj_on("box_glasses2/glasses_3d_06");
 			}
 		}
-		if (ss == "glasses_3d_07_touch")
+		if (touch_name == "glasses_3d_07_touch")
 		{
 			int num7 = PlayerPrefs.GetInt("accessories_on_glasses", 0);
 			if (num7 != 7)
@@ -306,7 +306,7 @@ public class Accessories_room01_box_glasses_touch : MonoBehaviour
 				Game.obj_on("box_glasses2/glasses_3d_07");
 			}
 		}
-		if (ss == "glasses_3d_08_touch")
+		if (touch_name == "glasses_3d_08_touch")
 		{
 			int num8 = PlayerPrefs.GetInt("accessories_on_glasses", 0);
 			if (num8 != 8)
@@ -326,14 +326,14 @@ public class Accessories_room01_box_glasses_touch : MonoBehaviour
 		}
 		// Page buttons swap the same way as a swipe but set the status without checking it, so
 		// pressing next while already on page 1 swaps the boxes back while status stays 1.
-		if (ss == "glasses_next_page")
+		if (touch_name == "glasses_next_page")
 		{
 			Vector3 position = Game.obj("box_glasses2").transform.position;
 			Game.obj("box_glasses2").transform.position = Game.obj("box_glasses").transform.position;
 			Game.obj("box_glasses").transform.position = position;
 			Accessories_room01.glasses_page_status = 1;
 		}
-		if (ss == "glasses_last_page")
+		if (touch_name == "glasses_last_page")
 		{
 			Vector3 position2 = Game.obj("box_glasses").transform.position;
 			Game.obj("box_glasses").transform.position = Game.obj("box_glasses2").transform.position;

@@ -5,7 +5,7 @@ using UnityEngine;
 /// </summary>
 public class Accessories_room01_box_necklace_touch : MonoBehaviour
 {
-	private string ss;
+	private string press_name;
 
 	public Accessories_room01_box_necklace_touch()
 	{
@@ -13,7 +13,7 @@ public class Accessories_room01_box_necklace_touch : MonoBehaviour
 
 	private void Start()
 	{
-		this.ss = string.Empty;
+		this.press_name = string.Empty;
 	}
 
 	private void Update()
@@ -26,7 +26,7 @@ public class Accessories_room01_box_necklace_touch : MonoBehaviour
 				RaycastHit hit;
 				if (Physics.Raycast(ray, out hit))
 				{
-					this.ss = hit.collider.name;
+					this.press_name = hit.collider.name;
 				}
 			}
 			if (touch.phase == TouchPhase.Ended)
@@ -35,12 +35,12 @@ public class Accessories_room01_box_necklace_touch : MonoBehaviour
 				RaycastHit hit;
 				if (Physics.Raycast(ray, out hit))
 				{
-					if (this.ss == hit.collider.name)
+					if (this.press_name == hit.collider.name)
 					{
-						this.check_touch(this.ss);
+						this.check_touch(this.press_name);
 					}
 					// Left pending when the release ray hits nothing.
-					this.ss = string.Empty;
+					this.press_name = string.Empty;
 				}
 			}
 		}
@@ -50,7 +50,7 @@ public class Accessories_room01_box_necklace_touch : MonoBehaviour
 			RaycastHit hit;
 			if (Physics.Raycast(ray, out hit))
 			{
-				this.ss = hit.collider.name;
+				this.press_name = hit.collider.name;
 			}
 		}
 		if (Input.GetMouseButtonUp(0))
@@ -59,23 +59,23 @@ public class Accessories_room01_box_necklace_touch : MonoBehaviour
 			RaycastHit hit;
 			if (Physics.Raycast(ray, out hit))
 			{
-				if (this.ss == hit.collider.name)
+				if (this.press_name == hit.collider.name)
 				{
-					this.check_touch(this.ss);
+					this.check_touch(this.press_name);
 				}
-				this.ss = string.Empty;
+				this.press_name = string.Empty;
 			}
 		}
 	}
 
-	private void check_touch(string ss)
+	private void check_touch(string touch_name)
 	{
-		if (ss != string.Empty)
+		if (touch_name != string.Empty)
 		{
 			// Added for any matched name, even one outside the necklace list.
 			base.gameObject.AddComponent("accessories_on_save");
 		}
-		if (ss == "necklace01_touch")
+		if (touch_name == "necklace01_touch")
 		{
 			// Stored necklace slot: 0 means none worn, 1 to 6 name the worn necklace.
 			int num = PlayerPrefs.GetInt("accessories_on_necklace", 0);
@@ -96,7 +96,7 @@ public class Accessories_room01_box_necklace_touch : MonoBehaviour
 				Game.obj_on("box_necklace/necklace01");
 			}
 		}
-		if (ss == "necklace02_touch")
+		if (touch_name == "necklace02_touch")
 		{
 			int num2 = PlayerPrefs.GetInt("accessories_on_necklace", 0);
 			if (num2 != 2)
@@ -114,7 +114,7 @@ public class Accessories_room01_box_necklace_touch : MonoBehaviour
 				Game.obj_on("box_necklace/necklace02");
 			}
 		}
-		if (ss == "necklace03_touch")
+		if (touch_name == "necklace03_touch")
 		{
 			int num3 = PlayerPrefs.GetInt("accessories_on_necklace", 0);
 			if (num3 != 3)
@@ -132,7 +132,7 @@ public class Accessories_room01_box_necklace_touch : MonoBehaviour
 				Game.obj_on("box_necklace/necklace03");
 			}
 		}
-		if (ss == "necklace04_touch")
+		if (touch_name == "necklace04_touch")
 		{
 			int num4 = PlayerPrefs.GetInt("accessories_on_necklace", 0);
 			if (num4 != 4)
@@ -150,7 +150,7 @@ public class Accessories_room01_box_necklace_touch : MonoBehaviour
 				Game.obj_on("box_necklace/necklace04");
 			}
 		}
-		if (ss == "necklace05_touch")
+		if (touch_name == "necklace05_touch")
 		{
 			int num5 = PlayerPrefs.GetInt("accessories_on_necklace", 0);
 			if (num5 != 5)
@@ -168,7 +168,7 @@ public class Accessories_room01_box_necklace_touch : MonoBehaviour
 				Game.obj_on("box_necklace/necklace05");
 			}
 		}
-		if (ss == "necklace06_touch")
+		if (touch_name == "necklace06_touch")
 		{
 			int num6 = PlayerPrefs.GetInt("accessories_on_necklace", 0);
 			if (num6 != 6)
