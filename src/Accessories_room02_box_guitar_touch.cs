@@ -10,7 +10,7 @@ public class Accessories_room02_box_guitar_touch : MonoBehaviour
 	/// Collider name under the press; a release only counts as a tap when it lands on the same
 	/// name.
 	/// </summary>
-	private string ss;
+	private string press_name;
 	private Vector3 touch_start_x;
 	private Vector3 touch_end_x;
 	private bool touch_in_box;
@@ -18,7 +18,7 @@ public class Accessories_room02_box_guitar_touch : MonoBehaviour
 	// Use this for initialization
 	void Start()
 	{
-		ss = string.Empty;
+		press_name = string.Empty;
 		touch_in_box = false;
 	}
 	
@@ -43,7 +43,7 @@ public class Accessories_room02_box_guitar_touch : MonoBehaviour
 				RaycastHit hit;
 				if (Physics.Raycast(ray, out hit))
 				{
-					ss = hit.collider.name;
+					press_name = hit.collider.name;
 				}
 			}
 			if (touch.phase == TouchPhase.Ended)
@@ -71,7 +71,7 @@ public class Accessories_room02_box_guitar_touch : MonoBehaviour
 								Game.obj("box_guitar2").transform.position = Game.obj("box_guitar").transform.position;
 								Game.obj("box_guitar").transform.position = now_pos;
 								Accessories_room02.guitar_page_status = 1;
-								ss = string.Empty;
+								press_name = string.Empty;
 								// Returning here skips the tap check, so a swipe that ends on a
 								// guitar does not also toggle it.
 								return;
@@ -85,7 +85,7 @@ public class Accessories_room02_box_guitar_touch : MonoBehaviour
 								Game.obj("box_guitar").transform.position = Game.obj("box_guitar2").transform.position;
 								Game.obj("box_guitar2").transform.position = now_pos;
 								Accessories_room02.guitar_page_status = 0;
-								ss = string.Empty;
+								press_name = string.Empty;
 								return;
 							}
 						}
@@ -97,11 +97,11 @@ public class Accessories_room02_box_guitar_touch : MonoBehaviour
 				{
 					// A press and release on different colliders does nothing, and the press name
 					// is cleared only when the release hits something.
-					if (ss == hit.collider.name)
+					if (press_name == hit.collider.name)
 					{
-						check_touch(ss);
+						check_touch(press_name);
 					}
-					ss = string.Empty;
+					press_name = string.Empty;
 				}
 			}
 		}
@@ -119,7 +119,7 @@ public class Accessories_room02_box_guitar_touch : MonoBehaviour
 			RaycastHit hit;
 			if (Physics.Raycast(ray, out hit))
 			{			
-				ss = hit.collider.name;
+				press_name = hit.collider.name;
 			}
 		}
 		if (Input.GetMouseButtonUp(0))
@@ -141,7 +141,7 @@ public class Accessories_room02_box_guitar_touch : MonoBehaviour
 							Game.obj("box_guitar2").transform.position = Game.obj("box_guitar").transform.position;
 							Game.obj("box_guitar").transform.position = now_pos;
 							Accessories_room02.guitar_page_status = 1;
-							ss = string.Empty;
+							press_name = string.Empty;
 							return;
 						}
 					}
@@ -153,7 +153,7 @@ public class Accessories_room02_box_guitar_touch : MonoBehaviour
 							Game.obj("box_guitar").transform.position = Game.obj("box_guitar2").transform.position;
 							Game.obj("box_guitar2").transform.position = now_pos;
 							Accessories_room02.guitar_page_status = 0;
-							ss = string.Empty;
+							press_name = string.Empty;
 							return;
 						}
 					}
@@ -163,11 +163,11 @@ public class Accessories_room02_box_guitar_touch : MonoBehaviour
 			RaycastHit hit;
 			if (Physics.Raycast(ray, out hit))
 			{
-				if (ss == hit.collider.name)
+				if (press_name == hit.collider.name)
 				{
-					check_touch(ss);
+					check_touch(press_name);
 				}
-				ss = string.Empty;
+				press_name = string.Empty;
 			}
 		}
 	}
@@ -177,16 +177,16 @@ public class Accessories_room02_box_guitar_touch : MonoBehaviour
 	/// One guitar can be worn at a time. Its number (1 to 5, 0 for none) is kept in the
 	/// "accessories_on_guitar" pref; the worn guitar is hidden in its box.
 	/// </summary>
-	private void check_touch(string ss)
+	private void check_touch(string touch_name)
 	{
 
-		if (ss != string.Empty)
+		if (touch_name != string.Empty)
 		{
 			// Added on every non-empty tap, including page buttons and colliders that match no
 			// item.
 			this.gameObject.AddComponent("accessories_on_save");
 		}
-		if (ss == "guitar_3d_01_touch")
+		if (touch_name == "guitar_3d_01_touch")
 		{
 			// Tapping a guitar that is not worn puts it on; tapping the worn one takes it off and
 			// shows it in the box again.
@@ -208,7 +208,7 @@ public class Accessories_room02_box_guitar_touch : MonoBehaviour
 				Game.obj_on("box_guitar/guitar_3d_01");
 			}
 		}
-		if (ss == "guitar_3d_02_touch")
+		if (touch_name == "guitar_3d_02_touch")
 		{
 			int guitar_index = PlayerPrefs.GetInt("accessories_on_guitar", 0);
 			if (guitar_index != 2)
@@ -226,7 +226,7 @@ public class Accessories_room02_box_guitar_touch : MonoBehaviour
 				Game.obj_on("box_guitar/guitar_3d_02");
 			}
 		}
-		if (ss == "guitar_3d_03_touch")
+		if (touch_name == "guitar_3d_03_touch")
 		{
 			int guitar_index = PlayerPrefs.GetInt("accessories_on_guitar", 0);
 			if (guitar_index != 3)
@@ -244,7 +244,7 @@ public class Accessories_room02_box_guitar_touch : MonoBehaviour
 				Game.obj_on("box_guitar/guitar_3d_03");
 			}
 		}
-		if (ss == "guitar_3d_04_touch")
+		if (touch_name == "guitar_3d_04_touch")
 		{
 			int guitar_index = PlayerPrefs.GetInt("accessories_on_guitar", 0);
 			if (guitar_index != 4)
@@ -262,7 +262,7 @@ public class Accessories_room02_box_guitar_touch : MonoBehaviour
 				Game.obj_on("box_guitar2/guitar_3d_04");
 			}
 		}
-		if (ss == "guitar_3d_05_touch")
+		if (touch_name == "guitar_3d_05_touch")
 		{
 			int guitar_index = PlayerPrefs.GetInt("accessories_on_guitar", 0);
 			if (guitar_index != 5)
@@ -281,14 +281,14 @@ public class Accessories_room02_box_guitar_touch : MonoBehaviour
 			}
 		}
 		// Page buttons swap the boxes without checking the current page, unlike the swipe.
-		if (ss == "guitar_next_page")
+		if (touch_name == "guitar_next_page")
 		{
 			Vector3 now_pos = Game.obj("box_guitar2").transform.position;
 			Game.obj("box_guitar2").transform.position = Game.obj("box_guitar").transform.position;
 			Game.obj("box_guitar").transform.position = now_pos;
 			Accessories_room02.guitar_page_status = 1;
 		}
-		if (ss == "guitar_last_page")
+		if (touch_name == "guitar_last_page")
 		{
 			Vector3 now_pos = Game.obj("box_guitar").transform.position;
 			Game.obj("box_guitar").transform.position = Game.obj("box_guitar2").transform.position;

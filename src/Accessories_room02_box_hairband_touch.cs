@@ -6,12 +6,12 @@ using UnityEngine;
 /// </summary>
 public class Accessories_room02_box_hairband_touch : MonoBehaviour
 {	
-	private string ss;
+	private string press_name;
 
 	// Use this for initialization
 	void Start()
 	{
-		ss = string.Empty;
+		press_name = string.Empty;
 	}
 	
 	// Update is called once per frame
@@ -26,7 +26,7 @@ public class Accessories_room02_box_hairband_touch : MonoBehaviour
 				RaycastHit hit;
 				if (Physics.Raycast(ray, out hit))
 				{
-					ss = hit.collider.name;
+					press_name = hit.collider.name;
 				}
 			}
 			if (touch.phase == TouchPhase.Ended)
@@ -37,11 +37,11 @@ public class Accessories_room02_box_hairband_touch : MonoBehaviour
 				{
 					// A tap only counts when press and release hit the same collider; a release
 					// that hits nothing keeps the press name.
-					if (ss == hit.collider.name)
+					if (press_name == hit.collider.name)
 					{
-						check_touch(ss);
+						check_touch(press_name);
 					}
-					ss = string.Empty;
+					press_name = string.Empty;
 				}
 			}
 		}
@@ -52,7 +52,7 @@ public class Accessories_room02_box_hairband_touch : MonoBehaviour
 			RaycastHit hit;
 			if (Physics.Raycast(ray, out hit))
 			{			
-				ss = hit.collider.name;
+				press_name = hit.collider.name;
 			}
 		}
 		if (Input.GetMouseButtonUp(0))
@@ -61,11 +61,11 @@ public class Accessories_room02_box_hairband_touch : MonoBehaviour
 			RaycastHit hit;
 			if (Physics.Raycast(ray, out hit))
 			{
-				if (ss == hit.collider.name)
+				if (press_name == hit.collider.name)
 				{
-					check_touch(ss);
+					check_touch(press_name);
 				}
-				ss = string.Empty;
+				press_name = string.Empty;
 			}
 		}
 	}
@@ -74,13 +74,13 @@ public class Accessories_room02_box_hairband_touch : MonoBehaviour
 	/// One hairband at a time, stored as 1 to 4 in "accessories_on_hairband" with 0 for none; the
 	/// worn one is hidden in its box.
 	/// </summary>
-	private void check_touch(string ss)
+	private void check_touch(string touch_name)
 	{
-		if (ss != string.Empty)
+		if (touch_name != string.Empty)
 		{
 			this.gameObject.AddComponent("accessories_on_save");
 		}
-		if (ss == "hairband01_touch")
+		if (touch_name == "hairband01_touch")
 		{
 			// Tapping an unworn hairband wears it and returns the previous one to the box; tapping
 			// the worn one removes it.
@@ -100,7 +100,7 @@ public class Accessories_room02_box_hairband_touch : MonoBehaviour
 				Game.obj_on("box_hairband/hairband01");
 			}
 		}
-		if (ss == "hairband02_touch")
+		if (touch_name == "hairband02_touch")
 		{
 			int hairband_index = PlayerPrefs.GetInt("accessories_on_hairband", 0);
 			if (hairband_index != 2)
@@ -118,7 +118,7 @@ public class Accessories_room02_box_hairband_touch : MonoBehaviour
 				Game.obj_on("box_hairband/hairband02");
 			}
 		}
-		if (ss == "hairband03_touch")
+		if (touch_name == "hairband03_touch")
 		{
 			int hairband_index = PlayerPrefs.GetInt("accessories_on_hairband", 0);
 			if (hairband_index != 3)
@@ -136,7 +136,7 @@ public class Accessories_room02_box_hairband_touch : MonoBehaviour
 				Game.obj_on("box_hairband/hairband03");
 			}
 		}
-		if (ss == "hairband04_touch")
+		if (touch_name == "hairband04_touch")
 		{
 			int hairband_index = PlayerPrefs.GetInt("accessories_on_hairband", 0);
 			if (hairband_index != 4)

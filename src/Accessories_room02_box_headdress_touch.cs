@@ -6,12 +6,12 @@ using UnityEngine;
 /// </summary>
 public class Accessories_room02_box_headdress_touch : MonoBehaviour
 {
-	private string ss;
+	private string press_name;
 
 	// Use this for initialization
 	void Start()
 	{
-		ss = string.Empty;
+		press_name = string.Empty;
 	}
 	
 	// Update is called once per frame
@@ -26,7 +26,7 @@ public class Accessories_room02_box_headdress_touch : MonoBehaviour
 				RaycastHit hit;
 				if (Physics.Raycast(ray, out hit))
 				{
-					ss = hit.collider.name;
+					press_name = hit.collider.name;
 				}
 			}
 			if (touch.phase == TouchPhase.Ended)
@@ -37,11 +37,11 @@ public class Accessories_room02_box_headdress_touch : MonoBehaviour
 				{
 					// Press and release must hit the same collider to count as a tap; a release on
 					// empty space leaves the press name in place.
-					if (ss == hit.collider.name)
+					if (press_name == hit.collider.name)
 					{
-						check_touch(ss);
+						check_touch(press_name);
 					}
-					ss = string.Empty;
+					press_name = string.Empty;
 				}
 			}
 		}
@@ -52,7 +52,7 @@ public class Accessories_room02_box_headdress_touch : MonoBehaviour
 			RaycastHit hit;
 			if (Physics.Raycast(ray, out hit))
 			{			
-				ss = hit.collider.name;
+				press_name = hit.collider.name;
 			}
 		}
 		if (Input.GetMouseButtonUp(0))
@@ -61,11 +61,11 @@ public class Accessories_room02_box_headdress_touch : MonoBehaviour
 			RaycastHit hit;
 			if (Physics.Raycast(ray, out hit))
 			{
-				if (ss == hit.collider.name)
+				if (press_name == hit.collider.name)
 				{
-					check_touch(ss);
+					check_touch(press_name);
 				}
-				ss = string.Empty;
+				press_name = string.Empty;
 			}
 		}
 	}
@@ -74,13 +74,13 @@ public class Accessories_room02_box_headdress_touch : MonoBehaviour
 	/// One headdress at a time, stored as 1 to 4 in "accessories_on_headdress" with 0 for none; the
 	/// worn one is hidden in its box.
 	/// </summary>
-	private void check_touch(string ss)
+	private void check_touch(string touch_name)
 	{
-		if (ss != string.Empty)
+		if (touch_name != string.Empty)
 		{
 			this.gameObject.AddComponent("accessories_on_save");
 		}
-		if (ss == "headdress01_touch")
+		if (touch_name == "headdress01_touch")
 		{
 			// Tapping an unworn headdress wears it and returns the previous one; tapping the worn
 			// one takes it off.
@@ -100,7 +100,7 @@ public class Accessories_room02_box_headdress_touch : MonoBehaviour
 				Game.obj_on("box_headdress/headdress01");
 			}
 		}
-		if (ss == "headdress02_touch")
+		if (touch_name == "headdress02_touch")
 		{
 			int headdress_index = PlayerPrefs.GetInt("accessories_on_headdress", 0);
 			if (headdress_index != 2)
@@ -118,7 +118,7 @@ public class Accessories_room02_box_headdress_touch : MonoBehaviour
 				Game.obj_on("box_headdress/headdress02");
 			}
 		}
-		if (ss == "headdress03_touch")
+		if (touch_name == "headdress03_touch")
 		{
 			int headdress_index = PlayerPrefs.GetInt("accessories_on_headdress", 0);
 			if (headdress_index != 3)
@@ -136,7 +136,7 @@ public class Accessories_room02_box_headdress_touch : MonoBehaviour
 				Game.obj_on("box_headdress/headdress03");
 			}
 		}
-		if (ss == "headdress04_touch")
+		if (touch_name == "headdress04_touch")
 		{
 			int headdress_index = PlayerPrefs.GetInt("accessories_on_headdress", 0);
 			if (headdress_index != 4)

@@ -6,12 +6,12 @@ using UnityEngine;
 /// </summary>
 public class Accessories_room02_box_radio_touch : MonoBehaviour
 {
-	private string ss;
+	private string press_name;
 	
 	// Use this for initialization
 	void Start()
 	{
-		ss = string.Empty;
+		press_name = string.Empty;
 	}
 	
 	// Update is called once per frame
@@ -26,7 +26,7 @@ public class Accessories_room02_box_radio_touch : MonoBehaviour
 				RaycastHit hit;
 				if (Physics.Raycast(ray, out hit))
 				{
-					ss = hit.collider.name;
+					press_name = hit.collider.name;
 				}
 			}
 			if (touch.phase == TouchPhase.Ended)
@@ -36,11 +36,11 @@ public class Accessories_room02_box_radio_touch : MonoBehaviour
 				if (Physics.Raycast(ray, out hit))
 				{
 					// A tap needs press and release on the same collider.
-					if (ss == hit.collider.name)
+					if (press_name == hit.collider.name)
 					{
-						check_touch(ss);
+						check_touch(press_name);
 					}
-					ss = string.Empty;
+					press_name = string.Empty;
 				}
 			}
 		}
@@ -51,7 +51,7 @@ public class Accessories_room02_box_radio_touch : MonoBehaviour
 			RaycastHit hit;
 			if (Physics.Raycast(ray, out hit))
 			{			
-				ss = hit.collider.name;
+				press_name = hit.collider.name;
 			}
 		}
 		if (Input.GetMouseButtonUp(0))
@@ -60,11 +60,11 @@ public class Accessories_room02_box_radio_touch : MonoBehaviour
 			RaycastHit hit;
 			if (Physics.Raycast(ray, out hit))
 			{
-				if (ss == hit.collider.name)
+				if (press_name == hit.collider.name)
 				{
-					check_touch(ss);
+					check_touch(press_name);
 				}
-				ss = string.Empty;
+				press_name = string.Empty;
 			}
 		}
 	}
@@ -73,14 +73,14 @@ public class Accessories_room02_box_radio_touch : MonoBehaviour
 	/// One radio at a time, stored as 1 to 4 in "accessories_on_radio" with 0 for none; the worn
 	/// one is hidden in its box.
 	/// </summary>
-	private void check_touch(string ss)
+	private void check_touch(string touch_name)
 	{
 
-		if (ss != string.Empty)
+		if (touch_name != string.Empty)
 		{
 			this.gameObject.AddComponent("accessories_on_save");
 		}
-		if (ss == "radio01_touch")
+		if (touch_name == "radio01_touch")
 		{
 			// Tapping an unworn radio wears it and returns the previous one; tapping the worn one
 			// removes it.
@@ -100,7 +100,7 @@ public class Accessories_room02_box_radio_touch : MonoBehaviour
 				Game.obj_on("box_radio/radio01");
 			}
 		}
-		if (ss == "radio02_touch")
+		if (touch_name == "radio02_touch")
 		{
 			int radio_index = PlayerPrefs.GetInt("accessories_on_radio", 0);
 			if (radio_index != 2)
@@ -118,7 +118,7 @@ public class Accessories_room02_box_radio_touch : MonoBehaviour
 				Game.obj_on("box_radio/radio02");
 			}
 		}
-		if (ss == "radio03_touch")
+		if (touch_name == "radio03_touch")
 		{
 			int radio_index = PlayerPrefs.GetInt("accessories_on_radio", 0);
 			if (radio_index != 3)
@@ -136,7 +136,7 @@ public class Accessories_room02_box_radio_touch : MonoBehaviour
 				Game.obj_on("box_radio/radio03");
 			}
 		}
-		if (ss == "radio04_touch")
+		if (touch_name == "radio04_touch")
 		{
 			int radio_index = PlayerPrefs.GetInt("accessories_on_radio", 0);
 			if (radio_index != 4)
