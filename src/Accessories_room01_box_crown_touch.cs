@@ -83,13 +83,13 @@ public class Accessories_room01_box_crown_touch : MonoBehaviour
 		if (touch_name == "crown01_touch")
 		{
 			// Stored crown slot: 0 means none worn, 1 to 4 name the worn crown.
-			int num = PlayerPrefs.GetInt("accessories_on_crown", 0);
-			if (num != 1)
+			int crown_index = PlayerPrefs.GetInt("accessories_on_crown", 0);
+			if (crown_index != 1)
 			{
 				Game.obj("mon").AddComponent("add_crown01");
 				// Shows the previously worn crown on its shelf again before this one is hidden, so
 				// at most one crown is off the shelf.
-				this.back_up_crown(num);
+				this.back_up_crown(crown_index);
 				Game.obj_off("box_crown/crown01");
 				PlayerPrefs.SetInt("accessories_on_crown", 1);
 				Accessories_room01.send.send();
@@ -103,11 +103,11 @@ public class Accessories_room01_box_crown_touch : MonoBehaviour
 		}
 		if (touch_name == "crown02_touch")
 		{
-			int num2 = PlayerPrefs.GetInt("accessories_on_crown", 0);
-			if (num2 != 2)
+			int crown_index = PlayerPrefs.GetInt("accessories_on_crown", 0);
+			if (crown_index != 2)
 			{
 				Game.obj("mon").AddComponent("add_crown02");
-				this.back_up_crown(num2);
+				this.back_up_crown(crown_index);
 				Game.obj_off("box_crown/crown02");
 				PlayerPrefs.SetInt("accessories_on_crown", 2);
 				Accessories_room01.send.send();
@@ -121,11 +121,11 @@ public class Accessories_room01_box_crown_touch : MonoBehaviour
 		}
 		if (touch_name == "crown03_touch")
 		{
-			int num3 = PlayerPrefs.GetInt("accessories_on_crown", 0);
-			if (num3 != 3)
+			int crown_index = PlayerPrefs.GetInt("accessories_on_crown", 0);
+			if (crown_index != 3)
 			{
 				Game.obj("mon").AddComponent("add_crown03");
-				this.back_up_crown(num3);
+				this.back_up_crown(crown_index);
 				Game.obj_off("box_crown/crown03");
 				PlayerPrefs.SetInt("accessories_on_crown", 3);
 				Accessories_room01.send.send();
@@ -139,11 +139,11 @@ public class Accessories_room01_box_crown_touch : MonoBehaviour
 		}
 		if (touch_name == "crown04_touch")
 		{
-			int num4 = PlayerPrefs.GetInt("accessories_on_crown", 0);
-			if (num4 != 4)
+			int crown_index = PlayerPrefs.GetInt("accessories_on_crown", 0);
+			if (crown_index != 4)
 			{
 				Game.obj("mon").AddComponent("add_crown04");
-				this.back_up_crown(num4);
+				this.back_up_crown(crown_index);
 				Game.obj_off("box_crown/crown04");
 				PlayerPrefs.SetInt("accessories_on_crown", 4);
 				Accessories_room01.send.send();

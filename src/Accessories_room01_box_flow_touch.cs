@@ -76,13 +76,13 @@ public class Accessories_room01_box_flow_touch : MonoBehaviour
 		if (touch_name == "flow01_touch")
 		{
 			// Stored flow slot: 0 means none worn, 1 to 4 name the worn item.
-			int num = PlayerPrefs.GetInt("accessories_on_flow", 0);
-			if (num != 1)
+			int flow_index = PlayerPrefs.GetInt("accessories_on_flow", 0);
+			if (flow_index != 1)
 			{
 				Game.obj("mon").AddComponent("add_flow01");
 				// Must run before the new item is hidden so the old one returns to the shelf
 				// first.
-				this.back_up_flow(num);
+				this.back_up_flow(flow_index);
 				Game.obj_off("box_flow/flow01");
 				PlayerPrefs.SetInt("accessories_on_flow", 1);
 				Accessories_room01.send.send();
@@ -96,11 +96,11 @@ public class Accessories_room01_box_flow_touch : MonoBehaviour
 		}
 		if (touch_name == "flow02_touch")
 		{
-			int num2 = PlayerPrefs.GetInt("accessories_on_flow", 0);
-			if (num2 != 2)
+			int flow_index = PlayerPrefs.GetInt("accessories_on_flow", 0);
+			if (flow_index != 2)
 			{
 				Game.obj("mon").AddComponent("add_flow02");
-				this.back_up_flow(num2);
+				this.back_up_flow(flow_index);
 				Game.obj_off("box_flow/flow02");
 				PlayerPrefs.SetInt("accessories_on_flow", 2);
 				Accessories_room01.send.send();
@@ -114,11 +114,11 @@ public class Accessories_room01_box_flow_touch : MonoBehaviour
 		}
 		if (touch_name == "flow03_touch")
 		{
-			int num3 = PlayerPrefs.GetInt("accessories_on_flow", 0);
-			if (num3 != 3)
+			int flow_index = PlayerPrefs.GetInt("accessories_on_flow", 0);
+			if (flow_index != 3)
 			{
 				Game.obj("mon").AddComponent("add_flow03");
-				this.back_up_flow(num3);
+				this.back_up_flow(flow_index);
 				Game.obj_off("box_flow/flow03");
 				PlayerPrefs.SetInt("accessories_on_flow", 3);
 				Accessories_room01.send.send();
@@ -132,11 +132,11 @@ public class Accessories_room01_box_flow_touch : MonoBehaviour
 		}
 		if (touch_name == "flow04_touch")
 		{
-			int num4 = PlayerPrefs.GetInt("accessories_on_flow", 0);
-			if (num4 != 4)
+			int flow_index = PlayerPrefs.GetInt("accessories_on_flow", 0);
+			if (flow_index != 4)
 			{
 				Game.obj("mon").AddComponent("add_flow04");
-				this.back_up_flow(num4);
+				this.back_up_flow(flow_index);
 				Game.obj_off("box_flow/flow04");
 				PlayerPrefs.SetInt("accessories_on_flow", 4);
 				Accessories_room01.send.send();

@@ -180,12 +180,12 @@ public class Accessories_room01_box_glasses_touch : MonoBehaviour
 		{
 			// Stored glasses slot: 0 means none; 1 to 4 live on box_glasses, 5 to 8 on
 			// box_glasses2.
-			int num = PlayerPrefs.GetInt("accessories_on_glasses", 0);
-			if (num != 1)
+			int glasses_index = PlayerPrefs.GetInt("accessories_on_glasses", 0);
+			if (glasses_index != 1)
 			{
 				Game.obj("mon").AddComponent("add_glasses01");
 				// Reshows the old pair on whichever page it belongs to before hiding the new one.
-				this.back_up_glass(num);
+				this.back_up_glass(glasses_index);
 				Game.obj_off("box_glasses/glasses_3d_01");
 				PlayerPrefs.SetInt("accessories_on_glasses", 1);
 				Accessories_room01.send.send();
@@ -199,11 +199,11 @@ public class Accessories_room01_box_glasses_touch : MonoBehaviour
 		}
 		if (touch_name == "glasses_3d_02_touch")
 		{
-			int num2 = PlayerPrefs.GetInt("accessories_on_glasses", 0);
-			if (num2 != 2)
+			int glasses_index = PlayerPrefs.GetInt("accessories_on_glasses", 0);
+			if (glasses_index != 2)
 			{
 				Game.obj("mon").AddComponent("add_glasses02");
-				this.back_up_glass(num2);
+				this.back_up_glass(glasses_index);
 				Game.obj_off("box_glasses/glasses_3d_02");
 				PlayerPrefs.SetInt("accessories_on_glasses", 2);
 				Accessories_room01.send.send();
@@ -217,11 +217,11 @@ public class Accessories_room01_box_glasses_touch : MonoBehaviour
 		}
 		if (touch_name == "glasses_3d_03_touch")
 		{
-			int num3 = PlayerPrefs.GetInt("accessories_on_glasses", 0);
-			if (num3 != 3)
+			int glasses_index = PlayerPrefs.GetInt("accessories_on_glasses", 0);
+			if (glasses_index != 3)
 			{
 				Game.obj("mon").AddComponent("add_glasses03");
-				this.back_up_glass(num3);
+				this.back_up_glass(glasses_index);
 				Game.obj_off("box_glasses/glasses_3d_03");
 				PlayerPrefs.SetInt("accessories_on_glasses", 3);
 				Accessories_room01.send.send();
@@ -235,11 +235,11 @@ public class Accessories_room01_box_glasses_touch : MonoBehaviour
 		}
 		if (touch_name == "glasses_3d_04_touch")
 		{
-			int num4 = PlayerPrefs.GetInt("accessories_on_glasses", 0);
-			if (num4 != 4)
+			int glasses_index = PlayerPrefs.GetInt("accessories_on_glasses", 0);
+			if (glasses_index != 4)
 			{
 				Game.obj("mon").AddComponent("add_glasses04");
-				this.back_up_glass(num4);
+				this.back_up_glass(glasses_index);
 				Game.obj_off("box_glasses/glasses_3d_04");
 				PlayerPrefs.SetInt("accessories_on_glasses", 4);
 				Accessories_room01.send.send();
@@ -253,11 +253,11 @@ public class Accessories_room01_box_glasses_touch : MonoBehaviour
 		}
 		if (touch_name == "glasses_3d_05_touch")
 		{
-			int num5 = PlayerPrefs.GetInt("accessories_on_glasses", 0);
-			if (num5 != 5)
+			int glasses_index = PlayerPrefs.GetInt("accessories_on_glasses", 0);
+			if (glasses_index != 5)
 			{
 				Game.obj("mon").AddComponent("add_glasses05");
-				this.back_up_glass(num5);
+				this.back_up_glass(glasses_index);
 				// Slots 5 to 8 are children of the second page box.
 				Game.obj_off("box_glasses2/glasses_3d_05");
 				PlayerPrefs.SetInt("accessories_on_glasses", 5);
@@ -272,11 +272,11 @@ public class Accessories_room01_box_glasses_touch : MonoBehaviour
 		}
 		if (touch_name == "glasses_3d_06_touch")
 		{
-			int num6 = PlayerPrefs.GetInt("accessories_on_glasses", 0);
-			if (num6 != 6)
+			int glasses_index = PlayerPrefs.GetInt("accessories_on_glasses", 0);
+			if (glasses_index != 6)
 			{
 				Game.obj("mon").AddComponent("add_glasses06");
-				this.back_up_glass(num6);
+				this.back_up_glass(glasses_index);
 				Game.obj_off("box_glasses2/glasses_3d_06");
 				PlayerPrefs.SetInt("accessories_on_glasses", 6);
 				Accessories_room01.send.send();
@@ -290,11 +290,11 @@ public class Accessories_room01_box_glasses_touch : MonoBehaviour
 		}
 		if (touch_name == "glasses_3d_07_touch")
 		{
-			int num7 = PlayerPrefs.GetInt("accessories_on_glasses", 0);
-			if (num7 != 7)
+			int glasses_index = PlayerPrefs.GetInt("accessories_on_glasses", 0);
+			if (glasses_index != 7)
 			{
 				Game.obj("mon").AddComponent("add_glasses07");
-				this.back_up_glass(num7);
+				this.back_up_glass(glasses_index);
 				Game.obj_off("box_glasses2/glasses_3d_07");
 				PlayerPrefs.SetInt("accessories_on_glasses", 7);
 				Accessories_room01.send.send();
@@ -308,11 +308,11 @@ public class Accessories_room01_box_glasses_touch : MonoBehaviour
 		}
 		if (touch_name == "glasses_3d_08_touch")
 		{
-			int num8 = PlayerPrefs.GetInt("accessories_on_glasses", 0);
-			if (num8 != 8)
+			int glasses_index = PlayerPrefs.GetInt("accessories_on_glasses", 0);
+			if (glasses_index != 8)
 			{
 				Game.obj("mon").AddComponent("add_glasses08");
-				this.back_up_glass(num8);
+				this.back_up_glass(glasses_index);
 				Game.obj_off("box_glasses2/glasses_3d_08");
 				PlayerPrefs.SetInt("accessories_on_glasses", 8);
 				Accessories_room01.send.send();

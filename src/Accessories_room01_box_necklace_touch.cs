@@ -78,13 +78,13 @@ public class Accessories_room01_box_necklace_touch : MonoBehaviour
 		if (touch_name == "necklace01_touch")
 		{
 			// Stored necklace slot: 0 means none worn, 1 to 6 name the worn necklace.
-			int num = PlayerPrefs.GetInt("accessories_on_necklace", 0);
-			if (num != 1)
+			int necklace_index = PlayerPrefs.GetInt("accessories_on_necklace", 0);
+			if (necklace_index != 1)
 			{
 				Game.obj("mon").AddComponent("add_necklace01");
 				// Returns the previously worn necklace to the shelf before hiding the chosen one,
 				// keeping only one off the shelf.
-				this.back_up_necklace(num);
+				this.back_up_necklace(necklace_index);
 				Game.obj_off("box_necklace/necklace01");
 				PlayerPrefs.SetInt("accessories_on_necklace", 1);
 				Accessories_room01.send.send();
@@ -98,11 +98,11 @@ public class Accessories_room01_box_necklace_touch : MonoBehaviour
 		}
 		if (touch_name == "necklace02_touch")
 		{
-			int num2 = PlayerPrefs.GetInt("accessories_on_necklace", 0);
-			if (num2 != 2)
+			int necklace_index = PlayerPrefs.GetInt("accessories_on_necklace", 0);
+			if (necklace_index != 2)
 			{
 				Game.obj("mon").AddComponent("add_necklace02");
-				this.back_up_necklace(num2);
+				this.back_up_necklace(necklace_index);
 				Game.obj_off("box_necklace/necklace02");
 				PlayerPrefs.SetInt("accessories_on_necklace", 2);
 				Accessories_room01.send.send();
@@ -116,11 +116,11 @@ public class Accessories_room01_box_necklace_touch : MonoBehaviour
 		}
 		if (touch_name == "necklace03_touch")
 		{
-			int num3 = PlayerPrefs.GetInt("accessories_on_necklace", 0);
-			if (num3 != 3)
+			int necklace_index = PlayerPrefs.GetInt("accessories_on_necklace", 0);
+			if (necklace_index != 3)
 			{
 				Game.obj("mon").AddComponent("add_necklace03");
-				this.back_up_necklace(num3);
+				this.back_up_necklace(necklace_index);
 				Game.obj_off("box_necklace/necklace03");
 				PlayerPrefs.SetInt("accessories_on_necklace", 3);
 				Accessories_room01.send.send();
@@ -134,11 +134,11 @@ public class Accessories_room01_box_necklace_touch : MonoBehaviour
 		}
 		if (touch_name == "necklace04_touch")
 		{
-			int num4 = PlayerPrefs.GetInt("accessories_on_necklace", 0);
-			if (num4 != 4)
+			int necklace_index = PlayerPrefs.GetInt("accessories_on_necklace", 0);
+			if (necklace_index != 4)
 			{
 				Game.obj("mon").AddComponent("add_necklace04");
-				this.back_up_necklace(num4);
+				this.back_up_necklace(necklace_index);
 				Game.obj_off("box_necklace/necklace04");
 				PlayerPrefs.SetInt("accessories_on_necklace", 4);
 				Accessories_room01.send.send();
@@ -152,11 +152,11 @@ public class Accessories_room01_box_necklace_touch : MonoBehaviour
 		}
 		if (touch_name == "necklace05_touch")
 		{
-			int num5 = PlayerPrefs.GetInt("accessories_on_necklace", 0);
-			if (num5 != 5)
+			int necklace_index = PlayerPrefs.GetInt("accessories_on_necklace", 0);
+			if (necklace_index != 5)
 			{
 				Game.obj("mon").AddComponent("add_necklace05");
-				this.back_up_necklace(num5);
+				this.back_up_necklace(necklace_index);
 				Game.obj_off("box_necklace/necklace05");
 				PlayerPrefs.SetInt("accessories_on_necklace", 5);
 				Accessories_room01.send.send();
@@ -170,11 +170,11 @@ public class Accessories_room01_box_necklace_touch : MonoBehaviour
 		}
 		if (touch_name == "necklace06_touch")
 		{
-			int num6 = PlayerPrefs.GetInt("accessories_on_necklace", 0);
-			if (num6 != 6)
+			int necklace_index = PlayerPrefs.GetInt("accessories_on_necklace", 0);
+			if (necklace_index != 6)
 			{
 				Game.obj("mon").AddComponent("add_necklace06");
-				this.back_up_necklace(num6);
+				this.back_up_necklace(necklace_index);
 				Game.obj_off("box_necklace/necklace06");
 				PlayerPrefs.SetInt("accessories_on_necklace", 6);
 				Accessories_room01.send.send();
