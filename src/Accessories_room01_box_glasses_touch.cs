@@ -59,8 +59,8 @@ public class Accessories_room01_box_glasses_touch : MonoBehaviour
 					this.touch_end_x = ray.origin;
 					// Distance over 100 world units counts as a swipe; for example start x 10 and
 					// end x 150 gives 140, a rightward swipe.
-					float num3 = Vector3.Distance(this.touch_start_x, this.touch_end_x);
-					if (num3 > 100f)
+					float dis = Vector3.Distance(this.touch_start_x, this.touch_end_x);
+					if (dis > 100f)
 					{
 						if (this.touch_end_x.x > this.touch_start_x.x)
 						{
@@ -68,11 +68,11 @@ public class Accessories_room01_box_glasses_touch : MonoBehaviour
 							// through and is treated as a tap.
 							if (Accessories_room01.glasses_page_status == 0)
 							{
-								Vector3 position3 = Game.obj("box_glasses2").transform.position;
+								Vector3 now_pos = Game.obj("box_glasses2").transform.position;
 								// The two pages swap positions, so whichever box sits in front is
 								// the visible page.
 								Game.obj("box_glasses2").transform.position = Game.obj("box_glasses").transform.position;
-								Game.obj("box_glasses").transform.position = position3;
+								Game.obj("box_glasses").transform.position = now_pos;
 								Accessories_room01.glasses_page_status = 1;
 								this.press_name = string.Empty;
 								// Returning here skips the tap check, so a swipe that ends on an
@@ -85,9 +85,9 @@ public class Accessories_room01_box_glasses_touch : MonoBehaviour
 							// Leftward swipe flips back only from page 1.
 							if (Accessories_room01.glasses_page_status == 1)
 							{
-								Vector3 position4 = Game.obj("box_glasses").transform.position;
+								Vector3 now_pos = Game.obj("box_glasses").transform.position;
 								Game.obj("box_glasses").transform.position = Game.obj("box_glasses2").transform.position;
-								Game.obj("box_glasses2").transform.position = position4;
+								Game.obj("box_glasses2").transform.position = now_pos;
 								Accessories_room01.glasses_page_status = 0;
 								this.press_name = string.Empty;
 								return;
@@ -129,16 +129,16 @@ public class Accessories_room01_box_glasses_touch : MonoBehaviour
 				this.touch_in_box = false;
 				this.touch_end_x = ray.origin;
 				// Mouse path repeats the touch swipe logic with the same 100-unit threshold.
-				float num2 = Vector3.Distance(this.touch_start_x, this.touch_end_x);
-				if (num2 > 100f)
+				float dis = Vector3.Distance(this.touch_start_x, this.touch_end_x);
+				if (dis > 100f)
 				{
 					if (this.touch_end_x.x > this.touch_start_x.x)
 					{
 						if (Accessories_room01.glasses_page_status == 0)
 						{
-							Vector3 position = Game.obj("box_glasses2").transform.position;
+							Vector3 now_pos = Game.obj("box_glasses2").transform.position;
 							Game.obj("box_glasses2").transform.position = Game.obj("box_glasses").transform.position;
-							Game.obj("box_glasses").transform.position = position;
+							Game.obj("box_glasses").transform.position = now_pos;
 							Accessories_room01.glasses_page_status = 1;
 							this.press_name = string.Empty;
 							return;
@@ -148,9 +148,9 @@ public class Accessories_room01_box_glasses_touch : MonoBehaviour
 					{
 						if (Accessories_room01.glasses_page_status == 1)
 						{
-							Vector3 position2 = Game.obj("box_glasses").transform.position;
+							Vector3 now_pos = Game.obj("box_glasses").transform.position;
 							Game.obj("box_glasses").transform.position = Game.obj("box_glasses2").transform.position;
-							Game.obj("box_glasses2").transform.position = position2;
+							Game.obj("box_glasses2").transform.position = now_pos;
 							Accessories_room01.glasses_page_status = 0;
 							this.press_name = string.Empty;
 							return;
@@ -158,10 +158,10 @@ public class Accessories_room01_box_glasses_touch : MonoBehaviour
 					}
 				}
 			}
-			RaycastHit hit2;
-			if (Physics.Raycast(ray, out hit2))
+			RaycastHit hit;
+			if (Physics.Raycast(ray, out hit))
 			{
-				if (this.press_name == hit2.collider.name)
+				if (this.press_name == hit.collider.name)
 				{
 					this.check_touch(this.press_name);
 				}
@@ -328,16 +328,16 @@ public class Accessories_room01_box_glasses_touch : MonoBehaviour
 		// pressing next while already on page 1 swaps the boxes back while status stays 1.
 		if (touch_name == "glasses_next_page")
 		{
-			Vector3 position = Game.obj("box_glasses2").transform.position;
+			Vector3 now_pos = Game.obj("box_glasses2").transform.position;
 			Game.obj("box_glasses2").transform.position = Game.obj("box_glasses").transform.position;
-			Game.obj("box_glasses").transform.position = position;
+			Game.obj("box_glasses").transform.position = now_pos;
 			Accessories_room01.glasses_page_status = 1;
 		}
 		if (touch_name == "glasses_last_page")
 		{
-			Vector3 position2 = Game.obj("box_glasses").transform.position;
+			Vector3 now_pos = Game.obj("box_glasses").transform.position;
 			Game.obj("box_glasses").transform.position = Game.obj("box_glasses2").transform.position;
-			Game.obj("box_glasses2").transform.position = position2;
+			Game.obj("box_glasses2").transform.position = now_pos;
 			Accessories_room01.glasses_page_status = 0;
 		}
 	}
