@@ -13,8 +13,8 @@ public class add_headdress02 : MonoBehaviour
 		if (hd_pre != null) {
 			hd_pre.SetActive (false);
 		}
-		GameObject ge = Game.get_child_with_name (gameObject, "Bip01 Head");
-		if (ge == null) {
+		GameObject bone = Game.get_child_with_name (gameObject, "Bip01 Head");
+		if (bone == null) {
 			Object.Destroy (this);
 			return;
 		}
@@ -23,7 +23,7 @@ public class add_headdress02 : MonoBehaviour
 		// The fixed name "headdress" is what the next swap searches for to hide this piece.
 		headdress.name = "headdress";
 
-		headdress.transform.parent = ge.transform;
+		headdress.transform.parent = bone.transform;
 		headdress.transform.localPosition = new Vector3(-0.09278861f, 0.03626264f, -0.002092594f);
 		headdress.transform.localEulerAngles = new Vector3(90f, -90.75192f, 0f);
 		headdress.transform.localScale = new Vector3(0.438063f, 0.3980551f, 0.4170693f);

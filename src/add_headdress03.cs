@@ -14,8 +14,8 @@ public class add_headdress03 : MonoBehaviour
 		}
 		// Returns early when there is no "Bip01 Head" bone, which leaves the old headdress hidden
 		// and adds nothing.
-		GameObject ge = Game.get_child_with_name (gameObject, "Bip01 Head");
-		if (ge == null) {
+		GameObject bone = Game.get_child_with_name (gameObject, "Bip01 Head");
+		if (bone == null) {
 			Object.Destroy (this);
 			return;
 		}
@@ -25,7 +25,7 @@ public class add_headdress03 : MonoBehaviour
 		// "headdress".
 		headdress.name = "headdress";
 
-		headdress.transform.parent = ge.transform;
+		headdress.transform.parent = bone.transform;
 		// These offsets are local to the head bone and are the same for every character type.
 		headdress.transform.localPosition = new Vector3(-0.09278861f, 0.03626264f, -0.002092594f);
 		headdress.transform.localEulerAngles = new Vector3(90f, -90.75192f, 0f);

@@ -14,8 +14,8 @@ public class add_necklace01 : MonoBehaviour
 		if (hd_pre != null) {
 			hd_pre.SetActive (false);
 		}
-		GameObject ge = Game.get_child_with_name (gameObject, "Bip01 Spine");
-		if (ge == null) {
+		GameObject bone = Game.get_child_with_name (gameObject, "Bip01 Spine");
+		if (bone == null) {
 			Object.Destroy (this);
 			return;
 		}
@@ -24,7 +24,7 @@ public class add_necklace01 : MonoBehaviour
 		// Renamed from "(Clone)" so the next necklace swap finds it under "necklace".
 		necklace.name = "necklace";
 		
-		necklace.transform.parent = ge.transform;
+		necklace.transform.parent = bone.transform;
 		
 		// Type 2 has its own fit. Every other select_type value, including unexpected ones, uses
 		// the else branch.

@@ -13,8 +13,8 @@ public class add_necklace02 : MonoBehaviour
 		if (hd_pre != null) {
 			hd_pre.SetActive (false);
 		}
-		GameObject ge = Game.get_child_with_name (gameObject, "Bip01 Spine");
-		if (ge == null) {
+		GameObject bone = Game.get_child_with_name (gameObject, "Bip01 Spine");
+		if (bone == null) {
 			Object.Destroy (this);
 			return;
 		}
@@ -23,7 +23,7 @@ public class add_necklace02 : MonoBehaviour
 		// The fixed name "necklace" is what later swaps look up.
 		necklace.name = "necklace";
 
-		necklace.transform.parent = ge.transform;
+		necklace.transform.parent = bone.transform;
 
 		// Type 2 gets its own position, rotation and scale. All other types share the else values.
 		if (game_setting.select_type == 2) {

@@ -11,9 +11,9 @@ public class add_necklace03 : MonoBehaviour
 		if (hd_pre != null) {
 			hd_pre.SetActive (false);
 		}
-		GameObject ge = Game.get_child_with_name (gameObject, "Bip01 Spine");
+		GameObject bone = Game.get_child_with_name (gameObject, "Bip01 Spine");
 		// With no "Bip01 Spine" bone, the component removes itself and adds nothing.
-		if (ge == null) {
+		if (bone == null) {
 			Object.Destroy (this);
 			return;
 		}
@@ -22,7 +22,7 @@ public class add_necklace03 : MonoBehaviour
 		// Renaming lets later add or remove components find this piece under "necklace".
 		necklace.name = "necklace";
 
-		necklace.transform.parent = ge.transform;
+		necklace.transform.parent = bone.transform;
 
 		// These offsets are relative to the spine bone, so they must be set after the parent is
 		// assigned.

@@ -12,8 +12,8 @@ public class add_necklace04 : MonoBehaviour
 		if (hd_pre != null) {
 			hd_pre.SetActive (false);
 		}
-		GameObject ge = Game.get_child_with_name (gameObject, "Bip01 Spine");
-		if (ge == null) {
+		GameObject bone = Game.get_child_with_name (gameObject, "Bip01 Spine");
+		if (bone == null) {
 			Object.Destroy (this);
 			return;
 		}
@@ -22,7 +22,7 @@ public class add_necklace04 : MonoBehaviour
 		// Shares the name "necklace" so that a later swap can find and hide it.
 		necklace.name = "necklace";
 
-		necklace.transform.parent = ge.transform;
+		necklace.transform.parent = bone.transform;
 
 		// Only select_type 2 uses the first fit. Any other value falls through to the second.
 		if (game_setting.select_type == 2) {

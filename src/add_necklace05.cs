@@ -12,8 +12,8 @@ public class add_necklace05 : MonoBehaviour
 		if (hd_pre != null) {
 			hd_pre.SetActive (false);
 		}
-		GameObject ge = Game.get_child_with_name (gameObject, "Bip01 Spine");
-		if (ge == null) {
+		GameObject bone = Game.get_child_with_name (gameObject, "Bip01 Spine");
+		if (bone == null) {
 			Object.Destroy (this);
 			return;
 		}
@@ -22,7 +22,7 @@ public class add_necklace05 : MonoBehaviour
 		// The name "necklace" is the lookup key used by later swaps.
 		necklace.name = "necklace";
 
-		necklace.transform.parent = ge.transform;
+		necklace.transform.parent = bone.transform;
 
 		// Type 2 has its own local offsets. Any other select_type uses the else branch.
 		if (game_setting.select_type == 2) {

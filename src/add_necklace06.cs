@@ -12,8 +12,8 @@ public class add_necklace06 : MonoBehaviour
 			hd_pre.SetActive (false);
 		}
 		// Exits without attaching anything when the spine bone is absent.
-		GameObject ge = Game.get_child_with_name (gameObject, "Bip01 Spine");
-		if (ge == null) {
+		GameObject bone = Game.get_child_with_name (gameObject, "Bip01 Spine");
+		if (bone == null) {
 			Object.Destroy (this);
 			return;
 		}
@@ -22,7 +22,7 @@ public class add_necklace06 : MonoBehaviour
 		// Renamed so later add or remove components find it under "necklace".
 		necklace.name = "necklace";
 
-		necklace.transform.parent = ge.transform;
+		necklace.transform.parent = bone.transform;
 
 		// Two fits exist: select_type 2, and everything else.
 		if (game_setting.select_type == 2) {

@@ -16,8 +16,8 @@ public class add_radio01 : MonoBehaviour
 		}
 
 
-		GameObject ge = Game.get_child_with_name (gameObject, "Bip01 R Finger0");
-		if (ge == null) {
+		GameObject bone = Game.get_child_with_name (gameObject, "Bip01 R Finger0");
+		if (bone == null) {
 			Object.Destroy (this);
 			return;
 		}
@@ -26,7 +26,7 @@ public class add_radio01 : MonoBehaviour
 		// Renamed from "(Clone)" so the next radio swap finds it under "radio".
 		radio.name = "radio";
 	
-		radio.transform.parent = ge.transform;
+		radio.transform.parent = bone.transform;
 	
 		// Type 2 uses a uniform scale of 1.263281. Other types use about 0.956.
 		if (game_setting.select_type == 2) {

@@ -12,8 +12,8 @@ public class add_radio02 : MonoBehaviour
 		if (hd_pre != null) {
 			hd_pre.SetActive (false);
 		}
-		GameObject ge = Game.get_child_with_name (gameObject, "Bip01 R Finger0");
-		if (ge == null) {
+		GameObject bone = Game.get_child_with_name (gameObject, "Bip01 R Finger0");
+		if (bone == null) {
 			Object.Destroy (this);
 			return;
 		}
@@ -22,7 +22,7 @@ public class add_radio02 : MonoBehaviour
 		// The fixed name "radio" is what later swaps look up.
 		radio.name = "radio";
 		
-		radio.transform.parent = ge.transform;
+		radio.transform.parent = bone.transform;
 		
 		// Type 2 has its own fit. Any other select_type value uses the else branch.
 		if (game_setting.select_type == 2) {

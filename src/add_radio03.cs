@@ -12,8 +12,8 @@ public class add_radio03 : MonoBehaviour
 			hd_pre.SetActive (false);
 		}
 		// Without the thumb bone, the component removes itself and attaches nothing.
-		GameObject ge = Game.get_child_with_name (gameObject, "Bip01 R Finger0");
-		if (ge == null) {
+		GameObject bone = Game.get_child_with_name (gameObject, "Bip01 R Finger0");
+		if (bone == null) {
 			Object.Destroy (this);
 			return;
 		}
@@ -21,7 +21,7 @@ public class add_radio03 : MonoBehaviour
 		GameObject radio = (GameObject)Object.Instantiate (Resources.Load ("accessories/radio03"));
 		radio.name = "radio";
 		
-		radio.transform.parent = ge.transform;
+		radio.transform.parent = bone.transform;
 		
 		// The z scale is smaller than x and y here, 0.8816 against 1.2633, so this radio is
 		// flatter along z than the other radios.

@@ -12,8 +12,8 @@ public class add_radio04 : MonoBehaviour
 		if (hd_pre != null) {
 			hd_pre.SetActive (false);
 		}
-		GameObject ge = Game.get_child_with_name (gameObject, "Bip01 R Finger0");
-		if (ge == null) {
+		GameObject bone = Game.get_child_with_name (gameObject, "Bip01 R Finger0");
+		if (bone == null) {
 			Object.Destroy (this);
 			return;
 		}
@@ -22,7 +22,7 @@ public class add_radio04 : MonoBehaviour
 		// Renamed so later swaps find this piece under "radio".
 		radio.name = "radio";
 		
-		radio.transform.parent = ge.transform;
+		radio.transform.parent = bone.transform;
 		
 		// Type 2 gets its own fit. All other types share the else values.
 		if (game_setting.select_type == 2) {	
