@@ -10,10 +10,10 @@ public class add_glasses02 : MonoBehaviour
     {
         // An earlier pair is only hidden, not destroyed, so the new one sits beside it under the
         // same name.
-        GameObject titlobj=Game.get_child_with_name(gameObject, "glasses");
-        if(titlobj!=null)
+        GameObject oldobj=Game.get_child_with_name(gameObject, "glasses");
+        if(oldobj!=null)
         {
-            titlobj.SetActive(false);
+            oldobj.SetActive(false);
         }
 
         GameObject headobj=Game.get_child_with_name(gameObject, "Bip01 Head");

@@ -8,10 +8,10 @@ public class add_glasses03 : MonoBehaviour
     void Start()
     {
         // The old pair is only deactivated, so two children named "glasses" can exist afterwards.
-        GameObject titlobj=Game.get_child_with_name(gameObject, "glasses");
-        if(titlobj!=null)
+        GameObject oldobj=Game.get_child_with_name(gameObject, "glasses");
+        if(oldobj!=null)
         {
-            titlobj.SetActive(false);
+            oldobj.SetActive(false);
         }
 
         GameObject headobj=Game.get_child_with_name(gameObject, "Bip01 Head");

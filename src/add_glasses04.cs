@@ -9,10 +9,10 @@ public class add_glasses04 : MonoBehaviour
     {
         // Any previous glasses are hidden rather than destroyed and still share the name
         // "glasses".
-        GameObject titlobj=Game.get_child_with_name(gameObject, "glasses");
-        if(titlobj!=null)
+        GameObject oldobj=Game.get_child_with_name(gameObject, "glasses");
+        if(oldobj!=null)
         {
-            titlobj.SetActive(false);
+            oldobj.SetActive(false);
         }
 
         GameObject headobj=Game.get_child_with_name(gameObject, "Bip01 Head");

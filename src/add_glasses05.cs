@@ -9,10 +9,10 @@ public class add_glasses05 : MonoBehaviour
     {
         // Old glasses are deactivated, not deleted, so a later search by name may find either
         // object.
-        GameObject titlobj=Game.get_child_with_name(gameObject, "glasses");
-        if(titlobj!=null)
+        GameObject oldobj=Game.get_child_with_name(gameObject, "glasses");
+        if(oldobj!=null)
         {
-            titlobj.SetActive(false);
+            oldobj.SetActive(false);
         }
 
         GameObject headobj=Game.get_child_with_name(gameObject, "Bip01 Head");

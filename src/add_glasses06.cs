@@ -8,10 +8,10 @@ public class add_glasses06 : MonoBehaviour
     void Start()
     {
         // The previous pair is only hidden and keeps its name beside the new one.
-        GameObject titlobj=Game.get_child_with_name(gameObject, "glasses");
-        if(titlobj!=null)
+        GameObject oldobj=Game.get_child_with_name(gameObject, "glasses");
+        if(oldobj!=null)
         {
-            titlobj.SetActive(false);
+            oldobj.SetActive(false);
         }
 
         GameObject headobj=Game.get_child_with_name(gameObject, "Bip01 Head");

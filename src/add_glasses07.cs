@@ -8,10 +8,10 @@ public class add_glasses07 : MonoBehaviour
     void Start()
     {
         // Existing glasses are deactivated, so both old and new objects remain named "glasses".
-        GameObject titlobj=Game.get_child_with_name(gameObject, "glasses");
-        if(titlobj!=null)
+        GameObject oldobj=Game.get_child_with_name(gameObject, "glasses");
+        if(oldobj!=null)
         {
-            titlobj.SetActive(false);
+            oldobj.SetActive(false);
         }
 
         GameObject headobj=Game.get_child_with_name(gameObject, "Bip01 Head");

@@ -8,10 +8,10 @@ public class add_glasses08 : MonoBehaviour
     void Start()
     {
         // An earlier pair is hidden, not removed, so two same-named children may coexist.
-        GameObject titlobj=Game.get_child_with_name(gameObject, "glasses");
-        if(titlobj!=null)
+        GameObject oldobj=Game.get_child_with_name(gameObject, "glasses");
+        if(oldobj!=null)
         {
-            titlobj.SetActive(false);
+            oldobj.SetActive(false);
         }
 
         GameObject headobj=Game.get_child_with_name(gameObject, "Bip01 Head");

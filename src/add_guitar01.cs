@@ -8,10 +8,10 @@ public class add_guitar01 : MonoBehaviour
     void Start()
     {
         // The previous guitar is only hidden and keeps its name.
-        GameObject titlobj=Game.get_child_with_name(gameObject, "guitar");
-        if(titlobj!=null)
+        GameObject oldobj=Game.get_child_with_name(gameObject, "guitar");
+        if(oldobj!=null)
         {
-            titlobj.SetActive(false);
+            oldobj.SetActive(false);
         }
 
         GameObject headobj=Game.get_child_with_name(gameObject, "Bip01 Spine");

@@ -8,10 +8,10 @@ public class add_guitar03 : MonoBehaviour
     void Start()
     {
         // The previous guitar stays in the hierarchy, hidden, under the same name.
-        GameObject titlobj=Game.get_child_with_name(gameObject, "guitar");
-        if(titlobj!=null)
+        GameObject oldobj=Game.get_child_with_name(gameObject, "guitar");
+        if(oldobj!=null)
         {
-            titlobj.SetActive(false);
+            oldobj.SetActive(false);
         }
 
         GameObject headobj=Game.get_child_with_name(gameObject, "Bip01 Spine");

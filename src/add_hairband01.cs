@@ -8,10 +8,10 @@ public class add_hairband01 : MonoBehaviour
     void Start()
     {
         // The old hairband is only hidden, so two same-named children can exist.
-        GameObject titlobj=Game.get_child_with_name(gameObject, "hairband");
-        if(titlobj!=null)
+        GameObject oldobj=Game.get_child_with_name(gameObject, "hairband");
+        if(oldobj!=null)
         {
-            titlobj.SetActive(false);
+            oldobj.SetActive(false);
         }
 
         GameObject headobj=Game.get_child_with_name(gameObject, "Bip01 Head");

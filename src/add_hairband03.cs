@@ -8,10 +8,10 @@ public class add_hairband03 : MonoBehaviour
     void Start()
     {
         // The earlier hairband stays, hidden, under the same name.
-        GameObject titlobj=Game.get_child_with_name(gameObject, "hairband");
-        if(titlobj!=null)
+        GameObject oldobj=Game.get_child_with_name(gameObject, "hairband");
+        if(oldobj!=null)
         {
-            titlobj.SetActive(false);
+            oldobj.SetActive(false);
         }
 
         GameObject headobj=Game.get_child_with_name(gameObject, "Bip01 Head");
