@@ -14,9 +14,9 @@ public class add_guitar01 : MonoBehaviour
             oldobj.SetActive(false);
         }
 
-        GameObject headobj=Game.get_child_with_name(gameObject, "Bip01 Spine");
+        GameObject spineobj=Game.get_child_with_name(gameObject, "Bip01 Spine");
         // Without a spine bone nothing is loaded.
-        if(headobj==null)
+        if(spineobj==null)
         {
             Destroy(this);
             return;
@@ -24,7 +24,7 @@ public class add_guitar01 : MonoBehaviour
 
         GameObject addobj=(GameObject)Instantiate(Resources.Load("accessories/guitar_3d_01"));
         addobj.name="guitar";
-        addobj.transform.parent=headobj.transform;
+        addobj.transform.parent=spineobj.transform;
         // Only type 2 has its own fit; every other value, including unexpected ones, gets the
         // default placement.
         if(game_setting.select_type==2)

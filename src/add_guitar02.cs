@@ -14,9 +14,9 @@ public class add_guitar02 : MonoBehaviour
             oldobj.SetActive(false);
         }
 
-        GameObject headobj=Game.get_child_with_name(gameObject, "Bip01 Spine");
+        GameObject spineobj=Game.get_child_with_name(gameObject, "Bip01 Spine");
         // A missing spine bone stops setup before loading.
-        if(headobj==null)
+        if(spineobj==null)
         {
             Destroy(this);
             return;
@@ -24,7 +24,7 @@ public class add_guitar02 : MonoBehaviour
 
         GameObject addobj=(GameObject)Instantiate(Resources.Load("accessories/guitar_3d_02"));
         addobj.name="guitar";
-        addobj.transform.parent=headobj.transform;
+        addobj.transform.parent=spineobj.transform;
         // Type 2 is fitted separately; every other value uses the default placement.
         if(game_setting.select_type==2)
         {

@@ -14,9 +14,9 @@ public class add_guitar03 : MonoBehaviour
             oldobj.SetActive(false);
         }
 
-        GameObject headobj=Game.get_child_with_name(gameObject, "Bip01 Spine");
+        GameObject spineobj=Game.get_child_with_name(gameObject, "Bip01 Spine");
         // Without a spine bone the model is never created.
-        if(headobj==null)
+        if(spineobj==null)
         {
             Destroy(this);
             return;
@@ -24,7 +24,7 @@ public class add_guitar03 : MonoBehaviour
 
         GameObject addobj=(GameObject)Instantiate(Resources.Load("accessories/guitar_3d_03"));
         addobj.name="guitar";
-        addobj.transform.parent=headobj.transform;
+        addobj.transform.parent=spineobj.transform;
         // Type 2 has its own fit; all other values share one placement with deeper z scale than
         // models 01 and 02.
         if(game_setting.select_type==2)

@@ -14,9 +14,9 @@ public class add_guitar04 : MonoBehaviour
             oldobj.SetActive(false);
         }
 
-        GameObject headobj=Game.get_child_with_name(gameObject, "Bip01 Spine");
+        GameObject spineobj=Game.get_child_with_name(gameObject, "Bip01 Spine");
         // No spine bone means nothing is loaded.
-        if(headobj==null)
+        if(spineobj==null)
         {
             Destroy(this);
             return;
@@ -24,7 +24,7 @@ public class add_guitar04 : MonoBehaviour
 
         GameObject addobj=(GameObject)Instantiate(Resources.Load("accessories/guitar_3d_04"));
         addobj.name="guitar";
-        addobj.transform.parent=headobj.transform;
+        addobj.transform.parent=spineobj.transform;
         // Type 2 is fitted separately; all others use the default. This model needs about three
         // times the scale of the other guitars.
         if(game_setting.select_type==2)

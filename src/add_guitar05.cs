@@ -14,9 +14,9 @@ public class add_guitar05 : MonoBehaviour
             oldobj.SetActive(false);
         }
 
-        GameObject headobj=Game.get_child_with_name(gameObject, "Bip01 Spine");
+        GameObject spineobj=Game.get_child_with_name(gameObject, "Bip01 Spine");
         // A missing spine bone ends setup early.
-        if(headobj==null)
+        if(spineobj==null)
         {
             Destroy(this);
             return;
@@ -24,7 +24,7 @@ public class add_guitar05 : MonoBehaviour
 
         GameObject addobj=(GameObject)Instantiate(Resources.Load("accessories/guitar_3d_05"));
         addobj.name="guitar";
-        addobj.transform.parent=headobj.transform;
+        addobj.transform.parent=spineobj.transform;
         // Only type 2 gets a separate fit; every other value uses the default.
         if(game_setting.select_type==2)
         {
