@@ -10,19 +10,19 @@ public class Accessories_room02_fall_headdress_box : MonoBehaviour
 	// Use this for initialization
 	void Start()
 	{
-		Hashtable Ha1 = new Hashtable();
-		Ha1.Add("easeType", iTween.EaseType.easeInSine);
-		Ha1.Add("time", 0.7f);
-		Ha1.Add("delay", 0f);
-		Ha1.Add("loopType", "none");
-		Ha1.Add("oncomplete", "Accessories_room02_headdress_box_fall_end");
-		Ha1.Add("oncompleteparams", "end");
-		Ha1.Add("oncompletetarget", gameObject);
-		Ha1.Add("x", 432);
-		Ha1.Add("y", 238);
-		Ha1.Add("z", 1500);
+		Hashtable args = new Hashtable();
+		args.Add("easeType", iTween.EaseType.easeInSine);
+		args.Add("time", 0.7f);
+		args.Add("delay", 0f);
+		args.Add("loopType", "none");
+		args.Add("oncomplete", "Accessories_room02_headdress_box_fall_end");
+		args.Add("oncompleteparams", "end");
+		args.Add("oncompletetarget", gameObject);
+		args.Add("x", 432);
+		args.Add("y", 238);
+		args.Add("z", 1500);
 		
-		iTween.MoveTo(gameObject, Ha1);
+		iTween.MoveTo(gameObject, args);
 	}
 	
 	// Update is called once per frame
