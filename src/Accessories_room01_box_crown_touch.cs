@@ -11,10 +11,6 @@ public class Accessories_room01_box_crown_touch : MonoBehaviour
 	/// </summary>
 	private string press_name;
 
-	public Accessories_room01_box_crown_touch()
-	{
-	}
-
 	private void Start()
 	{
 		this.press_name = string.Empty;
@@ -78,7 +74,7 @@ public class Accessories_room01_box_crown_touch : MonoBehaviour
 		if (touch_name != string.Empty)
 		{
 			// Added on every non-empty release match, even one that is not a crown.
-			base.gameObject.AddComponent("accessories_on_save");
+			this.gameObject.AddComponent("accessories_on_save");
 		}
 		if (touch_name == "crown01_touch")
 		{

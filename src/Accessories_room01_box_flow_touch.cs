@@ -7,10 +7,6 @@ public class Accessories_room01_box_flow_touch : MonoBehaviour
 {
 	private string press_name;
 
-	public Accessories_room01_box_flow_touch()
-	{
-	}
-
 	private void Start()
 	{
 		this.press_name = string.Empty;
@@ -71,7 +67,7 @@ public class Accessories_room01_box_flow_touch : MonoBehaviour
 	{
 		if (touch_name != string.Empty)
 		{
-			base.gameObject.AddComponent("accessories_on_save");
+			this.gameObject.AddComponent("accessories_on_save");
 		}
 		if (touch_name == "flow01_touch")
 		{

@@ -22,10 +22,6 @@ public class Accessories_room01_box_glasses_touch : MonoBehaviour
 	/// </summary>
 	private bool touch_in_box;
 
-	public Accessories_room01_box_glasses_touch()
-	{
-	}
-
 	private void Start()
 	{
 		this.press_name = string.Empty;
@@ -174,7 +170,7 @@ public class Accessories_room01_box_glasses_touch : MonoBehaviour
 	{
 		if (touch_name != string.Empty)
 		{
-			base.gameObject.AddComponent("accessories_on_save");
+			this.gameObject.AddComponent("accessories_on_save");
 		}
 		if (touch_name == "glasses_3d_01_touch")
 		{

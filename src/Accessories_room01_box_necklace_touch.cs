@@ -7,10 +7,6 @@ public class Accessories_room01_box_necklace_touch : MonoBehaviour
 {
 	private string press_name;
 
-	public Accessories_room01_box_necklace_touch()
-	{
-	}
-
 	private void Start()
 	{
 		this.press_name = string.Empty;
@@ -73,7 +69,7 @@ public class Accessories_room01_box_necklace_touch : MonoBehaviour
 		if (touch_name != string.Empty)
 		{
 			// Added for any matched name, even one outside the necklace list.
-			base.gameObject.AddComponent("accessories_on_save");
+			this.gameObject.AddComponent("accessories_on_save");
 		}
 		if (touch_name == "necklace01_touch")
 		{

@@ -5,10 +5,6 @@ using UnityEngine;
 /// </summary>
 public class Accessories_room01_button_touch : MonoBehaviour
 {
-	public Accessories_room01_button_touch()
-	{
-	}
-
 	private void Start()
 	{
 		this.move_select_oo();

@@ -13,10 +13,6 @@ public class Accessories_room01_camera_move_location : MonoBehaviour
 
 	private float max_x = 382f;
 
-	public Accessories_room01_camera_move_location()
-	{
-	}
-
 	private void Awake()
 	{
 		this.vv_camera = GameObject.Find("Main Camera");

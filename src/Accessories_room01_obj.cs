@@ -5,8 +5,6 @@ using UnityEngine;
 /// </summary>
 public class Accessories_room01_obj : MonoBehaviour {
 
-	public Accessories_room01_obj() {
-	}
 	void Awake() {
 		// Default pick. If select_type is outside 0 to 2, BearPink is used and no pet is hidden.
 		GameObject mon = GameObject.Find("BearPink");

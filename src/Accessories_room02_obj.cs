@@ -34,7 +34,7 @@ public class Accessories_room02_obj : MonoBehaviour {
 		// looks up "mon".
 		mon.name = "mon";
 
-		base.gameObject.AddComponent("accessories_on_load");
+		gameObject.AddComponent("accessories_on_load");
 		mon.transform.localPosition = new Vector3(397f, -297f, 1000f);
 		mon.transform.localEulerAngles = new Vector3(0f, 180f, 0f);
 		mon.transform.localScale = new Vector3(500f, 500f, 500f);
