@@ -19,14 +19,14 @@ public class Accessories_room02_bb_walk_to_location : MonoBehaviour {
 	void bb_moveto_location(){
 		int x = 397;
 		int y = -361;
-		int a = 4;
+		int time = 4;
 
 		
 		System.Collections.Hashtable arg = new System.Collections.Hashtable();
 			arg.Add("easeType", iTween.EaseType.linear);
 			// A linear 4 second walk after a 0.1 second delay, so it arrives about 4.1 seconds
 			// after start.
-			arg.Add("time",a);
+			arg.Add("time",time);
 			arg.Add("delay",0.1f);
 			arg.Add("loopType","none");
 			arg.Add("oncomplete","bb_move_end");
