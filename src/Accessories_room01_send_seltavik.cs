@@ -50,8 +50,7 @@ public class Accessories_room01_send_seltavik : UnityEngine.MonoBehaviour {
 				case 3:	
 					time += UnityEngine.Time.deltaTime;
 					// Waits 0.5 seconds longer than the first wait before sending cmd.
-					float dtime = 0.5f+game_setting.seltavik_delay_time;
-					if(time > dtime){
+					if(time > 0.5f+game_setting.seltavik_delay_time){
 						time = 0;
 						flow ++;
 					}

@@ -44,8 +44,7 @@ public class Accessories_room02_send_seltavik : MonoBehaviour {
 		case 3:
 			time = time + Time.deltaTime;
 			// Waits 0.5 s longer than the first delay before the second command is sent.
-			float time_temp = 0.5f+game_setting.seltavik_delay_time;
-			if(time > time_temp){
+			if(time > 0.5f+game_setting.seltavik_delay_time){
 				time = 0f;
 				flow ++;
 			}
