@@ -3,7 +3,7 @@ using System.Linq;
 using UnityEngine;
 using Xunit;
 
-/// Issue 10: the wardrobes (Accessories_room01/02): open, put on / take off, and it stays.
+/// The wardrobes (Accessories_room01/02): open, put on / take off, and it stays.
 public class AccessoriesTests
 {
 	/// A prefs file holding these `key=value` lines.
