@@ -2,7 +2,7 @@ using System.Linq;
 using UnityEngine;
 using Xunit;
 
-/// Issue 13: the mother outside ("StarOutside", eight families by select_type) and the demo loop.
+/// The mother outside ("StarOutside", eight families by select_type) and the demo loop.
 public class DemoAndMothersTests
 {
 	/// The scene started with select_type set, as the scene before would leave it.

@@ -4,7 +4,7 @@ using System.Linq;
 using UnityEngine;
 using Xunit;
 
-/// Issue 11: outside_screen, the pet outside: handled and flung to another phone, visitors with gifts,
+/// outside_screen, the pet outside: handled and flung to another phone, visitors with gifts,
 /// leaves and stars, going home, the tutorial. The pet is at (0,-250), screen (512,134), when it has
 /// walked out (about 8.3 s), and roams from 2 s later.
 public class OutsideTests
