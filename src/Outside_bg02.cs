@@ -61,18 +61,18 @@ public class Outside_bg02 : MonoBehaviour
 		{
 			// Random.Range(0,3) returns 0, 1 or 2, so each star appears with a 2-in-3 chance on
 			// weather 3 or 4, the night entries.
-			int temp = UnityEngine.Random.Range(0,3);
-			if ( temp != 0 )
+			int star_roll = UnityEngine.Random.Range(0,3);
+			if ( star_roll != 0 )
 			{
 				outside_touch_star.flow = 1;
 			}
-			temp = UnityEngine.Random.Range(0,3);
-			if ( temp != 0 )
+			star_roll = UnityEngine.Random.Range(0,3);
+			if ( star_roll != 0 )
 			{
 				outside_touch_star02.flow = 1;
 			}
-			temp = UnityEngine.Random.Range(0,3);
-			if ( temp != 0 )
+			star_roll = UnityEngine.Random.Range(0,3);
+			if ( star_roll != 0 )
 			{
 				outside_touch_star03.flow = 1;
 			}

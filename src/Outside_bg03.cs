@@ -8,7 +8,7 @@ public class Outside_bg03 : MonoBehaviour
 	public static int flow;
 	//==select_type原本編號，不用再配位置了== = =
 	//2_loves,6_diamond,7_curls
-	string[,] bg02_name = new string[,]{
+	string[,] bg03_name = new string[,]{
 			{"bg pink","bg pink","bg pink","bg pink","bg pink","bg pink",	"bg pink winter","bg pink winter","bg pink"},
 			{"bg blue","bg blue","bg blue","bg blue","bg blue","bg blue",	"bg blue winter","bg blue winter","bg blue"},
 			{"bg white","bg white","bg white","bg white","bg white","bg white",		"bg white winter","bg white winter","bg white"},
@@ -44,6 +44,6 @@ public class Outside_bg03 : MonoBehaviour
 	void init_bg03()
 	{
 		//==weather==
-		v2d.ChangeSp(gameObject,bg02_name[game_setting.select_type,game_setting.weather]);
+		v2d.ChangeSp(gameObject,bg03_name[game_setting.select_type,game_setting.weather]);
 	}
 }

@@ -15,12 +15,12 @@ public class outside_mommy_scale : MonoBehaviour {
   void Update () {
     if (scale_flag)
     {
-      // Examples: y = -51 gives scale 100; y = -422 gives temp 371 and scale 450.
-      float temp = -(transform.position.y - -51f);
+      // Examples: y = -51 gives scale 100; y = -422 gives depth 371 and scale 450.
+      float depth = -(transform.position.y - -51f);
       
-      float temp2 = 350f*(temp/371f);
+      float grow = 350f*(depth/371f);
       
-      transform.localScale = new Vector3(100f+temp2, 100f+temp2, 100f+temp2);
+      transform.localScale = new Vector3(100f+grow, 100f+grow, 100f+grow);
     }
   }
 }
