@@ -46,7 +46,7 @@ public class outside_touch_bb_move : MonoBehaviour {
 		}
 	}
 
-	Vector2 move_began_y;//上にとばすやつ
+	Vector2 move_began_xy;//上にとばすやつ
 
 	public static bool falling_flag;//ヘリコプターで落下--
 	// Set for the parachute fall: touch handed back meanwhile (a wind pass or the tutorial ending)
@@ -63,13 +63,13 @@ public class outside_touch_bb_move : MonoBehaviour {
 
 				// Grab box is 200 units either side of the character in x and y, tested on the ray
 				// origin, which suits an orthographic camera.
-				float left_hit_min = transform.position.x-200f;
-				float left_hit_max = transform.position.x+200f;
-				float right_hit_min = transform.position.y-200f;
-				float right_hit_max = transform.position.y+200f;
+				float x_hit_min = transform.position.x-200f;
+				float x_hit_max = transform.position.x+200f;
+				float y_hit_min = transform.position.y-200f;
+				float y_hit_max = transform.position.y+200f;
 
-				if(left_hit_min < ray.origin.x && ray.origin.x < left_hit_max){
-					if(right_hit_min < ray.origin.y && ray.origin.y < right_hit_max){
+				if(x_hit_min < ray.origin.x && ray.origin.x < x_hit_max){
+					if(y_hit_min < ray.origin.y && ray.origin.y < y_hit_max){
 
 						fly_up_start_time = Time.time;
 
@@ -92,7 +92,7 @@ public class outside_touch_bb_move : MonoBehaviour {
 						offset = gameObject.transform.position - Camera.main.ScreenToWorldPoint (new Vector3 (Input.touches [0].position.x, Input.touches [0].position.y, screenPoint.z));
 						last_y = transform.position.y;
 
-						move_began_y = new Vector2(this.gameObject.transform.position.x,this.gameObject.transform.position.y);
+						move_began_xy = new Vector2(this.gameObject.transform.position.x,this.gameObject.transform.position.y);
 						move_sound_out();
 
 						outside_touch.close_touch = true;
@@ -118,38 +118,38 @@ public class outside_touch_bb_move : MonoBehaviour {
 					
 					Vector3 curPosition = Camera.main.ScreenToWorldPoint (curScreenPoint) + offset;
 
-					float miss_x = curPosition.x;
+					float drag_x = curPosition.x;
 					// Drag is clamped to x in [-223, 223] and y from the grab height to 350.
 					if(curPosition.x < -223.0f){
-						miss_x = -223.0f;
+						drag_x = -223.0f;
 					}
 
 					if(curPosition.x > 223.0f){
-						miss_x = 223.0f;
+						drag_x = 223.0f;
 					}
 
-					float miss_y = curPosition.y;
+					float drag_y = curPosition.y;
 					if(curPosition.y < record_bb_y){
-						miss_y = record_bb_y;
+						drag_y = record_bb_y;
 					}
 
 					if(curPosition.y > 350.0f){
-						miss_y = 350.0f;
+						drag_y = 350.0f;
 					}
 
-					transform.position = new Vector3(miss_x,miss_y,transform.position.z);
+					transform.position = new Vector3(drag_x,drag_y,transform.position.z);
 
-					check_up_down_times(miss_y);
+					check_up_down_times(drag_y);
 
 					// Any downward movement restarts the fling measurement, so only the last
 					// unbroken upward stroke counts.
-					if(miss_y < last_y){
-						move_began_y = new Vector2(this.gameObject.transform.position.x,this.gameObject.transform.position.y);
+					if(drag_y < last_y){
+						move_began_xy = new Vector2(this.gameObject.transform.position.x,this.gameObject.transform.position.y);
 						///update
 						fly_up_start_time = Time.time;
 					}
 
-					last_y = miss_y;
+					last_y = drag_y;
 				}
 
 			}
@@ -167,13 +167,13 @@ public class outside_touch_bb_move : MonoBehaviour {
 					Debug.Log("fly_up_end_time = " + fly_up_end_time);
 					Debug.Log("fly_up_move_time = " + fly_up_move_time);
 
-					float y_range = transform.position.y - move_began_y.y;
+					float y_range = transform.position.y - move_began_xy.y;
 					Debug.Log("y_range = " + y_range);
 					// A fling needs more than 150 units of rise within 0.3 s; otherwise the
 					// release drops the character back.
 					if(y_range > 150.0f && fly_up_move_time < 0.30f){
-						float vec_x = transform.position.x - move_began_y.x;
-						float vec_y = transform.position.y - move_began_y.y;
+						float vec_x = transform.position.x - move_began_xy.x;
+						float vec_y = transform.position.y - move_began_xy.y;
 
 						// Repeats the stroke vector until y reaches 620, off the top, scaling the
 						// time to keep the speed: a 200-unit rise from y 150 needs steps to 350,
