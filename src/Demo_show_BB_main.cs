@@ -58,7 +58,7 @@ public class Demo_show_BB_main : MonoBehaviour {
 			// The mouth toggles only between these add/destroy pairs; the seconds in cases 5 to 8
 			// alternate talk and silence to follow the clip.
 			Demo_show_BB_obj.mon.AddComponent( "Demo_show_BB_run_mouth" );
-			Demo_show_BB_obj.aa.Play();
+			Demo_show_BB_obj.voice.Play();
 			flow++;
 			break;
 		case 5:
@@ -95,7 +95,7 @@ public class Demo_show_BB_main : MonoBehaviour {
 			break;
 		case 9:
 			// The last talking stretch lasts until the audio stops, not a fixed time.
-			if( Demo_show_BB_obj.aa.isPlaying == false ) {
+			if( Demo_show_BB_obj.voice.isPlaying == false ) {
 				Game.destroy_component( Demo_show_BB_obj.mon, "Demo_show_BB_run_mouth" );
 				flow = 99;
 			}
@@ -103,9 +103,9 @@ public class Demo_show_BB_main : MonoBehaviour {
 		case 99:
 			this.gameObject.AddComponent( "FadeOut" );
 			FadeOut fade_out = (FadeOut)GetComponent( "FadeOut" );
-			// Upper bound is exclusive, so num is 0..4 and each of the five scenes can be chosen.
-			int num = Random.Range( 0, 5 );
-			switch( num ) {
+			// Upper bound is exclusive, so demo_scene is 0..4 and each of the five scenes can be chosen.
+			int demo_scene = Random.Range( 0, 5 );
+			switch( demo_scene ) {
 			case 0:
 				fade_out.setScreenNum( Game.get_scenes_id( "Demo_livingroom" ) );
 				break;

@@ -1,12 +1,12 @@
 using UnityEngine;
 
 /// <summary>
-/// Shows the chosen character with its voice clip; mon and aa are static so Demo_show_BB_main can
+/// Shows the chosen character with its voice clip; mon and voice are static so Demo_show_BB_main can
 /// drive them.
 /// </summary>
 public class Demo_show_BB_obj : MonoBehaviour {
 	public static GameObject mon = null;
-	public static AudioSource aa;
+	public static AudioSource voice;
 
 	// Use this for initialization
 	void Start () 
@@ -15,7 +15,7 @@ public class Demo_show_BB_obj : MonoBehaviour {
 		switch( game_setting.select_type ) {
 		case 0:
 			mon = GameObject.Find( "01_mon" );
-			aa = GameObject.Find( "sound/m1" ).audio;
+			voice = GameObject.Find( "sound/m1" ).audio;
 			GameObject.Find( "02_mon" ).SetActive( false );
 			GameObject.Find( "03_mon" ).SetActive( false );
 			GameObject.Find( "04_mon" ).SetActive( false );
@@ -25,7 +25,7 @@ public class Demo_show_BB_obj : MonoBehaviour {
 			break;
 		case 1:
 			mon = GameObject.Find( "02_mon" );
-			aa = GameObject.Find( "sound/m2" ).audio;
+			voice = GameObject.Find( "sound/m2" ).audio;
 			GameObject.Find( "01_mon" ).SetActive( false );
 			GameObject.Find( "03_mon" ).SetActive( false );
 			GameObject.Find( "04_mon" ).SetActive( false );
@@ -35,7 +35,7 @@ public class Demo_show_BB_obj : MonoBehaviour {
 			break;
 		case 2:
 			mon = GameObject.Find( "03_mon" );
-			aa = GameObject.Find( "sound/m3" ).audio;
+			voice = GameObject.Find( "sound/m3" ).audio;
 			GameObject.Find( "01_mon" ).SetActive( false );
 			GameObject.Find( "02_mon" ).SetActive( false );
 			GameObject.Find( "04_mon" ).SetActive( false );
@@ -45,7 +45,7 @@ public class Demo_show_BB_obj : MonoBehaviour {
 			break;
 		case 3:
 			mon = GameObject.Find( "04_mon" );
-			aa = GameObject.Find( "sound/m4" ).audio;
+			voice = GameObject.Find( "sound/m4" ).audio;
 			GameObject.Find( "01_mon" ).SetActive( false );
 			GameObject.Find( "02_mon" ).SetActive( false );
 			GameObject.Find( "03_mon" ).SetActive( false );
@@ -55,7 +55,7 @@ public class Demo_show_BB_obj : MonoBehaviour {
 			break;
 		case 4:
 			mon = GameObject.Find( "05_mon" );
-			aa = GameObject.Find( "sound/m5" ).audio;
+			voice = GameObject.Find( "sound/m5" ).audio;
 			GameObject.Find( "01_mon" ).SetActive( false );
 			GameObject.Find( "02_mon" ).SetActive( false );
 			GameObject.Find( "03_mon" ).SetActive( false );
@@ -65,7 +65,7 @@ public class Demo_show_BB_obj : MonoBehaviour {
 			break;
 		case 5:
 			mon = GameObject.Find( "06_mon" );
-			aa = GameObject.Find( "sound/m6" ).audio;
+			voice = GameObject.Find( "sound/m6" ).audio;
 			GameObject.Find( "01_mon" ).SetActive( false );
 			GameObject.Find( "02_mon" ).SetActive( false );
 			GameObject.Find( "03_mon" ).SetActive( false );
@@ -76,7 +76,7 @@ public class Demo_show_BB_obj : MonoBehaviour {
 			break;
 		case 6:
 			mon = GameObject.Find( "07_mon" );
-			aa = GameObject.Find( "sound/m7" ).audio;
+			voice = GameObject.Find( "sound/m7" ).audio;
 			GameObject.Find( "01_mon" ).SetActive( false );
 			GameObject.Find( "02_mon" ).SetActive( false );
 			GameObject.Find( "03_mon" ).SetActive( false );
@@ -86,7 +86,7 @@ public class Demo_show_BB_obj : MonoBehaviour {
 			break;
 		case 7:
 			mon = GameObject.Find( "08_mon" );
-			aa = GameObject.Find( "sound/m8" ).audio;
+			voice = GameObject.Find( "sound/m8" ).audio;
 			GameObject.Find( "01_mon" ).SetActive( false );
 			GameObject.Find( "02_mon" ).SetActive( false );
 			GameObject.Find( "03_mon" ).SetActive( false );
@@ -99,14 +99,14 @@ public class Demo_show_BB_obj : MonoBehaviour {
 
 		mon.transform.position = new Vector3( 0, -136, 1000 );
 		// Range(0, 2) yields only 0 or 1, so the "walk+head_no" branch is never taken.
-		int num = Random.Range( 0, 2 );
-		if( num == 0 ) {
+		int walk_anim = Random.Range( 0, 2 );
+		if( walk_anim == 0 ) {
 			mon.animation.Play( "walk" );
 		}
-		else if( num == 1 ) {
+		else if( walk_anim == 1 ) {
 			mon.animation.Play( "walk+head_yes" );
 		}
-		else if( num == 2 ) {
+		else if( walk_anim == 2 ) {
 			mon.animation.Play( "walk+head_no" );
 		}
 		
