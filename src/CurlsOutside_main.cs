@@ -94,8 +94,8 @@ public class CurlsOutside_main : MonoBehaviour {
 		if(name == "touch to chose"){
 			// Fades to the ball chooser. back_home stops repeat taps from adding more fades.
 			gameObject.AddComponent("FadeOut");
-			FadeOut Script = (FadeOut) GetComponent ("FadeOut");
-			Script.setScreenNum(Game.get_scenes_id("chose ball"));
+			FadeOut fo = (FadeOut) GetComponent ("FadeOut");
+			fo.setScreenNum(Game.get_scenes_id("chose ball"));
 			back_home = true;
 		}
 		return false;
@@ -146,10 +146,10 @@ public class CurlsOutside_main : MonoBehaviour {
 			dis = Vector3.Distance(StarOutside_obj.mommy.transform.position, pos);
 		}while(dis < 70);
 		
-		int time = 5;
+		int move_time = 5;
 		Hashtable args = new Hashtable();
 		args.Add("easeType", iTween.EaseType.linear);
-		args.Add("time", time);
+		args.Add("time", move_time);
 		args.Add("delay", .1f);
 		args.Add("loopType", "none");
 		args.Add("oncomplete", "mommy_move_end");
@@ -216,7 +216,7 @@ public class CurlsOutside_main : MonoBehaviour {
 		// 98 keeps the random-walk flow from starting a new tween over the path home.
 		flow = 98;
         // Waypoints found by name in order. Each object must exist in the scene.
-        Transform[] randomTrans = new Transform[]{
+        Transform[] tween_path = new Transform[]{
 			GameObject.Find("1").transform,
 			GameObject.Find("2").transform,
 			GameObject.Find("3").transform,
@@ -224,7 +224,7 @@ public class CurlsOutside_main : MonoBehaviour {
 			GameObject.Find("5").transform,
 		};
 		Hashtable args = new Hashtable();
-		args.Add("path", randomTrans);
+		args.Add("path", tween_path);
      	args.Add("easeType", iTween.EaseType.linear);
 		args.Add("time", 5.0f);
 		args.Add("delay", .1f);

@@ -104,8 +104,8 @@ public class LovesOutside_main : MonoBehaviour
 		if(name == "touch to chose")
 		{
 			gameObject.AddComponent("FadeOut");
-			FadeOut scene = (FadeOut)GetComponent("FadeOut");
-			scene.setScreenNum(Game.get_scenes_id("chose ball"));
+			FadeOut fo = (FadeOut)GetComponent("FadeOut");
+			fo.setScreenNum(Game.get_scenes_id("chose ball"));
 			back_home = true;
 
 			return true;
@@ -141,8 +141,8 @@ public class LovesOutside_main : MonoBehaviour
 	{
 		// Lower on screen means nearer, so larger: at y = -370 the scale is 1.2, and at y = 80 it
 		// is 1.2 - 0.85 = 0.35.
-		float temp = StarOutside_obj.mommy.transform.position.y - -370;
-		float scale =  0.85f*(temp/450);
+		float range = StarOutside_obj.mommy.transform.position.y - -370;
+		float scale =  0.85f*(range/450);
 
 		StarOutside_obj.mommy.transform.localScale = new Vector3(1.2f -scale,1.2f-scale,1f);
 	}
@@ -163,11 +163,11 @@ public class LovesOutside_main : MonoBehaviour
 		}while(distance < 60);
 	
 
-		int time = 5;
+		int move_time = 5;
 
 		Hashtable args = new Hashtable();
 		args.Add("easeType", iTween.EaseType.easeInOutSine);
-		args.Add("time", time);
+		args.Add("time", move_time);
 
 		args.Add("delay", 0.1f);
 		args.Add("loopType", "none");

@@ -95,10 +95,10 @@ public class SpringyOutside_main : MonoBehaviour {
 		
 		if (Input.GetMouseButtonDown(0))
 		{
-			Ray ray1 = Camera.main.ScreenPointToRay(Input.mousePosition);								
-			RaycastHit hit1 ;								
-			if( Physics.Raycast(ray1,out hit1) ){
-				if( touch_check( hit1.collider.name )  == true ){
+			Ray ray = Camera.main.ScreenPointToRay(Input.mousePosition);								
+			RaycastHit hit ;								
+			if( Physics.Raycast(ray,out hit) ){
+				if( touch_check( hit.collider.name )  == true ){
 				}
 				
 			}
@@ -166,9 +166,9 @@ public class SpringyOutside_main : MonoBehaviour {
 		
 		// Depth effect: a higher y is drawn smaller. At y=-370, shrink is 0 and scale is 1.2. At
 		// y=80, scale is 0.35. At y=-100, shrink is 0.51 and scale is about 0.69.
-		float nn = StarOutside_obj.mommy.transform.position.y - (-370); //-370 ~ +80
-		float mn = 850f * (nn / 450f);
-		float shrink = mn/1000f;			
+		float range = StarOutside_obj.mommy.transform.position.y - (-370); //-370 ~ +80
+		float shrink_per_mille = 850f * (range / 450f);
+		float shrink = shrink_per_mille/1000f;			
 		StarOutside_obj.mommy.transform.localScale = new Vector3(1.2f-shrink,1.2f-shrink,1); //最遠縮小寶寶
 		
 	}
@@ -204,11 +204,11 @@ public class SpringyOutside_main : MonoBehaviour {
 		ht.Add("z",500f);
 		iTween.MoveTo(StarOutside_obj.mommy,ht);
 		
-		// The move counts as vertical when |hh| > |rr|/2 (integer division). For example, rr=40
-		// and hh=30 gives 30 > 20, so the pet faces front or back.
-		int rr = (int)destination_location.x - (int)StarOutside_obj.mommy.transform.position.x;
-		int hh = (int)destination_location.y - (int)StarOutside_obj.mommy.transform.position.y;
-		if( Mathf.Abs(hh) > Mathf.Abs(rr)/2)
+		// The move counts as vertical when |y_dis| > |x_dis|/2 (integer division). For example,
+		// x_dis=40 and y_dis=30 gives 30 > 20, so the pet faces front or back.
+		int x_dis = (int)destination_location.x - (int)StarOutside_obj.mommy.transform.position.x;
+		int y_dis = (int)destination_location.y - (int)StarOutside_obj.mommy.transform.position.y;
+		if( Mathf.Abs(y_dis) > Mathf.Abs(x_dis)/2)
 		{
 			if( destination_location.y > StarOutside_obj.mommy.transform.position.y){ //往上走
 				set_mommy_direction(1); //寶寶背對向
@@ -255,12 +255,12 @@ public class SpringyOutside_main : MonoBehaviour {
 		
 		// The path nodes are found by object name, in order 1 to 3. Each one must exist in the
 		// scene or the lookup throws.
-		Transform[] cc = new Transform[]{ GameObject.Find("1").transform //path
+		Transform[] tween_path = new Transform[]{ GameObject.Find("1").transform //path
 			,GameObject.Find("2").transform
 				,GameObject.Find("3").transform
 		};
 		Hashtable ht = new Hashtable(); //iTween語法參數
-		ht.Add("path", cc);
+		ht.Add("path", tween_path);
 		ht.Add ("easeType", iTween.EaseType.linear);
 		ht.Add ("time",5f);
 		ht.Add ("delay",0.1f);

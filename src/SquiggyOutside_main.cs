@@ -92,8 +92,8 @@ public class SquiggyOutside_main : MonoBehaviour {
 		if(name == "touch to chose"){
 			// Fades to the ball chooser. back_home blocks repeat fades.
 			gameObject.AddComponent("FadeOut");
-			FadeOut Script = (FadeOut) GetComponent ("FadeOut");
-			Script.setScreenNum(Game.get_scenes_id("chose ball"));
+			FadeOut fo = (FadeOut) GetComponent ("FadeOut");
+			fo.setScreenNum(Game.get_scenes_id("chose ball"));
 			back_home = true;
 		}
 		return false;
@@ -142,10 +142,10 @@ public class SquiggyOutside_main : MonoBehaviour {
 			dis = Vector3.Distance(StarOutside_obj.mommy.transform.position, pos);
 		}while(dis < 70);
 		
-		int time = 5;
+		int move_time = 5;
 		Hashtable args = new Hashtable();
 		args.Add("easeType", iTween.EaseType.linear);
-		args.Add("time", time);
+		args.Add("time", move_time);
 		args.Add("delay", .1f);
 		args.Add("loopType", "none");
 		args.Add("oncomplete", "mommy_move_end");
@@ -211,14 +211,14 @@ public class SquiggyOutside_main : MonoBehaviour {
 		// 98 keeps a random walk from starting over the path home.
 		flow = 98;
         // Waypoints found by name in order. They must exist in the scene.
-        Transform[] randomTrans = new Transform[]{
+        Transform[] tween_path = new Transform[]{
 			GameObject.Find("1").transform,
 			GameObject.Find("2").transform,
 			GameObject.Find("3").transform,
 			GameObject.Find("4").transform,
 		};
 		Hashtable args = new Hashtable();
-		args.Add("path", randomTrans);
+		args.Add("path", tween_path);
      	args.Add("easeType", iTween.EaseType.linear);
 		args.Add("time", 5.0f);
 		args.Add("delay", .1f);

@@ -94,7 +94,7 @@ public class StarOutside_main : MonoBehaviour {
 		// Sets back_home too, so no later tap can start a second fade.
 		if (name == "touch to chose") {
 			this.gameObject.AddComponent("FadeOut");
-			FadeOut fo= GetComponent<FadeOut>() as FadeOut;
+			FadeOut fo= GetComponent<FadeOut>();
 			fo.setScreenNum(Game.get_scenes_id("chose ball"));
 			back_home = true;
 		}
