@@ -27,8 +27,8 @@ public class CurlsOutside_exit : MonoBehaviour {
 			// The 3 s wait covers the roughly 1 s door animation before the fade starts.
 			if(time > 3f){
 					gameObject.AddComponent("FadeOut");
-					FadeOut Script = (FadeOut) GetComponent ("FadeOut");
-					Script.setScreenNum(Game.get_scenes_id("Livingroom"));
+					FadeOut fo = (FadeOut) GetComponent ("FadeOut");
+					fo.setScreenNum(Game.get_scenes_id("Livingroom"));
 					flow++;
 				// Removed after handing off to FadeOut, so the fade is requested only once.
 				Destroy(this);

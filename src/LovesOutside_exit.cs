@@ -28,8 +28,8 @@ public class LovesOutside_exit : MonoBehaviour
 					// FadeOut has to be added before GetComponent can find it and be given the
 					// scene id.
 					gameObject.AddComponent("FadeOut");
-					FadeOut scene = (FadeOut)GetComponent("FadeOut");
-					scene.setScreenNum(Game.get_scenes_id("Livingroom"));
+					FadeOut fo = (FadeOut)GetComponent("FadeOut");
+					fo.setScreenNum(Game.get_scenes_id("Livingroom"));
 					flow++;
 					Destroy(this);
 				}

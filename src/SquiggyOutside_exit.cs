@@ -26,8 +26,8 @@ public class SquiggyOutside_exit : MonoBehaviour {
 			// The 3 s wait outlasts the roughly 1 s door animation before the fade.
 			if(time > 3f){
 					gameObject.AddComponent("FadeOut");
-					FadeOut Script = (FadeOut) GetComponent ("FadeOut");
-					Script.setScreenNum(Game.get_scenes_id("Livingroom"));
+					FadeOut fo = (FadeOut) GetComponent ("FadeOut");
+					fo.setScreenNum(Game.get_scenes_id("Livingroom"));
 					flow++;
 				// Removed after the FadeOut request, so the fade is asked for only once.
 				Destroy(this);

@@ -21,7 +21,7 @@ public class StarOutside_exit : MonoBehaviour {
 			time += Time.deltaTime;
 			if(time > 3.0f){
 				this.gameObject.AddComponent("FadeOut");
-				FadeOut fo= GetComponent<FadeOut>() as FadeOut;
+				FadeOut fo= GetComponent<FadeOut>();
 				fo.setScreenNum(Game.get_scenes_id("Livingroom"));
 				flow ++;
 				// flow++ is moot here since the component is destroyed in the same frame.
