@@ -11,7 +11,7 @@ public class DiamondOutside_mommy_feet : MonoBehaviour {
 	/// stop.
 	/// </summary>
 	public static int flow;
-	private int wing_frame_speed = 5;
+	private int frame_speed = 5;
 	void Start () {
 	}
 	void Update () {
@@ -21,7 +21,7 @@ public class DiamondOutside_mommy_feet : MonoBehaviour {
 			
 			case 1:
 				// 播放動畫
-				int index = (int)(Time.time * wing_frame_speed % photo.Length);
+				int index = (int)(Time.time * frame_speed % photo.Length);
 				renderer.material.mainTexture = photo[index];
 			break;
 			

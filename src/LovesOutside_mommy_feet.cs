@@ -4,7 +4,7 @@ public class LovesOutside_mommy_feet : MonoBehaviour
 {
 	public Texture[] 	photo;
 	public static int flow;
-	int wing_frame_speed = 5;
+	int frame_speed = 5;
 	
 
 
@@ -23,7 +23,7 @@ public class LovesOutside_mommy_feet : MonoBehaviour
 			case 1:
 				// At 5 frames per second the frame is taken from the global clock, so all feet
 				// share the same phase.
-				int index = (int)(Time.time * wing_frame_speed % photo.Length);
+				int index = (int)(Time.time * frame_speed % photo.Length);
 				renderer.material.mainTexture = photo[index];
 				break;
 				

@@ -4,7 +4,7 @@ public class MuseOutside_mommy_feet_L : MonoBehaviour
 {
 	public Texture[] 	photo;
 	public static int flow;
-	int wing_frame_speed = 5;
+	int frame_speed = 5;
 	
 
 	void Start ()
@@ -22,7 +22,7 @@ public class MuseOutside_mommy_feet_L : MonoBehaviour
 			case 1:
 				// At 5 frames per second the frame is taken from the global clock, so photo must
 				// not be empty.
-				int index = (int)(Time.time * wing_frame_speed % photo.Length);
+				int index = (int)(Time.time * frame_speed % photo.Length);
 				renderer.material.mainTexture = photo[index];
 				break;
 				

@@ -7,7 +7,7 @@ using UnityEngine;
 public class SpringyOutside_mommy_feet_L : MonoBehaviour {
 	public Texture[] photo; //array of images
 	public static int flow;
-	private int wing_frame_speed = 5; // 圖片切換速度
+	private int frame_speed = 5; // 圖片切換速度
 	
 	// Use this for initialization
 	void Start () {
@@ -22,8 +22,8 @@ public class SpringyOutside_mommy_feet_L : MonoBehaviour {
 		case 1: //開始走動畫			
 			// Frames advance 5 per second from Time.time and wrap over photo.Length, so every foot
 			// script stays on the same beat.
-			int nn = (int) ((Time.time * wing_frame_speed) % photo.Length); 			
-			renderer.material.mainTexture = photo [nn]; 						
+			int index = (int) ((Time.time * frame_speed) % photo.Length); 			
+			renderer.material.mainTexture = photo [index]; 						
 			break;			
 		case 2: //停止走動畫			
 			renderer.material.mainTexture = photo [0];

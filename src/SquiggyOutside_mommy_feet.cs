@@ -6,7 +6,7 @@ public class SquiggyOutside_mommy_feet : MonoBehaviour {
 	/// Static. The main script sets 1 to walk and 2 to stop.
 	/// </summary>
 	public static int flow;
-	private int wing_frame_speed = 5;
+	private int frame_speed = 5;
 	void Start () {
 	}
 	void Update () {
@@ -16,7 +16,7 @@ public class SquiggyOutside_mommy_feet : MonoBehaviour {
 			
 			case 1:
 				// 播放動畫
-				int index = (int)(Time.time * wing_frame_speed % photo.Length);
+				int index = (int)(Time.time * frame_speed % photo.Length);
 				renderer.material.mainTexture = photo[index];
 			break;
 			

@@ -6,7 +6,7 @@ public class SquiggyOutside_mommy_feet_L : MonoBehaviour {
 	/// </summary>
 	public Texture[] photo;
 	public static int flow;
-	private int wing_frame_speed = 5;
+	private int frame_speed = 5;
 	void Start () {
 	}
 	void Update () {
@@ -16,7 +16,7 @@ public class SquiggyOutside_mommy_feet_L : MonoBehaviour {
 			
 			case 1:
 				// Five frames per second, wrapped to the array length.
-				int index = (int)(Time.time * wing_frame_speed % photo.Length);
+				int index = (int)(Time.time * frame_speed % photo.Length);
 
 				renderer.material.mainTexture = photo[index];
 			break;

@@ -2,7 +2,7 @@ using UnityEngine;
 
 public class StarOutside_mommy_feet : MonoBehaviour {
 	public Texture[] photo;
-	int wing_frame_speed = 5;
+	int frame_speed = 5;
 	public static int flow = 0;
 	// Use this for initialization
 	void Start () {
@@ -17,12 +17,12 @@ public class StarOutside_mommy_feet : MonoBehaviour {
 		case 1:
 			// 5 frames per second from global time, wrapped to the photo count, so all feet stay
 			// in step.
-			int cnt = (int)(Time.time * wing_frame_speed % photo.Length);
+			int cnt = (int)(Time.time * frame_speed % photo.Length);
 			GetComponent<Renderer>().material.mainTexture = photo[cnt];
 			break;
 		case 2:
 			// Reset to the standing texture, then idle until walking restarts.
-			GetComponent<Renderer>().material.mainTexture = (Texture)Game.get_sp("01 star/mommy/feet front 0");
+			GetComponent<Renderer>().material.mainTexture = Game.get_sp("01 star/mommy/feet front 0");
 			flow = 0;
 			break;
 		}

@@ -2,7 +2,7 @@ using UnityEngine;
 
 public class StarOutside_mommy_feet_L : MonoBehaviour {
 	public Texture[] photo;
-	int wing_frame_speed = 5;
+	int frame_speed = 5;
 	public static int flow;
 	// Use this for initialization
 	void Start () {
@@ -16,7 +16,7 @@ public class StarOutside_mommy_feet_L : MonoBehaviour {
 			break;
 		case 1:
 			// Frame is derived from Time.time, so left and right feet animate in sync.
-			int cnt = (int)(Time.time * wing_frame_speed % photo.Length);
+			int cnt = (int)(Time.time * frame_speed % photo.Length);
 			GetComponent<Renderer>().material.mainTexture = photo[cnt];
 			break;
 		case 2:

@@ -2,7 +2,7 @@ using UnityEngine;
 
 public class StarOutside_mommy_feet_R : MonoBehaviour {
 	public Texture[] photo;
-	int wing_frame_speed = 5;
+	int frame_speed = 5;
 	public static int flow;
 	// Use this for initialization
 	void Start () {
@@ -16,7 +16,7 @@ public class StarOutside_mommy_feet_R : MonoBehaviour {
 			break;
 		case 1:
 			// Same clock as the other feet, keeping the walk cycle aligned.
-			int cnt = (int)(Time.time * wing_frame_speed % photo.Length);
+			int cnt = (int)(Time.time * frame_speed % photo.Length);
 			GetComponent<Renderer>().material.mainTexture = photo[cnt];
 			break;
 		case 2:

@@ -7,7 +7,7 @@ using UnityEngine;
 public class WindyOutside_mommy_feet : MonoBehaviour {
 	public Texture[] photo; //array of images
 	public static int flow;
-	private int wing_frame_speed = 5; // 圖片切換速度
+	private int frame_speed = 5; // 圖片切換速度
 	
 	// Use this for initialization
 	void Start () {
@@ -22,11 +22,11 @@ public class WindyOutside_mommy_feet : MonoBehaviour {
 		case 1: //開始走動畫			
 			// Frames are chosen from Time.time at 5 per second and wrap over photo.Length. For
 			// example, t=1.3 gives 6.5, and 6.5 % 4 gives frame 2 of 4.
-			int nn = (int) ((Time.time * wing_frame_speed) % photo.Length); 			
-			renderer.material.mainTexture = photo [nn]; 						
+			int index = (int) ((Time.time * frame_speed) % photo.Length); 			
+			renderer.material.mainTexture = photo [index]; 						
 			break;			
 		case 2: //停止走動畫			
-			renderer.material.mainTexture = (Texture)Game.get_sp ("04 windy/mommy/feet/front/L0R0");				
+			renderer.material.mainTexture = Game.get_sp ("04 windy/mommy/feet/front/L0R0");				
 			flow = 0;			
 			break;		
 		}
