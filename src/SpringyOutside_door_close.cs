@@ -25,7 +25,7 @@ public class SpringyOutside_door_close : MonoBehaviour {
 		
 		// Shows the first frame right away, so the door does not show its previous texture during
 		// the first 0.25 s.
-		renderer.material.mainTexture = (Texture)(Resources.Load(filename[cnt],typeof(Texture2D)) as Texture2D); 
+		renderer.material.mainTexture = Resources.Load(filename[cnt],typeof(Texture2D)) as Texture2D; 
 	}
 	
 	// Update is called once per frame
@@ -36,7 +36,7 @@ public class SpringyOutside_door_close : MonoBehaviour {
 		switch(flow){
 		case 0: //播動畫			
 			if (time > speed) {
-				renderer.material.mainTexture = (Texture)(Resources.Load(filename[cnt],typeof(Texture2D)) as Texture2D);
+				renderer.material.mainTexture = Resources.Load(filename[cnt],typeof(Texture2D)) as Texture2D;
 				time =0f;
 				cnt++;
 				

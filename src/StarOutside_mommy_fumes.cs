@@ -27,7 +27,7 @@ public class StarOutside_mommy_fumes : MonoBehaviour {
 			break;
 		case 1:
 			// Clears the texture before removing the component.
-			GetComponent<Renderer>().material.mainTexture = (Texture)Game.get_sp("0");
+			GetComponent<Renderer>().material.mainTexture = Game.get_sp("0");
 			Destroy(this);
 			break;
 		}

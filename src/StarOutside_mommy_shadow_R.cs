@@ -10,9 +10,9 @@ public class StarOutside_mommy_shadow_R : MonoBehaviour {
 	void Update () {
 		// Same weather codes as the other shadows.
 		if (game_setting.weather == 0 || game_setting.weather == 2 || game_setting.weather == 6 || game_setting.weather == 8) {
-			GetComponent<Renderer>().material.mainTexture = (Texture)Game.get_sp("share mommy/shadow right R");
+			GetComponent<Renderer>().material.mainTexture = Game.get_sp("share mommy/shadow right R");
 		} else {
-			GetComponent<Renderer>().material.mainTexture = (Texture)Game.get_sp("0");
+			GetComponent<Renderer>().material.mainTexture = Game.get_sp("0");
 		}
 	}
 }

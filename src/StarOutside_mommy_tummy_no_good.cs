@@ -5,7 +5,7 @@ public class StarOutside_mommy_tummy_no_good : MonoBehaviour {
 	// Use this for initialization
 	void Start () {
 		flow = 0;
-		GetComponent<Renderer>().material.mainTexture = (Texture)Game.get_sp("share mommy/tummy no good");
+		GetComponent<Renderer>().material.mainTexture = Game.get_sp("share mommy/tummy no good");
 	}
 	
 	// Update is called once per frame
@@ -16,7 +16,7 @@ public class StarOutside_mommy_tummy_no_good : MonoBehaviour {
 			transform.Rotate (0, 0, 100* Time.deltaTime);
 			break;
 		case 1:
-			GetComponent<Renderer>().material.mainTexture = (Texture)Game.get_sp("0");
+			GetComponent<Renderer>().material.mainTexture = Game.get_sp("0");
 			Destroy(this);
 			break;
 		}
