@@ -25,7 +25,7 @@ public class outside_main : MonoBehaviour {
 
   void Start () {
 		Game.screen_now = "outside_screen";
-    button_flow.flow = 1;
+    button_flow.flow = (int)button_flow.BTN_FLOW_NAME.INIT;
     flow = 1;
 
    
