@@ -45,40 +45,40 @@ public class outside_go_back_home : MonoBehaviour {
 	
 	void init_path(){
 		this.gameObject.AddComponent("iTweenPath");
-		iTweenPath pathParent = this.gameObject.GetComponent("iTweenPath") as iTweenPath;
-		pathParent.pathVisible = false;
+		iTweenPath iTPath = this.gameObject.GetComponent("iTweenPath") as iTweenPath;
+		iTPath.pathVisible = false;
 		// Types 0 to 2 and 4 and 5 share paths; each path ends at that type's door.
 		switch(game_setting.select_type){
 		
-		case  0: pathParent.nodes = new List<Vector3>(){
+		case  0: iTPath.nodes = new List<Vector3>(){
 		new Vector3(68, -175, 1000),	
 		new Vector3(-68, -124, 1000),
 		new Vector3(-238, -93, 1000),
 		new Vector3(-124,-51, 1000)
 		};break;
 			
-		case  1: pathParent.nodes = new List<Vector3>(){
+		case  1: iTPath.nodes = new List<Vector3>(){
 		new Vector3(68, -175, 1000),	
 		new Vector3(-68, -124, 1000),
 		new Vector3(-238, -93, 1000),
 		new Vector3(-124,-51, 1000)
 		};break;
 			
-		case  2: pathParent.nodes = new List<Vector3>(){
+		case  2: iTPath.nodes = new List<Vector3>(){
 		new Vector3(68, -175, 1000),	
 		new Vector3(-68, -124, 1000),
 		new Vector3(-238, -93, 1000),
 		new Vector3(-124,-51, 1000)
 		};break;
 			
-		case  3: pathParent.nodes = new List<Vector3>(){
+		case  3: iTPath.nodes = new List<Vector3>(){
 		new Vector3(55.10879f, -99.46851f, 1000),
 		new Vector3(229.4429f, -42.03985f, 1000),
 		new Vector3(133.4739f, 10.93517f, 1000),
 		new Vector3(152.5979f, 30.81013f, 1000),
 		new Vector3(134.4346f, 43.69776f, 1000)
 		};break;
-		case  4: pathParent.nodes = new List<Vector3>(){
+		case  4: iTPath.nodes = new List<Vector3>(){
 		new Vector3(-24.47184f, -101.3965f, 1000),
 		new Vector3(-190.526f, -62.15311f, 1000),
 		new Vector3(-192.46f, -6.346657f, 1000),
@@ -86,7 +86,7 @@ public class outside_go_back_home : MonoBehaviour {
 		new Vector3(-145.3599f, 55.86938f, 1000)
 		};break;
 			
-		case  5: pathParent.nodes = new List<Vector3>(){
+		case  5: iTPath.nodes = new List<Vector3>(){
 		new Vector3(-24.47184f, -101.3965f, 1000),
 		new Vector3(-190.526f, -62.15311f, 1000),
 		new Vector3(-192.46f, -6.346657f, 1000),
@@ -94,7 +94,7 @@ public class outside_go_back_home : MonoBehaviour {
 		new Vector3(-145.3599f, 55.86938f, 1000)
 		};break;
 			
-		case  6: pathParent.nodes = new List<Vector3>(){
+		case  6: iTPath.nodes = new List<Vector3>(){
 		new Vector3(-36.56562f, -126.4946f, 1000),
 		new Vector3(252.1387f, -40.98497f, 1000),
 		new Vector3(132.6379f, 11.34932f, 1000),
@@ -102,7 +102,7 @@ public class outside_go_back_home : MonoBehaviour {
 		new Vector3(136.7206f, 45.77944f, 1000)
 		};break;
 			
-		case  7: pathParent.nodes = new List<Vector3>(){
+		case  7: iTPath.nodes = new List<Vector3>(){
 		new Vector3(20.58926f, -65.89114f, 1000),
 		new Vector3(-93.65382f, -8.838747f, 1000),
 		new Vector3(-127.23f, 33.00836f, 1000),
