@@ -103,7 +103,8 @@ public class Demo_show_BB_main : MonoBehaviour {
 		case 99:
 			this.gameObject.AddComponent( "FadeOut" );
 			FadeOut fade_out = (FadeOut)GetComponent( "FadeOut" );
-			// Upper bound is exclusive, so demo_scene is 0..4 and each of the five scenes can be chosen.
+			// Upper bound is exclusive, so demo_scene is 0..4 and each of the five scenes can be
+			// chosen.
 			int demo_scene = Random.Range( 0, 5 );
 			switch( demo_scene ) {
 			case 0:

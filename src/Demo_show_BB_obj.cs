@@ -1,8 +1,8 @@
 using UnityEngine;
 
 /// <summary>
-/// Shows the chosen character with its voice clip; mon and voice are static so Demo_show_BB_main can
-/// drive them.
+/// Shows the chosen character with its voice clip; mon and voice are static so Demo_show_BB_main
+/// can drive them.
 /// </summary>
 public class Demo_show_BB_obj : MonoBehaviour {
 	public static GameObject mon = null;
